@@ -1,0 +1,12 @@
+using DORLELIO.Shared.Core.DTOs.HotelModule;
+
+namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages;
+
+/// <summary>
+/// Links one package trace to one hotel department by their ids.
+/// </summary>
+public class PackageTracesDepartmentDTO
+{
+    public Guid PackageTraceId { get; set; }
+    public Guid HotelDepartmentId { get; set; }
+}

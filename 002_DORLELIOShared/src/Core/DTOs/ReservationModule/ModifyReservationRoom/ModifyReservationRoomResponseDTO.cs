@@ -1,0 +1,6 @@
+namespace DORLELIO.Shared.Core.DTOs.ReservationModule.ModifyReservationRoom
+{
+    public class ModifyReservationRoomResponseDTO
+    {
+    }
+}

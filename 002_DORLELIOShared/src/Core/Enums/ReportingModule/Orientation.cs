@@ -1,0 +1,11 @@
+namespace DORLELIO.Shared.Core.Enums.ReportingModule
+{
+    /// <summary>
+    /// Portrait is 0 and the default layout.
+    /// </summary>
+    public enum Orientation
+    {
+        Portrait,
+        Landscape
+    }
+}

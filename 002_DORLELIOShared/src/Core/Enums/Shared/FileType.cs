@@ -1,0 +1,11 @@
+namespace DORLELIO.Shared.Core.Enums.Shared
+{
+    /// <summary>
+    /// Kind of uploaded file.
+    /// </summary>
+    public enum FileType
+    {
+        Image = 0,
+        Document = 1
+    }
+}

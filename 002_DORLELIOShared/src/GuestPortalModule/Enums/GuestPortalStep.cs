@@ -1,0 +1,14 @@
+namespace DORLELIO.Shared.GuestPortalModule.Enums;
+
+/// <summary>
+/// The steps of the guest portal.
+/// </summary>
+public enum GuestPortalStep
+{
+    CurrentReservation,
+    ReservationDetails,
+    BookedServices,
+    InvoicesView,
+    GuestsInfo,
+    ReservationInfo
+}
