@@ -69,9 +69,9 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
-            // SwitchPosition.right is the "Monat" side of the switch in the top row, so it gets
+            // SwitchPosition.Right is the "Monat" side of the switch in the top row, so it gets
             // the full-month column width.
-            var cellWidth = switchPosition == SwitchPosition.right
+            var cellWidth = switchPosition == SwitchPosition.Right
                 ? $"{dateRangeTableSettings.ColumnWidthFullMonth}px"
                 : $"{dateRangeTableSettings.ColumnWidthHalfMonth}px";
 

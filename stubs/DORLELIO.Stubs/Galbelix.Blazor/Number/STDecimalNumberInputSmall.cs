@@ -1,5 +1,6 @@
 // Stand-in for Galbelix.Components.Number.STDecimalNumberInputSmall<TValue> of the maker's Blazor UI library (not held
 // by the project): a compact decimal box that hands its value to OnFocusOut when the user leaves it.
+using Galbelix.Blazor.Components.GalbelixComponents.Inputs;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 

@@ -7,7 +7,6 @@ using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.CorrespondenceTemplates;
 using Microsoft.Extensions.Logging;
-using Galbelix.Blazor.Web.Interfaces;
 using System.Net.Http;
 
 namespace DORLELIO.Shared.MasterDataModule.Proxies.CorrespondenceTemplates

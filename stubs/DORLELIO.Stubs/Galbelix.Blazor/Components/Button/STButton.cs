@@ -2,6 +2,8 @@
 // (not held by the project): a plain <button> showing its Label and ChildContent that raises OnClick (and an
 // "onclick" handed to it as an attribute) unless it is read-only.
 using Galbelix.Blazor.Enums;
+using Galbelix.Blazor.EventCallbacks;
+using Galbelix.Blazor.Extensions;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -37,7 +39,9 @@ public class STButton : ComponentBase
     [Parameter(CaptureUnmatchedValues = true)]
     public Dictionary<string, object> AdditionalAttributes { get; set; }
 
-    protected virtual string getCssClass => $"btn st-button {CssClass}";
+    protected virtual string getCssClass => "btn st-button".AddCssClass(CssClass);
+
+    private static bool IsOnClick(string attributeName) => string.Equals(attributeName, "onclick", StringComparison.OrdinalIgnoreCase);
 
     private async Task ClickAsync(MouseEventArgs args)
     {
@@ -47,36 +51,15 @@ public class STButton : ComponentBase
         await OnClick.InvokeAsync(args);
 
         // An "onclick" given as a plain attribute (e.g. @onclick on the component) is raised as well.
-        if (AdditionalAttributes != null && AdditionalAttributes.TryGetValue("onclick", out var handler))
-        {
-            switch (handler)
-            {
-                case EventCallback<MouseEventArgs> typedCallback:
-                    await typedCallback.InvokeAsync(args);
-                    break;
-                case EventCallback callback:
-                    await callback.InvokeAsync(args);
-                    break;
-                case Func<MouseEventArgs, Task> asyncHandler:
-                    await asyncHandler(args);
-                    break;
-                case Func<Task> asyncAction:
-                    await asyncAction();
-                    break;
-                case Action<MouseEventArgs> action:
-                    action(args);
-                    break;
-                case Action action:
-                    action();
-                    break;
-            }
-        }
+        var handler = AdditionalAttributes?.FirstOrDefault(x => IsOnClick(x.Key)).Value;
+        if (handler != null)
+            await AttributeEventCallback.InvokeAsync(handler, args);
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenElement(0, "button");
-        builder.AddMultipleAttributes(1, AdditionalAttributes?.Where(x => !string.Equals(x.Key, "onclick", StringComparison.OrdinalIgnoreCase)));
+        builder.AddMultipleAttributes(1, AdditionalAttributes?.Where(x => !IsOnClick(x.Key)));
         builder.AddAttribute(2, "id", Id);
         builder.AddAttribute(3, "type", ButtonType.ToString().ToLowerInvariant());
         builder.AddAttribute(4, "class", getCssClass);

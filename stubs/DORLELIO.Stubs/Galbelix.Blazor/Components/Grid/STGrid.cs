@@ -1,7 +1,8 @@
 // Stand-in for Galbelix.Blazor.Components.GalbelixComponents.Grid.STGrid<TItem> of the maker's Blazor UI library
 // (not held by the project): a plain table of Data with the STGridColumns declared in GridColumns. A sortable grid
 // sorts by a column's Field when its header is clicked (again: descending). Without Data it shows NoDataTemplate,
-// with empty Data NoRecordsTemplate.
+// with empty Data NoRecordsTemplate (or a fixed text).
+using Galbelix.Blazor.Resources;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
@@ -96,7 +97,11 @@ public class STGrid<TItem> : ComponentBase
             builder.OpenElement(13, "tr");
             builder.OpenElement(14, "td");
             builder.AddAttribute(15, "colspan", Math.Max(columns.Count, 1));
-            builder.AddContent(16, Data == null ? NoDataTemplate : NoRecordsTemplate);
+            var emptyTemplate = Data == null ? NoDataTemplate : NoRecordsTemplate;
+            if (emptyTemplate != null)
+                builder.AddContent(16, emptyTemplate);
+            else
+                builder.AddContent(17, STTexts.NoRecords);
             builder.CloseElement();
             builder.CloseElement();
         }
@@ -104,14 +109,14 @@ public class STGrid<TItem> : ComponentBase
         {
             foreach (var item in GetRows())
             {
-                builder.OpenElement(17, "tr");
+                builder.OpenElement(18, "tr");
                 foreach (var column in columns)
                 {
-                    builder.OpenElement(18, "td");
+                    builder.OpenElement(19, "td");
                     if (column.Template != null)
-                        builder.AddContent(19, column.Template(item));
+                        builder.AddContent(20, column.Template(item));
                     else
-                        builder.AddContent(20, column.GetValue(item)?.ToString());
+                        builder.AddContent(21, column.GetValue(item)?.ToString());
                     builder.CloseElement();
                 }
                 builder.CloseElement();

@@ -1,5 +1,6 @@
 // Stand-in for Galbelix.Blazor.Components.GalbelixComponents.Indicator.STLoadingIndicator of the maker's Blazor UI
-// library (not held by the project): a busy sign with an optional text.
+// library (not held by the project): a busy sign with its text (a fixed one when none is given).
+using Galbelix.Blazor.Resources;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 
@@ -18,13 +19,10 @@ public class STLoadingIndicator : ComponentBase
         builder.OpenElement(3, "span");
         builder.AddAttribute(4, "class", "spinner-border");
         builder.CloseElement();
-        if (!string.IsNullOrEmpty(Text))
-        {
-            builder.OpenElement(5, "span");
-            builder.AddAttribute(6, "class", "st-loading-indicator-text");
-            builder.AddContent(7, Text);
-            builder.CloseElement();
-        }
+        builder.OpenElement(5, "span");
+        builder.AddAttribute(6, "class", "st-loading-indicator-text");
+        builder.AddContent(7, Text ?? STTexts.Loading);
+        builder.CloseElement();
         builder.CloseElement();
     }
 }
