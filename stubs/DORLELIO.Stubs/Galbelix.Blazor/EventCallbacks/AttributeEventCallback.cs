@@ -1,6 +1,6 @@
-// Stand-in for Galbelix.Blazor.EventCallbacks of the maker's Blazor UI library (not held by the project): raising an
-// event handler that a component received as a plain attribute (an EventCallback or a delegate), as STButton does
-// with an "onclick" handed to it.
+// Stand-in for Galbelix.Blazor.EventCallbacks of the maker's Blazor UI library (not held by the project), which
+// 001's _Imports.cs imports globally although nothing in the project calls into it yet: raising an event handler
+// that a component holds as a plain attribute value (an EventCallback or a delegate).
 using Microsoft.AspNetCore.Components;
 
 namespace Galbelix.Blazor.EventCallbacks;

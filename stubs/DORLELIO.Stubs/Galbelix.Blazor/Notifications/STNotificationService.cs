@@ -1,7 +1,8 @@
-// Stand-in for Galbelix.Blazor.Notifications of the maker's Blazor UI library (not held by the project): a
-// notification service that keeps the notifications shown to the user and raises NotificationsChanged when one is
-// added or closed. (The names differ from AntDesign's NotificationService/NotificationType, which files of the
-// project use beside this globally imported namespace.)
+// Stand-in for Galbelix.Blazor.Notifications of the maker's Blazor UI library (not held by the project), which
+// 001's _Imports.cs imports globally although nothing in the project calls into it yet: a notification service
+// that keeps the notifications shown to the user and raises NotificationsChanged when one is added or closed.
+// (The names differ from AntDesign's NotificationService/NotificationType, which files of the project use beside
+// this globally imported namespace.)
 namespace Galbelix.Blazor.Notifications;
 
 public enum STNotificationLevel

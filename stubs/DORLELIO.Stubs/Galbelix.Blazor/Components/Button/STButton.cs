@@ -1,8 +1,8 @@
 // Stand-in for Galbelix.Blazor.Components.GalbelixComponents.Button.STButton of the maker's Blazor UI library
-// (not held by the project): a plain <button> showing its Label and ChildContent that raises OnClick (and an
-// "onclick" handed to it as an attribute) unless it is read-only.
+// (not held by the project): a plain <button> showing its Label and ChildContent that raises OnClick unless it is
+// read-only. (An "onclick" attribute given to the component binds to OnClick, as Blazor matches parameter names
+// regardless of case.)
 using Galbelix.Blazor.Enums;
-using Galbelix.Blazor.EventCallbacks;
 using Galbelix.Blazor.Extensions;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
@@ -41,25 +41,16 @@ public class STButton : ComponentBase
 
     protected virtual string getCssClass => "btn st-button".AddCssClass(CssClass);
 
-    private static bool IsOnClick(string attributeName) => string.Equals(attributeName, "onclick", StringComparison.OrdinalIgnoreCase);
-
     private async Task ClickAsync(MouseEventArgs args)
     {
-        if (IsReadonly)
-            return;
-
-        await OnClick.InvokeAsync(args);
-
-        // An "onclick" given as a plain attribute (e.g. @onclick on the component) is raised as well.
-        var handler = AdditionalAttributes?.FirstOrDefault(x => IsOnClick(x.Key)).Value;
-        if (handler != null)
-            await AttributeEventCallback.InvokeAsync(handler, args);
+        if (!IsReadonly)
+            await OnClick.InvokeAsync(args);
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
         builder.OpenElement(0, "button");
-        builder.AddMultipleAttributes(1, AdditionalAttributes?.Where(x => !IsOnClick(x.Key)));
+        builder.AddMultipleAttributes(1, AdditionalAttributes);
         builder.AddAttribute(2, "id", Id);
         builder.AddAttribute(3, "type", ButtonType.ToString().ToLowerInvariant());
         builder.AddAttribute(4, "class", getCssClass);
