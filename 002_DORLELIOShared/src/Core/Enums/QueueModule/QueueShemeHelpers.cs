@@ -1,4 +1,3 @@
-using Adyen.Service;
 using Microsoft.Azure.Cosmos.Table;
 using DORLELIO.Shared.Core.Extensions;
 using System;

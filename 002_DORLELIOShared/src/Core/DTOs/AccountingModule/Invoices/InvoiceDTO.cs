@@ -3,7 +3,6 @@ using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Enums.AccountingModule.Invoices;
 using DORLELIO.Shared.Core.ErrorCodes.AccountingModule;
 using DORLELIO.Shared.Core.Extensions;
-using Galbelix.Utilities.KeyService.Shared;
 using System;
 using System.Collections.Generic;
 using System.Linq;
