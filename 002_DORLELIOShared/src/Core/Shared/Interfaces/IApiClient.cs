@@ -12,7 +12,7 @@ public interface IApiClient
     /// GetByIdAsync.
     /// </summary>
     Task<List<T>?> GetAsync<T>(string controller, string? endpoint = null, int? skip = null, int? take = null, bool loadReferences = false, string? cultureCode = null) where T : new();
-    Task<T?> GetByIdAsync<T>(object entityId, string controller, string? endpoint = null, bool loadReferences = true, string? cultureCode = null) where T : new();
+    Task<T?> GetByIdAsync<T>(object entityId, string controller, string? endpoint = null, bool loadReferences = true, string? cultureCode = null, bool fromCache = false) where T : new();
 
     /// <summary>
     /// The cancellationToken is optional and nullable, so callers may leave it out.

@@ -1,0 +1,167 @@
+// Stand-in for the product's back-office Web API: keeps what it is sent in memory by route.
+// POST /{controller} stores the body as a record (an empty "Id" gets a new Guid) and returns it;
+// GET /{controller} lists the records (query skip and take), GET/PUT/DELETE /{controller}/{id}
+// read, replace and remove one. Any other route keeps the body last POSTed or PUT there, which a
+// GET returns. Nothing stored: an empty list for a controller, 404 for an id, 204 otherwise.
+using System.Text.Json.Nodes;
+
+namespace DORLELIO.BackOffice;
+
+public static class BackOfficeStore
+{
+    public static IEndpointRouteBuilder MapBackOffice(this IEndpointRouteBuilder endpoints)
+    {
+        var store = new RouteStore();
+        endpoints.MapMethods("/{**path}", new[] { "GET", "POST", "PUT", "DELETE" }, store.HandleAsync);
+        return endpoints;
+    }
+
+    private sealed class RouteStore
+    {
+        private readonly object gate = new();
+        private readonly Dictionary<string, List<JsonObject>> records = new(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, JsonNode?> values = new(StringComparer.OrdinalIgnoreCase);
+
+        public async Task<IResult> HandleAsync(HttpContext context, string? path)
+        {
+            path = (path ?? "").Trim('/');
+            var segments = path.Split('/');
+            var controller = segments[0];
+            // /{controller}/{id}: the second and last segment is a Guid or a number.
+            var id = segments.Length == 2 && (Guid.TryParse(segments[1], out _) || long.TryParse(segments[1], out _)) ? segments[1] : null;
+            var method = context.Request.Method;
+            JsonNode? body = null;
+            if (method is "POST" or "PUT")
+            {
+                var text = await new StreamReader(context.Request.Body).ReadToEndAsync();
+                body = string.IsNullOrWhiteSpace(text) ? null : JsonNode.Parse(text);
+            }
+
+            lock (gate)
+            {
+                switch (method)
+                {
+                    case "POST":
+                        if (body is JsonObject posted)
+                        {
+                            AssignId(posted);
+                        }
+                        if (segments.Length == 1 && body is JsonObject record)
+                        {
+                            Upsert(controller, record, IdOf(record));
+                        }
+                        else
+                        {
+                            values[path] = body;
+                        }
+                        return Json(body);
+
+                    case "PUT":
+                        if (id != null && body is JsonObject replacement)
+                        {
+                            Upsert(controller, replacement, id);
+                        }
+                        else
+                        {
+                            values[path] = body;
+                        }
+                        return Json(body);
+
+                    case "DELETE":
+                        var removed = values.Remove(path);
+                        if (id != null && records.TryGetValue(controller, out var list))
+                        {
+                            removed |= list.RemoveAll(r => string.Equals(IdOf(r), id, StringComparison.OrdinalIgnoreCase)) > 0;
+                        }
+                        return removed ? Results.NoContent() : Results.NotFound();
+
+                    default:
+                        if (id != null && Find(controller, id) is { } found)
+                        {
+                            return Json(found);
+                        }
+                        if (values.TryGetValue(path, out var value))
+                        {
+                            return Json(value);
+                        }
+                        if (segments.Length == 1)
+                        {
+                            IEnumerable<JsonObject> listed = records.TryGetValue(controller, out var all) ? all : new List<JsonObject>();
+                            if (int.TryParse(context.Request.Query["skip"], out var skip))
+                            {
+                                listed = listed.Skip(skip);
+                            }
+                            if (int.TryParse(context.Request.Query["take"], out var take))
+                            {
+                                listed = listed.Take(take);
+                            }
+                            return Results.Text("[" + string.Join(",", listed.Select(r => r.ToJsonString())) + "]", "application/json");
+                        }
+                        return id != null ? Results.NotFound() : Results.NoContent();
+                }
+            }
+        }
+
+        private void Upsert(string controller, JsonObject record, string? id)
+        {
+            if (!records.TryGetValue(controller, out var list))
+            {
+                records[controller] = list = new List<JsonObject>();
+            }
+            var index = id == null ? -1 : list.FindIndex(r => string.Equals(IdOf(r), id, StringComparison.OrdinalIgnoreCase));
+            if (index >= 0)
+            {
+                list[index] = record;
+            }
+            else
+            {
+                list.Add(record);
+            }
+        }
+
+        private JsonObject? Find(string controller, string id)
+        {
+            return records.TryGetValue(controller, out var list)
+                ? list.FirstOrDefault(r => string.Equals(IdOf(r), id, StringComparison.OrdinalIgnoreCase))
+                : null;
+        }
+
+        private static string? IdProperty(JsonObject record)
+        {
+            return record.Select(p => p.Key).FirstOrDefault(k => string.Equals(k, "id", StringComparison.OrdinalIgnoreCase));
+        }
+
+        private static string? IdOf(JsonObject record)
+        {
+            var name = IdProperty(record);
+            var value = name == null ? null : record[name] as JsonValue;
+            if (value == null)
+            {
+                return null;
+            }
+            return value.TryGetValue<string>(out var text) ? text : value.ToJsonString();
+        }
+
+        /// <summary>
+        /// An "Id" that is null, empty or the empty Guid gets a new Guid.
+        /// </summary>
+        private static void AssignId(JsonObject record)
+        {
+            var name = IdProperty(record);
+            if (name == null)
+            {
+                return;
+            }
+            var current = IdOf(record);
+            if (string.IsNullOrEmpty(current) || current == Guid.Empty.ToString())
+            {
+                record[name] = Guid.NewGuid().ToString();
+            }
+        }
+
+        private static IResult Json(JsonNode? node)
+        {
+            return Results.Text(node?.ToJsonString() ?? "null", "application/json");
+        }
+    }
+}
