@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.Shared.Interfaces;
-using Galbelix.Utilities.KeyService.Shared.DataProtection;
 
 namespace DORLELIO.Shared.Core.Models.Bases
 {
