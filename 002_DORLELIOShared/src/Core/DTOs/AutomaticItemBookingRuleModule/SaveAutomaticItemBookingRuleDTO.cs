@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Attributes.HttpClient;
 using DORLELIO.Shared.Core.DTOs;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Articles;
 using DORLELIO.Shared.Core.Models;

@@ -1,4 +1,4 @@
-using DORLELIO.Shared.Core.Attributes;
+using System.ComponentModel;
 
 namespace DORLELIO.Shared.Core.Enums.PricingSystem;
 

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 namespace DORLELIO.Shared.Core.Enums.ReportingModule
 {
     /// <summary>

@@ -1,3 +1,4 @@
+using System.ComponentModel;
 namespace DORLELIO.Shared.Core.Enums.ReservationModule;
 
 public enum ReservationGridType

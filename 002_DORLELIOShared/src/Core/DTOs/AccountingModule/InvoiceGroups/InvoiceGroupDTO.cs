@@ -6,7 +6,7 @@ namespace DORLELIO.Shared.Core.DTOs.AccountingModule.InvoiceGroups;
 
 public class InvoiceGroupDTO : EntityDTO, IEquatable<InvoiceGroupDTO>, IComparable<InvoiceGroupDTO>, IId, ICloneable
 {
-    [Localize(nameof(NameId))] public string Name { get; set; }
+    [Localize("NameId")] public string Name { get; set; }
 
     public string Identifier { get; set; }
 

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Users;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.Enums;

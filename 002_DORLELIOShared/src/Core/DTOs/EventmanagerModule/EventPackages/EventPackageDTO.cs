@@ -15,7 +15,7 @@ namespace DORLELIO.Shared.Core.DTOs.EventmanagerModule.EventPackages;
 public class EventPackageDTO : EntityDTO, IEquatable<EventPackageDTO>, IComparable<EventPackageDTO>, ICloneable
 {
     public int Number { get; set; }
-    [Localize(nameof(NameId))] public string Name { get; set; }
+    [Localize("NameId")] public string Name { get; set; }
     public PackageStatus PackageStatus { get; set; }
     public EventPackageTyp PackageTyp { get; set; }
     public List<EventPackgeItemDTO> PackageItems { get; set; }

@@ -12,8 +12,8 @@ namespace DORLELIO.Shared.Core.DTOs.EventmanagerModule.EventPricelists;
 /// </summary>
 public class EventPricelistDTO : EntityDTO, IEquatable<EventPricelistDTO>, IComparable<EventPricelistDTO>, ICloneable
 {
-    [Localize(nameof(NameId))] public string Name { get; set; }
-    [Localize(nameof(ShortNameId))] public string ShortName { get; set; }
+    [Localize("NameId")] public string Name { get; set; }
+    [Localize("ShortNameId")] public string ShortName { get; set; }
     public PriceListOrigin PriceListOrigin { get; set; }
     public string ColorScheme { get; set; }
     

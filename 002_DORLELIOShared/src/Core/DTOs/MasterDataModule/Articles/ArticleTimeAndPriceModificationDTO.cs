@@ -1,13 +1,9 @@
 using System.ComponentModel.DataAnnotations;
 using Mapster;
-using DORLELIO.Shared.Core.Attributes;
-using DORLELIO.Shared.Core.Attributes.Context;
 using DORLELIO.Shared.Core.Converter;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ChildLevels;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Articles;
-using ContextCallTypes = DORLELIO.Shared.Core.Attributes.Context.ContextCallTypes;
-using DORLELIO.Shared.Core.Interfaces.Context;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
 using System.Text.Json.Serialization;
 using System;

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DataAnnotations;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Adults;
@@ -7,7 +6,6 @@ using DORLELIO.Shared.Core.DTOs.MasterDataModule.Shareds;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
-using DORLELIO.Shared.Services.Localization.Shared.Interfaces;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 

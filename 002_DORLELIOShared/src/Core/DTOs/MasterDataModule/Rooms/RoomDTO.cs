@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Adults;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Equipments;
@@ -9,7 +8,6 @@ using DORLELIO.Shared.Core.DTOs.MasterDataModule.Shareds;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
-using DORLELIO.Shared.Services.Localization.Shared.Interfaces;
 using System.Text.Json.Serialization;
 using DORLELIO.Shared.Core.Converter;
 using Newtonsoft.Json;

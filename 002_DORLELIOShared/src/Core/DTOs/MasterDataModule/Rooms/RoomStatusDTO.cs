@@ -1,10 +1,8 @@
 using System.ComponentModel.DataAnnotations;
-using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Shareds;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
-using DORLELIO.Shared.Services.Localization.Shared.Interfaces;
 
 namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.Rooms;
 

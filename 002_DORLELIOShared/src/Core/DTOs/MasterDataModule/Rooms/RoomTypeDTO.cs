@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;

@@ -1,10 +1,8 @@
 using System.ComponentModel.DataAnnotations;
-using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DataAnnotations;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Salutations;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
-using DORLELIO.Shared.Services.Localization.Shared.Interfaces;
 
 namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.Salutations
 {

@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
-using DORLELIO.Shared.Services.Localization.Shared.Interfaces;
 
 namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.Shareds
 {

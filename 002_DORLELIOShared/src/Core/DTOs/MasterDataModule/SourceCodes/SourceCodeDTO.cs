@@ -1,11 +1,9 @@
 using System.ComponentModel.DataAnnotations;
-using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.SourceCodes;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
-using DORLELIO.Shared.Services.Localization.Shared.Interfaces;
 
 namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.SourceCodes;
 /// <summary>

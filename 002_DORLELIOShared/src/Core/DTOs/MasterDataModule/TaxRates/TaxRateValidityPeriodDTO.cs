@@ -4,7 +4,6 @@ using Newtonsoft.Json;
 using DORLELIO.Shared.Core.Converter;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.Interfaces;
-using DORLELIO.Shared.Services.Localization.Shared.Interfaces;
 
 namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.TaxRates;
 

@@ -1,8 +1,6 @@
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.ExtensionMethods;
 using DORLELIO.Shared.Core.Helpers;
 using DORLELIO.Shared.Core.Interfaces;
-using DORLELIO.Shared.Services.Localization.Shared.Extension;
 
 namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 

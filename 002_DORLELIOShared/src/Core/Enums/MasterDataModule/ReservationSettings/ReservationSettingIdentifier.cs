@@ -1,4 +1,5 @@
 using System;
+using DORLELIO.Shared.Core.Legacy;
 using System.Linq;
 
 namespace DORLELIO.Shared.Core.Enums.MasterDataModule.ReservationSettings

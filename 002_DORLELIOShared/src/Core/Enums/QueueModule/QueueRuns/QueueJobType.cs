@@ -1,3 +1,4 @@
+using System.ComponentModel;
 namespace DORLELIO.Shared.Core.Enums.QueueModule.QueueRuns;
 
 // WARNING- never change an existing value of any jobType, as well as never delete a jobType value
