@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Enums.ArticleModule;
 using DORLELIO.Shared.Core.Enums.PricingSystem;
 using System.ComponentModel;
 using System.Reflection;

@@ -7,9 +7,8 @@ namespace DORLELIO.Shared.Core.Interfaces
         string Encode(string property);
 
         /// <summary>
-        /// Returns the encoded name in both orders, first-last and last-first, so either order can
-        /// be matched.
+        /// Returns the contact's fields as display text and, encoded, as the key to search.
         /// </summary>
-        public (string concatenatedFirstLastName, string concatenatedLastFirstName) EncodeContact(ContactDTO contact);
+        public (string Display, string ToBeSearched) EncodeContact(ContactDTO contact);
     }
 }

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Generic;
 using System;
 
 namespace DORLELIO.Shared.Core.DTOs.AddressModule

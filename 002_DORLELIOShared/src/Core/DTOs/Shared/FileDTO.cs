@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Entities.Shared;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Enums.Shared;
 using System.Text.Json.Serialization;

@@ -1,7 +1,5 @@
 using Microsoft.EntityFrameworkCore;
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.Entities.WidgetModule;
-using DORLELIO.Shared.Core.Entities.Base;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Enums.DashboardModule;
 using System;

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Shared.Interfaces.Shared;
 
 namespace DORLELIO.Shared.Core.Models.Permissions
 {

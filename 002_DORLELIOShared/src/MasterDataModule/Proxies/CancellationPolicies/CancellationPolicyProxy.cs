@@ -1,7 +1,5 @@
-using DORLELIO.Shared.Core.Configuration;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.CancellationPolicies;
 using DORLELIO.Shared.Core.Interfaces;
-using DORLELIO.Shared.Core.Localization;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.CancellationPolicies;

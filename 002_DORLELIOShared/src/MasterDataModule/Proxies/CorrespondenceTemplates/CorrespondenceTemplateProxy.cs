@@ -1,8 +1,6 @@
-using DORLELIO.Shared.Core.Configuration;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.CorrespondenceTemplates;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Enums;
-using DORLELIO.Shared.Core.Localization;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.CorrespondenceTemplates;

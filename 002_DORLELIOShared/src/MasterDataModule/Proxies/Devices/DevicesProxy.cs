@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Configuration;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Devices;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Devices;
 using DORLELIO.Shared.Core.Models.Bases;

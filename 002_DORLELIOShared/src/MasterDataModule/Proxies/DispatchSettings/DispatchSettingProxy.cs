@@ -1,7 +1,5 @@
-using DORLELIO.Shared.Core.Configuration;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.DispatchSettings;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.DispatchSettings;
-using DORLELIO.Shared.Core.Localization;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.DispatchSettings;

@@ -1,5 +1,4 @@
 using Mapster;
-using DORLELIO.Shared.Core.Configuration;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Equipments;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Models.Bases;

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Configuration;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Equipments;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;

@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.HotelInformations;
-using DORLELIO.Shared.Core.Exceptions;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.HotelInformations;
 using Microsoft.Extensions.Logging;

@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Overbookings;
-using DORLELIO.Shared.Core.Exceptions;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;

@@ -8,7 +8,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DORLELIO.Shared.Core.Interfaces;
-using DORLELIO.Shared.Core.Models.AccountingModule;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;

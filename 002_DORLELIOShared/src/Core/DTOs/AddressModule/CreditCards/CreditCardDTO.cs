@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel.DataAnnotations;
 using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
 using DORLELIO.Shared.Core.Extensions;
-using DORLELIO.Shared.Core.Generic;
 using System.ComponentModel.DataAnnotations.Schema;
 
 namespace DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards

@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.Entities.MasterDataModule.HotelInformations;
 using DORLELIO.Shared.Core.Enums;
 using DORLELIO.Shared.Core.Interfaces;
 using Galbelix.Blazor.Enums;

@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.Entities.MasterDataModule.Locations;
 using DORLELIO.Shared.Core.Enums;
 using DORLELIO.Shared.Core.Interfaces;
 

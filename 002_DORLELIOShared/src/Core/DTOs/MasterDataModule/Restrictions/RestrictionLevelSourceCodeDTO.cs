@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.Models.Base;
 using System;
 
 namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.Restrictions

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.DataAnnotations;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Adults;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Equipments;

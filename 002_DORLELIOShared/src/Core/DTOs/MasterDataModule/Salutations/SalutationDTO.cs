@@ -1,5 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using DORLELIO.Shared.Core.DataAnnotations;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Salutations;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;

@@ -2,7 +2,6 @@ using Microsoft.EntityFrameworkCore.Query.Internal;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.Enums.ReportingModule;
 using DORLELIO.Shared.Core.Interfaces;
-using DORLELIO.Shared.Core.Models.ReportingModule.Summaries;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.Shared.Entities.AutomaticItemBookingRuleModule;
 
 namespace DORLELIO.Shared.Core.Shared.DTOs.AutomaticItemBookingRuleModule;
 
