@@ -1,6 +1,5 @@
 using Mapster;
 using System.ComponentModel.DataAnnotations;
-using Telerik.Blazor;
 
 namespace DORLELIO.Shared.Core.DTOs.MessageModule
 {
