@@ -1,5 +1,4 @@
 using System;
-using DORLELIO.Shared.Core.DTOs.Interfaces;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Articles;
 using DORLELIO.Shared.Core.Enums.PricingSystem;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;

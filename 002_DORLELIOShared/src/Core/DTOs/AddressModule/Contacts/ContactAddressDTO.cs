@@ -1,0 +1,11 @@
+using DORLELIO.Shared.Core.DTOs.Base;
+
+namespace DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
+
+public class ContactAddressDTO : EntityDTO, ICloneable
+{
+    public object Clone()
+    {
+        return MemberwiseClone();
+    }
+}

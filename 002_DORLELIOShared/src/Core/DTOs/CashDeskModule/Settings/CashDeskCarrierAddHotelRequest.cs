@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.CashDeskModule.Settings;
+
+public class CashDeskCarrierAddHotelRequest
+{
+}

@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.CashJournalModule.CashJournals;
+
+public class GetCashJournalItemDocumentResponseDTO
+{
+}

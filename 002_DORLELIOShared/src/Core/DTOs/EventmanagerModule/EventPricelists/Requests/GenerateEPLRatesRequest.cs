@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.EventmanagerModule.EventPricelists.Requests;
+
+public class GenerateEPLRatesRequest
+{
+}

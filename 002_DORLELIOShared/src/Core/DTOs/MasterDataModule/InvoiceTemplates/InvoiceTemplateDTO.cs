@@ -1,0 +1,8 @@
+using DORLELIO.Shared.Core.DTOs.Base;
+
+namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.InvoiceTemplates;
+
+public class InvoiceTemplateDTO : EntityDTO
+{
+    public bool IsDefault { get; set; }
+}

@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.MessageModule;
+
+public class SendMessageResponseDTO
+{
+}

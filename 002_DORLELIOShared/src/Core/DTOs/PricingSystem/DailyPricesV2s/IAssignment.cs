@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.PricingSystem.DailyPricesV2s;
+
+public interface IAssignment
+{
+}

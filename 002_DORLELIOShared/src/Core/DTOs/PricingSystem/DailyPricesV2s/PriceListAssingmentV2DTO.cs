@@ -1,0 +1,7 @@
+using DORLELIO.Shared.Core.DTOs.Base;
+
+namespace DORLELIO.Shared.Core.DTOs.PricingSystem.DailyPricesV2s;
+
+public class PriceListAssingmentV2DTO : EntityDTO
+{
+}

@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.PricingSystem.PriceLists;
+
+public class PriceListSaveRequestDTO
+{
+}

@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
+
+public class WhyHasThisEmailNotBeenGeneratedResponseDTO
+{
+}

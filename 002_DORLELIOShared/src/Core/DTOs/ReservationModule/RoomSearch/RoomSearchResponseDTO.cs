@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.ReservationModule.RoomSearch;
+
+public class RoomSearchResponseDTO
+{
+}

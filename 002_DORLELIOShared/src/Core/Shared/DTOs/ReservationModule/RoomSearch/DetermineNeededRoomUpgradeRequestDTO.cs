@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.Shared.DTOs.ReservationModule.RoomSearch;
+
+public class DetermineNeededRoomUpgradeRequestDTO
+{
+}

@@ -1,0 +1,7 @@
+using DORLELIO.Shared.Core.DTOs.Base;
+
+namespace DORLELIO.Shared.GuestPortalModule.DTOs;
+
+public class GuestPortalReservationAdditionallyServiceDTO : EntityDTO
+{
+}
