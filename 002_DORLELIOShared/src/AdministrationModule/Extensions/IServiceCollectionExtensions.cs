@@ -6,7 +6,6 @@ using DORLELIO.Shared.AdministrationModule.Interfaces.ClientSettings.OfferManage
 using DORLELIO.Shared.AdministrationModule.Interfaces.ClickProtocolElements;
 using DORLELIO.Shared.AdministrationModule.Interfaces.ContactPersons;
 using DORLELIO.Shared.AdministrationModule.Interfaces.DataSyncs;
-using DORLELIO.Shared.AdministrationModule.Interfaces.Tours;
 using DORLELIO.Shared.AdministrationModule.Interfaces.Users;
 using DORLELIO.Shared.AdministrationModule.Proxies.Audits;
 using DORLELIO.Shared.AdministrationModule.Proxies.ClientSettings;
@@ -15,7 +14,6 @@ using DORLELIO.Shared.AdministrationModule.Proxies.ClientSettings.OfferManagerSe
 using DORLELIO.Shared.AdministrationModule.Proxies.ClickProtocolElements;
 using DORLELIO.Shared.AdministrationModule.Proxies.ContactPersons;
 using DORLELIO.Shared.AdministrationModule.Proxies.DataSyncs;
-using DORLELIO.Shared.AdministrationModule.Proxies.Tours;
 using DORLELIO.Shared.AdministrationModule.Proxies.Users;
 
 namespace DORLELIO.Shared.AdministrationModule.Extensions

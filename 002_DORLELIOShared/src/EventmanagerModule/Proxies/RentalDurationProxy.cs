@@ -3,6 +3,7 @@ using DORLELIO.Shared.Core.DTOs.EventmanagerModule.RentalDurations;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
+using DORLELIO.Shared.EventmanagerModule.Interfaces;
 
 namespace DORLELIO.Shared.EventmanagerModule.Proxies;
 

@@ -1,7 +1,6 @@
 using DORLELIO.Shared.Core.DTOs.RegistrationModule;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
-using DORLELIO.Shared.Proxies.Bases;
 using DORLELIO.Shared.RegistrationModule.Interfaces;
 
 namespace DORLELIO.Shared.RegistrationModule.Proxies

@@ -25,7 +25,7 @@ public class ReservationOverviewService : IDisposable, IReservationOverviewServi
         this.devicesProxy = devicesProxy;
     }
 
-    private async void ReservationChanged(object? sender, EventArgs e)
+    private async void ReservationChanged(object? sender, System.EventArgs e)
     {
         await ReloadDetailedReservationOverviewAsync("check-in", true).ConfigureAwait(false);
         await ReloadDetailedReservationOverviewAsync("check-out", true).ConfigureAwait(false);

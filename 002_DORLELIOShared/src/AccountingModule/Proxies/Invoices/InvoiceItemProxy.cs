@@ -21,6 +21,15 @@ public class InvoiceItemProxy : DORLELIOProxyBase<InvoiceItemDTO>, IInvoiceItemP
     }
 
     /// <summary>
+    /// Reads the next invoice number from the GetNextInvoiceNumber action.
+    /// </summary>
+    public async Task<InvoiceItemDTO> GetNextInvoiceNumberAsync(string? cultureCode = null)
+    {
+        InvoiceItemDTO? result = await client.GetByIdAsync<InvoiceItemDTO>(null, Controller, "GetNextInvoiceNumber", true, cultureCode);
+        return result;
+    }
+
+    /// <summary>
     /// Posts the whole collection in one request to invoice/{invoiceId} and returns the list the
     /// server sends back.
     /// </summary>

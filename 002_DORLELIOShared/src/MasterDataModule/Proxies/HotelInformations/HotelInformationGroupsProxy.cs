@@ -3,11 +3,8 @@ using System.Net.Http;
 using System.Threading.Tasks;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.HotelInformations;
 using DORLELIO.Shared.Core.Models.Bases;
-using DORLELIO.Shared.Core.Models.SearchModels;
-using DORLELIO.Shared.Core.Models.SearchModels.Filter;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.HotelInformations;
-using DORLELIO.Shared.MasterDataModule.SearchModels;
 
 namespace DORLELIO.Shared.MasterDataModule.Proxies.HotelInformations
 {

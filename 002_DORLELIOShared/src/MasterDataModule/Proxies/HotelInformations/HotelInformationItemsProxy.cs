@@ -5,7 +5,6 @@ using DORLELIO.Shared.Core.DTOs.MasterDataModule.HotelInformations;
 using DORLELIO.Shared.Core.Enums;
 using DORLELIO.Shared.Core.Enums.MasterDataModule;
 using DORLELIO.Shared.Core.Models.Bases;
-using DORLELIO.Shared.Core.Models.SearchModels;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Enums;
 using DORLELIO.Shared.MasterDataModule.Interfaces.HotelInformations;

@@ -2,10 +2,8 @@ using Microsoft.AspNetCore.Components.Forms;
 using DORLELIO.Shared.Core.DTOs.ReportingModule.Preferences;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
-using DORLELIO.Shared.Proxies.Bases;
 using DORLELIO.Shared.ReportingModule.Interfaces.Preferences;
 using System.Net.Http.Json;
-using Telerik.Blazor.Components.FileSelect;
 
 namespace DORLELIO.Shared.ReportingModule.Proxies.Preferences
 {

@@ -1,7 +1,6 @@
 using DORLELIO.Shared.Core.DTOs.ReportingModule.Preferences;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
-using DORLELIO.Shared.Proxies.Bases;
 using DORLELIO.Shared.ReportingModule.Interfaces.Preferences;
 using System;
 using System.Collections.Generic;

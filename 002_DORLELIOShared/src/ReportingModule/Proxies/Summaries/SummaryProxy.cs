@@ -3,7 +3,6 @@ using DORLELIO.Shared.Core.Enums.ReportingModule;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.Core.Shared.Models;
-using DORLELIO.Shared.Proxies.Bases;
 using DORLELIO.Shared.ReportingModule.Interfaces.Summaries;
 
 namespace DORLELIO.Shared.ReportingModule.Proxies.Summaries

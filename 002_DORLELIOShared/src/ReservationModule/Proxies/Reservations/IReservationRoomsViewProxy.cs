@@ -1,7 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Collections.Generic;
-using DORLELIO.Shared.Core.Proxies.Shared;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 using DORLELIO.Shared.Core.Enums.ReservationModule;

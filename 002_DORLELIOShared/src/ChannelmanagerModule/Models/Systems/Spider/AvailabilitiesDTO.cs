@@ -1,4 +1,3 @@
-using DORLELIO.Shared.apiModels.ChannelmanagerModels;
 using System;
 using System.Collections.Generic;
 using System.Xml;

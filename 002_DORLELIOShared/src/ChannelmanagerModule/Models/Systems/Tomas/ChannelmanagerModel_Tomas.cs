@@ -1,6 +1,3 @@
-using DORLELIO.Shared.apiModels.ChannelmanagerModels;
-using DORLELIO.Shared.ChannelmanagerModule.Controllers;
-using Galbelix.Utilities.KeyService.Shared.Service;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

@@ -1,0 +1,8 @@
+using DORLELIO.Shared.Core.DTOs.AccountingModule.PaymentMethods;
+using DORLELIO.Shared.Core.Interfaces;
+
+namespace DORLELIO.Shared.AccountingModule.Interfaces.PaymentMethods;
+
+public interface IPaymentMethodTemplateProxy : IEntityProxy<PaymentMethodTemplateDTO>
+{
+}

@@ -1,0 +1,8 @@
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.CorrespondenceTemplates;
+using DORLELIO.Shared.Core.Interfaces;
+
+namespace DORLELIO.Shared.MasterDataModule.Interfaces.CorrespondenceTemplates;
+
+public interface ICorrespondenceContentProxy : IEntityProxy<CorrespondenceContentDTO>
+{
+}
