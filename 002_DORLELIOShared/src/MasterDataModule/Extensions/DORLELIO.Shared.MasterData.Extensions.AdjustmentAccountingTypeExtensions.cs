@@ -15,7 +15,7 @@ public static class AdjustmentAccountingTypeExtensions
     public static string GetAdjustmentAccountingSign(this AdjustmentAccountingType adjustmentAccountingType) =>
         adjustmentAccountingType switch
         {
-            AdjustmentAccountingType.Addition => "+",
+            AdjustmentAccountingType.Surcharge => "+",
             AdjustmentAccountingType.Discount => "-",
             _ => string.Empty,
         };

@@ -15,7 +15,7 @@ public static class AdjustmentValueTypeExtensions
     public static string GetValueUnitSign(this AdjustmentValueType adjustmentType) =>
         adjustmentType switch
         {
-            AdjustmentValueType.Currency => "€",
+            AdjustmentValueType.Absolute => "€",
             AdjustmentValueType.Percentage => "%",
             _ => string.Empty,
         };

@@ -34,12 +34,12 @@ public class ContactLookupProxy : IContactLookupProxy
 
     public async Task<ContactLookupDTO> PostAsync(ContactLookupDTO entityDTO, string? cultureCode = null)
     {
-        return await apiClient.PostAsync(entityDTO, controller, cultureCode: cultureCode);
+        return await apiClient.PostAsync<ContactLookupDTO>(entityDTO, controller, cultureCode: cultureCode);
     }
 
     public async Task<ContactLookupDTO> PutAsync(Guid entityId, ContactLookupDTO entityDTO, string? cultureCode = null)
     {
-        return await apiClient.PutAsync(entityId, entityDTO, controller, cultureCode: cultureCode);
+        return await apiClient.PutAsync<ContactLookupDTO>(entityId, entityDTO, controller, cultureCode: cultureCode);
     }
 
     public async Task DeleteAsync(Guid entityId)
