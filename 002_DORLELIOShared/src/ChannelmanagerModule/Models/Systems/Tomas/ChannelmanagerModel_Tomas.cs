@@ -1,5 +1,3 @@
-using DORLELIO.Shared.apiModels.ChannelmanagerModels;
-using DORLELIO.Shared.ChannelmanagerModule.Controllers;
 using System;
 using System.Collections.Generic;
 using System.Net.Http;

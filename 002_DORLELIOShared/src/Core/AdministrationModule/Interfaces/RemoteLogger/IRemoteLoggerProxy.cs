@@ -1,12 +1,10 @@
+using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Shared.DTOs.AdministrationModule.RemoteLogger;
 
 namespace DORLELIO.Shared.Core.AdministrationModule.Interfaces.RemoteLogger
 {
-    public interface IRemoteLoggerProxy
+    public interface IRemoteLoggerProxy : IEntityProxy<RemoteLoggerDTO>
     {
-        /// <summary>
-        /// Sends a batch of log entries to the remote logger.
-        /// </summary>
-        Task PostAsync(List<RemoteLoggerDTO> entityDTOs, string cultureCode = null);
+        public Task PostAsync(List<RemoteLoggerDTO> entityDTOs, string cultureCode = null);
     }
 }
