@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.Extensions.Logging;
 using DORLELIO.Blazor.Shared.Interfaces;
 using DORLELIO.Blazor.Shared.Modals;
-using DORLELIO.Globals;
 using DORLELIO.Shared.AddressModule.Interfaces;
 using DORLELIO.Shared.AddressModule.Interfaces.CreditCards;
 using DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards;

@@ -1,6 +1,4 @@
 using DORLELIO.Blazor.Shared.Models;
-using DORLELIO.Shared.Core.Interfaces.Settings;
-using DORLELIO.Shared.Core.Services.Settings;
 using Galbelix.Blazor.Models;
 
 namespace DORLELIO.Blazor.Shared.Helpers

@@ -2,7 +2,6 @@ using Blazored.Modal;
 using Blazored.Modal.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
-using DORLELIO.Blazor.Shared.Dialog;
 using DORLELIO.Blazor.Shared.Interfaces;
 using DORLELIO.Blazor.Shared.Models;
 using System;

@@ -1,7 +1,6 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.Extensions.Logging;
-using DORLELIO.Blazor.Shared.ToolTips.RoomReservationTooptip;
 using DORLELIO.Blazor.Shared.Bases;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
 using DORLELIO.Blazor.Shared.Models.PackageItemsGroupDropdown;

@@ -4,6 +4,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.DependencyInjection;
 using DORLELIO.Blazor.Shared.Interfaces;
+using DORLELIO.Blazor.Shared.Enums.DateRangeTable;
 using DORLELIO.Blazor.Shared.Interfaces.DateRangeTable;
 using DORLELIO.Blazor.Shared.Models.DateRangeTable;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ReservationSettings;
@@ -78,7 +79,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
             CalcRowSpan(CellState.Date, DateRangeTableInfoTag.From, DateRangeTableInfoTag.Until);
 
 
-            if (dateRangeTableInfoTag.InfoTagType == DateRangeTableInfoTagType.OutOfOrder)
+            if (dateRangeTableInfoTag.InfoTagType == InfoTagType.OutOfOrder)
             {
                 // Settings are matched on the enum names as strings. The stored value is written
                 // after a '#', so it is expected without one. With no matching setting the tag
@@ -105,7 +106,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
         private async Task OpenMenuAsync(MouseEventArgs args)
         {
             // InfoTagType OutOfOrder
-            if (dateRangeTableInfoTag.InfoTagType == DateRangeTableInfoTagType.OutOfOrder)
+            if (dateRangeTableInfoTag.InfoTagType == InfoTagType.OutOfOrder)
             {
                 await blazorContextMenuService.ShowMenu(contextMenuId, (int)args.ClientX, (int)args.ClientY);
             }
@@ -232,7 +233,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
                 builder.CloseComponent();
             }
 
-            if (DateRangeTableInfoTag.InfoTagType == DateRangeTableInfoTagType.OutOfOrder)
+            if (DateRangeTableInfoTag.InfoTagType == InfoTagType.OutOfOrder)
             {
                 builder.OpenComponent<ContextMenu>(19);
                 builder.AddAttribute(20, "Id", contextMenuId);

@@ -1,5 +1,4 @@
 using Microsoft.Extensions.Configuration;
-using DORLELIO.Blazor.Shared.Resources.ValidationAttributes;
 using DORLELIO.Shared.Core.Models;
 using System;
 using System.IO;
