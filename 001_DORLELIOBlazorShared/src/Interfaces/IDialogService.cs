@@ -26,7 +26,7 @@ namespace DORLELIO.Blazor.Shared.Interfaces
         /// <param name="columns">the columns of the view model loaded into the grid</param>
         /// <param name="alreadySelectedEntries"> ID's of the entries that should be already marked in the grid </param>
         /// <param name="selectionMode">the mode of the selection</param>
-        Task<List<TViewModel>> ShowDataPickerAsync<TViewModel, TDTO>(string title, Type proxyType, List<(string Name, string Title)> columns, GridSelectionMode selectionMode = GridSelectionMode.Single, List<Guid> alreadySelectedEntries = null, ModalOptions modalOptions = null)
+        Task<List<TViewModel>> ShowDataPickerAsync<TViewModel, TDTO>(string title, Type proxyType, List<(string propertyName, string columnName)> columns, GridSelectionMode selectionMode = GridSelectionMode.Single, List<Guid> alreadySelectedEntries = null, ModalOptions modalOptions = null)
            where TViewModel : class, IId
            where TDTO : class, IId, new();
 
@@ -39,7 +39,7 @@ namespace DORLELIO.Blazor.Shared.Interfaces
         /// <param name="columns">the columns of the view model loaded into the grid</param>
         /// <param name="alreadySelectedEntries"> ID's of the entries that should be already marked in the grid </param>
         /// <param name="selectionMode">the mode of the selection</param>
-        Task<List<TViewModel>> ShowDataPickerOnDemandLoaderAsync<TViewModel, TDTO>(string title, Func<Telerik.DataSource.DataSourceRequest, Task<ViewDataEnvelopeDTO<TDTO>>> fetchFunc, List<(string Name, string Title)> columns, GridSelectionMode selectionMode = GridSelectionMode.Single, List<Guid> alreadySelectedEntries = null, ModalOptions modalOptions = null)
+        Task<List<TViewModel>> ShowDataPickerOnDemandLoaderAsync<TViewModel, TDTO>(string title, Func<Telerik.DataSource.DataSourceRequest, Task<ViewDataEnvelopeDTO<TDTO>>> fetchFunc, List<(string propertyName, string columnName)> columns, GridSelectionMode selectionMode = GridSelectionMode.Single, List<Guid> alreadySelectedEntries = null, ModalOptions modalOptions = null)
             where TViewModel : class, IId
             where TDTO : class, IId, new();
 
@@ -47,7 +47,7 @@ namespace DORLELIO.Blazor.Shared.Interfaces
         /// Shows a modal with a custom component inside
         /// </summary>
         /// <param name="component">the type of the component</param>
-        Task<object> ShowDialogAsync(Type component, (string Name, object Value)[] parameters, ModalOptions modalOptions = null);
+        Task<object> ShowDialogAsync(Type component, (string propertyName, object value)[] parameters, ModalOptions modalOptions = null);
 
         /// <summary>
         /// Shows a modal with a custom component inside
