@@ -119,7 +119,7 @@ public static class ValidationHelpers
     }
 
     /// <summary>
-    /// Only "GER" (5 digits) and "CHF" or "AUT" (4 digits) are known; any other code gives false.
+    /// Only "GER" (5 digits) and "CHE" or "AUT" (4 digits) are known; any other code gives false.
     /// </summary>
     public static bool IsZIPValid(string countryCode, string zIP)
     {
@@ -134,7 +134,7 @@ public static class ValidationHelpers
                     }
 
                     break;
-                case "CHF":
+                case "CHE":
                     if (zIP.Count() == 4)
                     {
                         return true;
@@ -342,6 +342,11 @@ public static class ValidationHelpers
     /// </summary>
     public static bool ResponseCheckStatus { get; set; }
 
+    /// <summary>
+    /// Address of the bank code lookup; the code and ".json" are appended to it.
+    /// </summary>
+    public static string BankCodeLookupAddress { get; set; } = "https://fintechtoolbox.com/bankcodes/";
+
     private static async Task SwiftResponseAsync(string swiftCode)
     {
         var request = new BankSwiftDTO();
@@ -359,7 +364,7 @@ public static class ValidationHelpers
         var httpClient = new HttpClient();
         httpClient.DefaultRequestHeaders.Add("fintechtoolbox-host", "fintechtoolbox.com/bankcodes");
         httpClient.DefaultRequestHeaders.Add("fintechtoolbox-key", "<FINTECHTOOLBOX_API_KEY>");
-        using (var response = await httpClient.GetAsync($"https://fintechtoolbox.com/bankcodes/{input}.json"))
+        using (var response = await httpClient.GetAsync($"{BankCodeLookupAddress}{input}.json"))
         {
             response.EnsureSuccessStatusCode();
             responseBody = await response.Content.ReadAsStringAsync();
@@ -391,13 +396,14 @@ public static class ValidationHelpers
         }
     }
     
-    private static async void SwiftTestAsync (string swiftCode)
+    private static void SwiftTestAsync (string swiftCode)
     {
-        await SwiftResponseAsync(swiftCode);
+        Task.Run(() => SwiftResponseAsync(swiftCode)).GetAwaiter().GetResult();
     }
 
     /// <summary>
-    /// Starts the lookup without waiting for it and returns the status stored so far.
+    /// Waits for the lookup and returns its status; a failed lookup logs and returns the status
+    /// stored before.
     /// </summary>
     public static bool CheckSwiftForValid(string swiftCode)
     {

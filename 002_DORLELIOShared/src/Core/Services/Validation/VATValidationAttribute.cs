@@ -44,9 +44,9 @@ namespace DORLELIO.Shared.Core.Services.Validation
             {
                 return new ValidationResult("No Country selected for validation of Vat ID");
             }
-            // First throws if no nation's Value parses to the selected Guid, and Guid.Parse throws
-            // on any Value that is not a Guid.
-            string nation = value3.Where(x => Guid.Parse(x.Value) == otherPropertyValue).First().Name;
+            // No nation with the selected Guid gives null; Guid.Parse throws on any Value that is
+            // not a Guid.
+            string nation = value3.Where(x => Guid.Parse(x.Value) == otherPropertyValue).FirstOrDefault()?.Name;
             if (nation == null)
             {
                 return new ValidationResult("No Country selected for validation of Vat ID");
@@ -62,8 +62,8 @@ namespace DORLELIO.Shared.Core.Services.Validation
             {
                 return new ValidationResult("Invalid Vat ID");
             }
-            // The checksum step is skipped when the nation name is "CH".
-            if (nation != "CH" && !ValidationHelpers.IsValidVatId(nation, value2))
+            // The checksum step is skipped when the nation name is "CHE".
+            if (nation != "CHE" && !ValidationHelpers.IsValidVatId(nation, value2))
             {
                 return new ValidationResult("Invalid Vat ID (Checknumber failed)");
             }

@@ -37,8 +37,8 @@ namespace DORLELIO.Shared.Core.Services.Validation
             {
                 return new ValidationResult("No Country selected for validation of Zip Code");
             }
-            // First throws if no nation's Value parses to the selected Guid.
-            string nation = value2.Where(x => Guid.Parse(x.Value) == otherPropertyValue).First().Name;
+            // No nation with the selected Guid gives null.
+            string nation = value2.Where(x => Guid.Parse(x.Value) == otherPropertyValue).FirstOrDefault()?.Name;
             if (nation == null)
             {
                 return new ValidationResult("No Country selected for validation of Zip Code");
