@@ -1,10 +1,12 @@
-using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Shared.DTOs.AdministrationModule.RemoteLogger;
 
 namespace DORLELIO.Shared.Core.AdministrationModule.Interfaces.RemoteLogger
 {
-    public interface IRemoteLoggerProxy : IEntityProxy<RemoteLoggerDTO>
+    public interface IRemoteLoggerProxy
     {
-        public Task PostAsync(List<RemoteLoggerDTO> entityDTOs, string cultureCode = null);
+        /// <summary>
+        /// Sends a batch of log entries to the remote logger.
+        /// </summary>
+        Task PostAsync(List<RemoteLoggerDTO> entityDTOs, string cultureCode = null);
     }
 }
