@@ -23,13 +23,13 @@ namespace DORLELIO.Shared.ReservationModule.Proxies.RegistrationForm
         {
             // The device name is put into the path without escaping. Characters such as slash or
             // question mark would change the route.
-            return await apiClient.GetAsync<RegistrationFormProcessDTO>(this.Controller, $"GetByDeviceName/{deviceName}", CultureCode: cultureCode);
+            return await apiClient.GetAsync<RegistrationFormProcessDTO>(this.Controller, $"GetByDeviceName/{deviceName}", cultureCode: cultureCode);
         }
 
         public async Task<List<RegistrationFormProcessDTO>> GetByRegistrationCodeAsync(string code, string? cultureCode = null)
         {
             // The code is also put into the path without escaping.
-            return await apiClient.GetAsync<RegistrationFormProcessDTO>(this.Controller, $"GetByRegistrationCode/{code}", CultureCode: cultureCode);
+            return await apiClient.GetAsync<RegistrationFormProcessDTO>(this.Controller, $"GetByRegistrationCode/{code}", cultureCode: cultureCode);
         }
     }
 }

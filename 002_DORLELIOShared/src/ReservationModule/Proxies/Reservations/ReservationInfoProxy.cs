@@ -24,5 +24,5 @@ public class ReservationInfoProxy : DORLELIOProxyBase<ReservationInfoDTO>,
     /// Marking a note done is a plain PUT of the whole DTO under its id; the server decides which
     /// fields change.
     /// </summary>
-    public Task<ReservationInfoDTO> SetReservationInfoAsDoneAsync(Guid reservationInfoId, ReservationInfoDTO reservationInfo) => apiClient.PutAsync(reservationInfoId, reservationInfo, Controller);
+    public Task<ReservationInfoDTO> SetReservationInfoAsDoneAsync(Guid reservationInfoId, ReservationInfoDTO reservationInfo) => apiClient.PutAsync<ReservationInfoDTO>(reservationInfoId, reservationInfo, Controller);
 }
