@@ -3,7 +3,7 @@ using System.Linq;
 using FluentValidation;
 using DORLELIO.Shared.Core.DTOs.EventmanagerModule.EventPackages;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Articles;
-using DORLELIO.Shared.Core.Enums.EventmanagerModule.EventPackages.EventPackage;
+using DORLELIO.Shared.Core.Enums.EventmanagerModule;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Articles;
 
 namespace DORLELIO.Shared.EventmanagerModule.Validation
@@ -27,7 +27,7 @@ namespace DORLELIO.Shared.EventmanagerModule.Validation
 
             // A room package with a null item list skips this block entirely, so only an empty or
             // non-null list is checked.
-            When(package => package.PackageTyp == EventPackageType.RoomPackage && package.PackageItems != null, () =>
+            When(package => package.PackageTyp == EventPackageTyp.Venuepackage && package.PackageItems != null, () =>
             {
                 // The rule keeps running after NotEmpty fails, so an empty list reports both
                 // messages.

@@ -1,5 +1,4 @@
 using FluentValidation;
-using DORLELIO.Shared.Core.Common.Helpers;
 using DORLELIO.Shared.Core.DTOs.EventmanagerModule.RentalDurations;
 using System.Collections.Generic;
 using System.Linq;
