@@ -4,8 +4,8 @@ namespace DORLELIO.Shared.Core.DATEVModule.Interfaces
 {
     public interface IMissingAccountingNumbersProxy
     {
-        public Task<List<MissingAccountingNumberDTO>> GetAsync(int? skip = null, int? take = null, bool loadReferences = false, string cultureCode = null);
+        Task<List<MissingAccountingNumberDTO>> GetAsync(int? skip = null, int? take = null, bool loadReferences = false, string cultureCode = null);
 
-        public Task<List<MissingAccountingNumberDTO>> PutAsync(List<MissingAccountingNumberDTO> entities);
+        Task<List<MissingAccountingNumberDTO>> PutAsync(List<MissingAccountingNumberDTO> entities);
     }
 }
