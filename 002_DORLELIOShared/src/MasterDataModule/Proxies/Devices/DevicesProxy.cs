@@ -37,7 +37,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.Devices
 
 		public async Task<DeviceDTO> SaveAsync(DeviceDTO deviceDTO, string cultureCode = null)
 		{
-			return await client.PostAsync(deviceDTO, Controller, "SaveAsync", cultureCode);
+			return await client.PostAsync<DeviceDTO>(deviceDTO, Controller, "SaveAsync", cultureCode);
 		}
 	}
 }

@@ -33,7 +33,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.DispatchSettings
 		/// <inheritdoc />
 		public async Task<DispatchSettingDTO> SaveAsync(DispatchSettingDTO entityDTO, string cultureCode = null)
 		{
-			return await apiClient.PostAsync(entityDTO, Controller, "SaveAsync", cultureCode);
+			return await apiClient.PostAsync<DispatchSettingDTO>(entityDTO, Controller, "SaveAsync", cultureCode);
 		}
 
 		public async Task<List<DispatchSettingDTO>> GetForTypeAsync(DispatchType dispatchType, string cultureCode = null)

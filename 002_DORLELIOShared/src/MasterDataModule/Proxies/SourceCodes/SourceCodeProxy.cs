@@ -28,7 +28,7 @@ public class SourceCodeProxy : DORLELIOProxyBase<SourceCodeDTO>, ISourceCodeProx
 
     public async Task<SourceCodeDTO> SaveAsync(SourceCodeDTO entityDTO, string cultureCode = null)
     {
-        return await client.PostAsync(entityDTO, Controller, nameof(SaveAsync), cultureCode);
+        return await client.PostAsync<SourceCodeDTO>(entityDTO, Controller, nameof(SaveAsync), cultureCode);
     }
 
     /// <summary>

@@ -27,7 +27,7 @@ public class CompanyPriceProxy :  DORLELIOProxyBase<CompanyPriceDTO>, ICompanyPr
     /// </summary>
     public async Task<CompanyPriceDTO> SaveAsync(CompanyPriceDTO companyPriceDTO, string cultureCode = null)
     {
-        return await apiClient.PostAsync(companyPriceDTO, Controller, nameof(SaveAsync), cultureCode);
+        return await apiClient.PostAsync<CompanyPriceDTO>(companyPriceDTO, Controller, nameof(SaveAsync), cultureCode);
     }
 
 

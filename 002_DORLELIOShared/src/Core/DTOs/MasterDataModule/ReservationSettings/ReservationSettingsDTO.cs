@@ -6,6 +6,6 @@ public class ReservationSettingsDTO : EntityDTO
 {
     public string Category { get; set; }
     public string Identifier { get; set; }
-    public bool? BoolValue { get; set; }
+    public bool BoolValue { get; set; }
     public string Value { get; set; }
 }
