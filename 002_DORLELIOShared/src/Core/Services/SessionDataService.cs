@@ -9,14 +9,6 @@ using DORLELIO.Shared.Core.DTOs.AccountingModule.Currencies;
 using DORLELIO.Shared.Core.DTOs.AddressModule.Addresses;
 using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
 using DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards;
-using DORLELIO.Shared.Core.DTOs.CommonModule.Notes;
-using DORLELIO.Shared.Core.DTOs.Documents.Confirmations;
-using DORLELIO.Shared.Core.DTOs.Documents.Invoices;
-using DORLELIO.Shared.Core.DTOs.Documents.Proformas;
-using DORLELIO.Shared.Core.DTOs.MarketingModule.MarketingSegments;
-using DORLELIO.Shared.Core.DTOs.MarketingModule.Offices;
-using DORLELIO.Shared.Core.DTOs.MarketingModule.SalesChannels;
-using DORLELIO.Shared.Core.DTOs.MarketingModule.SalesPersons;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.CancellationPolicies;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ChildLevels;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Equipments;
@@ -27,13 +19,8 @@ using DORLELIO.Shared.Core.DTOs.MasterDataModule.ReservationSettings;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Rooms;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.RoomCategories;
 using DORLELIO.Shared.Core.DTOs.PricingSystem.Packages;
-using DORLELIO.Shared.Core.DTOs.PricingSystem.RateCategories;
 using DORLELIO.Shared.Core.DTOs.PricingSystem.RateTemplates;
-using DORLELIO.Shared.Core.DTOs.ReservationModule.Extras.ExtraComponents;
-using DORLELIO.Shared.Core.DTOs.ReservationModule.Extras.ExtraGroups;
-using DORLELIO.Shared.Core.DTOs.ReservationModule.Extras.Extras;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
-using DORLELIO.Shared.Core.DTOs.ReservationModule.ReservationUnits;
 using DORLELIO.Shared.Core.Interfaces;
 
 namespace DORLELIO.Shared.Core.Services

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.AccountingModule.DTOs.PaymentMethods;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
 using DORLELIO.Shared.Core.Interfaces;
 

@@ -1,4 +1,3 @@
-using DORLELIO.Shared.AccountingModule.DTOs.Invoice;
 using DORLELIO.Shared.Core.DTOs.AccountingModule;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
 using DORLELIO.Shared.Core.DTOs.Shared;

@@ -1,7 +1,6 @@
 using DORLELIO.Shared.Core.DTOs.AccountingModule;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.Payments;
-using DORLELIO.Shared.Core.DTOs.Auxiliaries.Countries;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Interfaces;

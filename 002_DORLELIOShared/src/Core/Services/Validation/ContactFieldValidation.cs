@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
-using DORLELIO.Shared.Core.DTOs.Validation;
 using DORLELIO.Shared.Core.Enums;
 using DORLELIO.Shared.Core.Enums.AddressModule.Contacts;
 using DORLELIO.Shared.Core.Helpers;

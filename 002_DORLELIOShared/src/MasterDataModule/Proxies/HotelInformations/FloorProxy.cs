@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.DTOs.MasterDataModule.HotelCategories;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.HotelInformations;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;

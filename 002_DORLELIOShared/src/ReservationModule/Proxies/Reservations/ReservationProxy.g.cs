@@ -1,7 +1,6 @@
 using DORLELIO.Shared.Core.DTOs.DashboardModule;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.DispatchSettings;
 using DORLELIO.Shared.Core.DTOs.ReportTemplates;
-using DORLELIO.Shared.Core.DTOs.Reports.RegistrationForms;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.CheckIn;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.CheckOut;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
@@ -12,7 +11,6 @@ using DORLELIO.Shared.Core.DTOs.ReservationModule.ModifyReservationRoom;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.RoomSearch;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using System.Globalization;
-using DORLELIO.Shared.Core.DTOs.RoomType;
 using DORLELIO.Shared.Core.Enums.ReservationModule;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Models.Bases;

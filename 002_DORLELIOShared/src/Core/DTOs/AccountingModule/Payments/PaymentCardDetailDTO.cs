@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.DTOs.Common;
 using DORLELIO.Shared.Core.Interfaces;
 namespace DORLELIO.Shared.Core.DTOs.AccountingModule.Payments;
 

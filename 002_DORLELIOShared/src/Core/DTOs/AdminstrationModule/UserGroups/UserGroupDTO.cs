@@ -1,6 +1,5 @@
 using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Users;
-using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Groups;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;

@@ -4,7 +4,6 @@ using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.Attributes.Context;
 using DORLELIO.Shared.Core.Converter;
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.DTOs.Forms;
 using DORLELIO.Shared.Core.Enums.ScheduleModule.Appointments;
 using DORLELIO.Shared.Core.Helpers;
 using DORLELIO.Shared.Core.Interfaces.Context;

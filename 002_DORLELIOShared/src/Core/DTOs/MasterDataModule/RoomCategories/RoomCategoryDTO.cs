@@ -1,7 +1,6 @@
 using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DataAnnotations;
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.DTOs.MasterDataModule.Adults;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Equipments;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Shareds;
 using DORLELIO.Shared.Core.DTOs.Shared;

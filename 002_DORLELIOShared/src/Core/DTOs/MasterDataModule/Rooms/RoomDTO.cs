@@ -1,7 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using DORLELIO.Shared.Core.Attributes;
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.DTOs.MasterDataModule.Adults;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Equipments;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.HotelInformations;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.RoomCategories;

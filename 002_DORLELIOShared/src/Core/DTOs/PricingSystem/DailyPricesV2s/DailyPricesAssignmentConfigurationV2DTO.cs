@@ -1,7 +1,6 @@
 using System.Text.Json.Serialization;
 using DORLELIO.Shared.Core.Contract;
 using DORLELIO.Shared.Core.Converter;
-using DORLELIO.Shared.Core.DTOs.HotelModule;
 using DORLELIO.Shared.Core.Enums.PricingSystem;
 
 namespace DORLELIO.Shared.Core.DTOs.PricingSystem.DailyPricesV2s;

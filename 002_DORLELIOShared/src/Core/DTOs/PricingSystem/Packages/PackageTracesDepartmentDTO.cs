@@ -1,4 +1,3 @@
-using DORLELIO.Shared.Core.DTOs.HotelModule;
 
 namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages;
 
