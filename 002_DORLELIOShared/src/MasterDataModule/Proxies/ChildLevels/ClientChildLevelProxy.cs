@@ -1,12 +1,9 @@
-using DORLELIO.Shared.Core.Configuration;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ChildLevels;
 using DORLELIO.Shared.Core.Interfaces;
-using DORLELIO.Shared.Core.Localization;
 using DORLELIO.Shared.Core.Models.Bases;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.ChildLevels;
 using Microsoft.Extensions.Logging;
-using Galbelix.Blazor.Web.Interfaces;
 using System.Net.Http;
 
 namespace DORLELIO.Shared.MasterDataModule.Proxies.ChildLevels
