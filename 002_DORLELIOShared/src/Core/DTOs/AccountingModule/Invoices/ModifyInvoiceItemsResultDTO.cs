@@ -1,0 +1,5 @@
+namespace DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
+
+public class ModifyInvoiceItemsResultDTO
+{
+}

@@ -1,5 +1,0 @@
-namespace DORLELIO.Shared.Core.DTOs.Auxiliaries;
-
-public class ModifyInvoiceItemsResultDTO
-{
-}
