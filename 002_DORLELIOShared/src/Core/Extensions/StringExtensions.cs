@@ -1,4 +1,3 @@
-using Microsoft.IdentityModel.Tokens;
 using DORLELIO.Shared.Core.Interfaces;
 using System.Text;
 
@@ -6,6 +5,11 @@ namespace DORLELIO.Shared.Core.Extensions;
 
 public static class StringExtensions
 {
+    public static bool IsNullOrEmpty(this string value)
+    {
+        return string.IsNullOrEmpty(value);
+    }
+
     #region replace
     public static string ReplaceFirstOccurrence(this string source, string find, string replace)
     {

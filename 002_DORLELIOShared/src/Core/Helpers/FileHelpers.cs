@@ -659,9 +659,9 @@ namespace DORLELIO.Shared.Core.Helpers
                 }
 
                 var imageFormatManager = Configuration.Default.ImageFormatsManager;
-                imageFormatManager.TryFindFormatByMimeType(mimeType, out IImageFormat imageFormat);
+                IImageFormat imageFormat = imageFormatManager.FindFormatByMimeType(mimeType);
 
-                var encoder = imageFormatManager.GetEncoder(imageFormat);
+                var encoder = imageFormatManager.FindEncoder(imageFormat);
                 image.Save(stream, encoder);
 
                 // The image is disposed only on this success path; an exception while encoding

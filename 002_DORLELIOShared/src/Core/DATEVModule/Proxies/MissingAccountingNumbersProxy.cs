@@ -32,7 +32,7 @@ namespace DORLELIO.Shared.Core.DATEVModule.Proxies
         /// </summary>
         public async Task<List<MissingAccountingNumberDTO>> PutAsync(List<MissingAccountingNumberDTO> entities)
         {
-            return await apiClient.PutForAsync(entities, Controller);
+            return await apiClient.PutForAsync<MissingAccountingNumberDTO>(entities, Controller);
         }
     }
 }
