@@ -3,12 +3,12 @@ namespace DORLELIO.Shared.Core.Helpers
     public static class DateTimeHelper
     {
         /// <summary>
-        /// The days from <paramref name="from"/> up to, not including, <paramref name="until"/>:
-        /// the nights of a stay from arrival to departure. Nothing when until is not after from.
+        /// The days from <paramref name="from"/> up to and including <paramref name="until"/>.
+        /// Nothing when until is before from.
         /// </summary>
         public static IEnumerable<DateOnly> EachDay(DateOnly from, DateOnly until)
         {
-            for (var day = from; day < until; day = day.AddDays(1))
+            for (var day = from; day <= until; day = day.AddDays(1))
             {
                 yield return day;
             }

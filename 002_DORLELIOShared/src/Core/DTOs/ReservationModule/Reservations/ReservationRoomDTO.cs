@@ -232,7 +232,7 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
                         > newDeparture.DayNumber - newArrival.DayNumber)
                     {
                         // neuen Verrechnungszeitraum bestimmen
-                        IEnumerable<DateOnly> packageItemDates = DateTimeHelper.EachDay(newArrival, newDeparture);
+                        IEnumerable<DateOnly> packageItemDates = DateTimeHelper.EachDay(newArrival, newDeparture.AddDays(-1));
 
                         // startenddatumsspezifische  Items bestimmen, die auf jeden Fall gelöscht werden müssen
                         var invoiceItemsToDelete = new List<InvoiceItemDTO>();
@@ -320,7 +320,7 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
         private List<InvoiceItemDTO> GetInvoiceItemsForShortenedStay(List<InvoiceItemDTO> newInvoiceItemSet, DateOnly newArrival, DateOnly newDeparture)
         {
             // neuen Verrechnungszeitraum bestimmen
-            IEnumerable<DateOnly> packageItemDates = DateTimeHelper.EachDay(newArrival, newDeparture);
+            IEnumerable<DateOnly> packageItemDates = DateTimeHelper.EachDay(newArrival, newDeparture.AddDays(-1));
 
             // startenddatumsspezifische  Items bestimmen, die auf jeden Fall gelöscht werden müssen
             var invoiceItemsToDelete = new List<InvoiceItemDTO>();
