@@ -1,5 +1,7 @@
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.Devices;
 using DORLELIO.Shared.Core.Helpers;
 using DORLELIO.Shared.Core.Services;
+using DORLELIO.Shared.Services.Http.Shared.Models;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
@@ -39,5 +41,18 @@ public class SearchTests
     public void Matching_chars_count_every_occurrence(string s1, string s2, int expected)
     {
         Assert.Equal(expected, StringSearchHelper.NumberOfMatchingChars(s1, s2));
+    }
+
+    [Theory]
+    [InlineData(new[] { 1, 2, 3 }, new[] { 3 }, 1, 5, new[] { 2, 3 })]
+    [InlineData(null, new[] { 0 }, null, 1, new[] { 1 })]
+    [InlineData(null, new[] { 1 }, 0, 0, new[] { 0, 2, 3, 4 })]
+    public void Data_query_picks_before_ignoring_then_pages(int[] pick, int[] ignore, int? start, int? quantity, int[] expected)
+    {
+        var ids = Enumerable.Range(0, 5).Select(_ => Guid.NewGuid()).ToArray();
+        var devices = ids.Select((id, i) => new DeviceDTO { Id = id, Name = i.ToString() }).AsQueryable();
+        var query = new DataQuery { Pick = pick?.Select(i => ids[i]), Ignore = ignore.Select(i => ids[i]), StartPosition = start, ItemsQuantity = quantity };
+
+        Assert.Equal(expected.Select(i => i.ToString()), DataQueryHelper.AppendToQuery(query, devices).Select(d => d.Name));
     }
 }
