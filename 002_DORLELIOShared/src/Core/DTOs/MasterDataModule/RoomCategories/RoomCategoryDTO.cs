@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.Base;
-using DORLELIO.Shared.Core.DTOs.MasterDataModule.Adults;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Equipments;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Shareds;
 using DORLELIO.Shared.Core.DTOs.Shared;

@@ -1,6 +1,5 @@
 using System.Text.Json.Serialization;
 using DORLELIO.Shared.Core.Converter;
-using DORLELIO.Shared.Core.DTOs.HotelModule;
 using DORLELIO.Shared.Core.Enums.PricingSystem;
 
 namespace DORLELIO.Shared.Core.DTOs.PricingSystem.DailyPricesV2s;
