@@ -27,7 +27,7 @@ namespace DORLELIO.Shared.Core.Services
             // Staying in the same status is always allowed. No predicates are run for it.
             if (source.Equals(destinationState)) return (true, "");
 
-            if (matchingTransitions == null)
+            if (!matchingTransitions.Any())
             {
                 return (false, "Statuswechsel ist nicht erlaubt.");
             }
