@@ -1,5 +1,4 @@
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Users;
-using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Groups;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
