@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Logging;
-using Microsoft.IdentityModel.Tokens;
 using DORLELIO.Blazor.Services.Settings.Shared.Interfaces;
 using DORLELIO.Blazor.Shared.Bases;
 using DORLELIO.Blazor.Shared.Helpers;

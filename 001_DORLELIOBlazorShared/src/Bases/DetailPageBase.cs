@@ -213,7 +213,7 @@ public abstract class DetailPageBase<
                             file.UploadFileCategory = UploadCategory;
                         }
 
-                        if (file.FileType == DORLELIO.Shared.Core.Enums.Shared.FileType.File)
+                        if (file.FileType == DORLELIO.Shared.Core.Enums.Shared.FileType.Document)
                         {
                             file.TextInputLabelText = FileHelpers.GetMessage("LabelFileName");
                             file.PreviewIconUrl = FileHelpers.GetMessage("DefaultFileIconPath");

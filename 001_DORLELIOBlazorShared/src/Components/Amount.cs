@@ -66,13 +66,13 @@ namespace DORLELIO.Blazor.Shared.Components
         {
             // Left maps to Amount. Any other AmountType shows the switch on the right.
             AmountType = switchPosition == SwitchPosition.Left ?
-                DORLELIO.Shared.Core.Enums.Shared.AdjustmentValueType.Amount : DORLELIO.Shared.Core.Enums.Shared.AdjustmentValueType.Percentage;
+                DORLELIO.Shared.Core.Enums.Shared.AdjustmentValueType.Absolute : DORLELIO.Shared.Core.Enums.Shared.AdjustmentValueType.Percentage;
             await AmountTypeChanged.InvokeAsync(AmountType);
         }
 
         private SwitchPosition getIsPositiveSwitchPosition => !IsPositive ? SwitchPosition.Right : SwitchPosition.Left;
 
-        private SwitchPosition getAmountTypeSwitchPosition => AmountType != DORLELIO.Shared.Core.Enums.Shared.AdjustmentValueType.Amount
+        private SwitchPosition getAmountTypeSwitchPosition => AmountType != DORLELIO.Shared.Core.Enums.Shared.AdjustmentValueType.Absolute
             ? SwitchPosition.Right : SwitchPosition.Left;
 
         [Parameter]

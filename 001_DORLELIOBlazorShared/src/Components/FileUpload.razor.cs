@@ -192,7 +192,7 @@ public class FileUpload : ComponentBase
         newFile.TextInputReadonly = false;
         newFile.TextInputLabelText = FileHelpers.GetMessage("LabelImageName");
         newFile.UploadFileCategory = UploadCategory;
-        if (newFile.FileType == FileType.File)
+        if (newFile.FileType == FileType.Document)
         {
             newFile.TextInputLabelText = FileHelpers.GetMessage("LabelFileName");
             newFile.FileUrl = FileHelpers.GetMessage("DefaultFileIconPath");

@@ -39,7 +39,7 @@ namespace DORLELIO.Blazor.Shared.Helpers
 
             switch (reportPeriod)
             {
-                case ReportPeriod.yesterday:
+                case ReportPeriod.LastYear:
 
                     // last year: 01.01 00:00 - 31.12 23:59:59
                     firstDayTime = new DateTime(lastyear - 1, 1, 1);
@@ -47,80 +47,80 @@ namespace DORLELIO.Blazor.Shared.Helpers
                     // keeps .999, so end precision differs between cases.
                     lastDayTime = firstDayTime.AddYears(1).AddSeconds(-1);
                     break;
-                case ReportPeriod.last_month:
+                case ReportPeriod.LastMonth:
 
                     // last month: month -1 first 00:00 - end 24:00
                     firstDayTime = new DateTime(dateTime.Year, lastmonth, 1).AddMonths(-1);
                     lastDayTime = firstDayTime.AddMonths(1).AddSeconds(-1);
                     break;
-                case ReportPeriod.last_week:
+                case ReportPeriod.LastWeek:
                     // last week: the monday last week to sunday last week 23:59:59
                     firstDayTime = now.AddDays(-(((int)dateTime.DayOfWeek + 6) % 7) - 7);
                     lastDayTime = firstDayTime.AddDays(7).AddSeconds(-1);
                     break;
-                case ReportPeriod.last24H:
+                case ReportPeriod.LastDay:
                     // yesterday: yesterday 00:00 - yesterday 23:59:59
                     firstDayTime = now.AddDays(-1);
                     lastDayTime = nowEnd.AddDays(-1);
                     break;
-                case ReportPeriod.year_to_date:
+                case ReportPeriod.CurrentYear:
                     // year to date: actual year 01.01 00:00 - now
                     firstDayTime = new DateTime(lastyear, 1, 1);
                     // Ranges ending "now" use the exact current time, not the end of today.
                     lastDayTime = dateTime;
                     break;
-                case ReportPeriod.month_to_date:
+                case ReportPeriod.CurrentMonth:
                     // actual month: actual month 1 00:00 - now
                     firstDayTime = new DateTime(lastyear, lastmonth, 1);
                     lastDayTime = dateTime;
                     break;
-                case ReportPeriod.week_to_date:
+                case ReportPeriod.CurrentWeek:
                     // actual week: actual monday 00:00 - now
                     firstDayTime = now.AddDays(-(((int)now.DayOfWeek + 6) % 7));
                     lastDayTime = dateTime;
                     break;
-                case ReportPeriod.today:
+                case ReportPeriod.CurrentDay:
                     // today: today 00:00 - now
                     firstDayTime = now;
                     lastDayTime = dateTime;
                     break;
-                case ReportPeriod.next_year:
+                case ReportPeriod.CurrentYearToEnd:
                     // this year: 01.01 00:00 - ende year 24:00
                     firstDayTime = new DateTime(lastyear, 1, 1);
                     // The range runs from 01.01 00:00 to 31.12 23:59:59 of the current year.
                     lastDayTime = firstDayTime.AddYears(1).AddSeconds(-1);
                     break;
-                case ReportPeriod.next_month:
+                case ReportPeriod.CurrentMonthToEnd:
                     // month: first 00:00 - end 24:00
                     firstDayTime = new DateTime(lastyear, lastmonth, 1);
                     lastDayTime = firstDayTime.AddMonths(1).AddSeconds(-1);
                     break;
-                case ReportPeriod.next_week:
+                case ReportPeriod.CurrentWeekToEnd:
                     // current week: current monday (00:00:00) - sunday 23:59:59
                     firstDayTime = now.AddDays(-(((int)now.DayOfWeek + 6) % 7));
                     lastDayTime = firstDayTime.AddDays(7).AddSeconds(-1);
                     break;
-                case ReportPeriod.current_day:
+                case ReportPeriod.CurrentDayToEnd:
                     // current day: current day 00:00:00 - 23:59:59;
                     firstDayTime = now;
                     lastDayTime = nowEnd;
                     break;
-                case ReportPeriod.next_next_year:
+                case ReportPeriod.NextYear:
                     firstDayTime = new DateTime(lastyear + 1, 1, 1);
                     lastDayTime = firstDayTime.AddYears(1).AddSeconds(-1);
                     break;
-                case ReportPeriod.next_next_month:
+                case ReportPeriod.NextMonth:
                     // AddMonths on day 1 never clamps, so the range is the whole of next month,
                     // for example 01.03 to 31.03 23:59:59.
                     firstDayTime = new DateTime(lastyear, lastmonth, 1).AddMonths(1);
                     lastDayTime = firstDayTime.AddMonths(1).AddSeconds(-1);
                     break;
-                case ReportPeriod.next_next_week:
+                case ReportPeriod.NextWeek:
                     // Adding 7 to this week's Monday offset gives next week's Monday.
                     firstDayTime = now.AddDays(-(((int)now.DayOfWeek + 6) % 7) + 7);
                     lastDayTime = firstDayTime.AddDays(7).AddSeconds(-1);
                     break;
-                case ReportPeriod.next_day:
+                case ReportPeriod.NextDay:
                     firstDayTime = now.AddDays(1);
                     lastDayTime = nowEnd.AddDays(1);
                     break;
@@ -157,7 +157,7 @@ namespace DORLELIO.Blazor.Shared.Helpers
                 value = Math.Round(value);
             }
 
-            if (tileOutputType == TileOutputType.Average || tileOutputType == TileOutputType.Percentage)
+            if (tileOutputType == TileOutputType.Average || tileOutputType == TileOutputType.Percent)
             {
                 // When precision is above 2, the "0.00" format below rounds again to two places.
                 // When it is below 2, the extra places show as zeros, for example precision 0
@@ -168,7 +168,7 @@ namespace DORLELIO.Blazor.Shared.Helpers
             // The custom format uses the current culture's decimal separator.
             string valueString = value.ToString("0.00");
 
-            if (tileOutputType == TileOutputType.Percentage && valueString != string.Empty && valueString.Length > 0)
+            if (tileOutputType == TileOutputType.Percent && valueString != string.Empty && valueString.Length > 0)
             {
                 valueString += " %";
             }
@@ -250,13 +250,13 @@ namespace DORLELIO.Blazor.Shared.Helpers
                 catch (Exception e)
                 {
                     Logging.Log(viewModelData.Value, 1, "ERROR in: viewModel.Value");
-                    Logging.Log(e.Message, 1, idToKeep: 1, methodName: nameof(GetIndicatorValue));
+                    Logging.Log(e.Message, 1, caller: nameof(GetIndicatorValue));
                 }
             }
 
             // Percentage and Average show the mean of the parsed values. Every other type shows
             // their sum. For example, 10, 20 and 30 give 20 as a percentage and 60 as currency.
-            if ((indicatorPreference.TileOutputType == TileOutputType.Percentage || indicatorPreference.TileOutputType == TileOutputType.Average) && resultCounter > 0)
+            if ((indicatorPreference.TileOutputType == TileOutputType.Percent || indicatorPreference.TileOutputType == TileOutputType.Average) && resultCounter > 0)
             {
                 resultValue /= resultCounter;
             }

@@ -26,15 +26,15 @@ internal class DisplayNameService : IDisplayNameService
             // The child-level name is used only when personCount is null and bedType is set; a
             // null childLevelName still gets the bed suffix.
             name = childLevelName;
-            if (bedType == BedType.None)
+            if (bedType == BedType.RegularBed)
             {
                 name += " (im regulären Bett)";
             }
-            else if (bedType == BedType.ParentalBed)
+            else if (bedType == BedType.ParentsBed)
             {
                 name += " (im Bett der Eltern)";
             }
-            else if (bedType == BedType.FoldingBed)
+            else if (bedType == BedType.ExtraBed)
             {
                 name += " (im Zustellbett)";
             }

@@ -234,9 +234,9 @@ public partial class STTopRow : ComponentBase
     {
         // EntityId may be null here. The dialog result is not used.
         _ = await DialogService.ShowDialogAsync(typeof(AuditsModal),
-        new(nameof(AuditsModal.ReferenceId), EntityId),
-        new(nameof(AuditsModal.ObjectType), ObjectType),
-        options: new()
+        [new(nameof(AuditsModal.ReferenceId), EntityId),
+        new(nameof(AuditsModal.ObjectType), ObjectType)],
+        modalOptions: new()
         {
             Size = ModalSize.Large,
             Position = ModalPosition.BottomRight,

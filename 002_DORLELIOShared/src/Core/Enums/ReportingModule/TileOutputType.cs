@@ -25,6 +25,9 @@ namespace DORLELIO.Shared.Core.Enums.ReportingModule
         Progress,
 
         [Description("Kreisdiagramm")]
-        PieChart
+        PieChart,
+
+        [Description("Durchschnitt")]
+        Average
     }
 }

@@ -21,6 +21,7 @@ namespace DORLELIO.Shared.Core.Enums.AdminstrationModule.Journals
 		ReservationRoomInfoDTO = 12,
 		boolean = 13,
 		text = 14,
-		ReservationRoomDTO = 15
+		ReservationRoomDTO = 15,
+		Contract = 16
 	}
 }
