@@ -1,15 +1,17 @@
+using System.ComponentModel;
+
 namespace DORLELIO.Shared.Core.Enums
 {
     /// <summary>
-    /// How an appointment repeats ("Wiederholung"): not at all, or every day, week, month or year
-    /// (the frequencies of its iCalendar recurrence rule), up to Until when that is set.
+    /// How an appointment repeats ("Wiederholung" in the appointment dialog); beside it the event
+    /// keeps its iCalendar RecurrenceRule, whose frequencies these are.
     /// </summary>
     public enum EventRecurrenceType
     {
-        None = 0,
-        Daily = 1,
-        Weekly = 2,
-        Monthly = 3,
-        Yearly = 4
+        [Description("Keine")] None = 0,
+        [Description("Täglich")] Daily = 1,
+        [Description("Wöchentlich")] Weekly = 2,
+        [Description("Monatlich")] Monthly = 3,
+        [Description("Jährlich")] Yearly = 4
     }
 }
