@@ -26,7 +26,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             public string EchoToken { get; set; }
 
             [XmlAttribute]
-            public DateTime? TimeStamp { get; set; }
+            public DateTime TimeStamp { get; set; }
 
             [XmlAttribute]
             public string Target { get; set; }
@@ -135,7 +135,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             [XmlAttribute]
             public string EchoToken { get; set; }
             [XmlAttribute]
-            public DateTime? TimeStamp { get; set; }
+            public DateTime TimeStamp { get; set; }
             [XmlAttribute]
             public string Target { get; set; }
             [XmlAttribute]
@@ -197,9 +197,9 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
         public class TimeSpan
         {
             [XmlAttribute]
-            public DateTime? Start { get; set; }
+            public DateTime Start { get; set; }
             [XmlAttribute]
-            public DateTime? End { get; set; }
+            public DateTime End { get; set; }
         }
 
         [XmlRoot]

@@ -25,7 +25,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             [XmlAttribute]
             public string EchoToken { get; set; }
             [XmlAttribute]
-            public DateTime? TimeStamp { get; set; }
+            public DateTime TimeStamp { get; set; }
             [XmlAttribute]
             public string Target { get; set; }
             [XmlAttribute]
@@ -101,7 +101,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             [XmlAttribute]
             public string EchoToken { get; set; }
             [XmlAttribute]
-            public DateTime? TimeStamp { get; set; }
+            public DateTime TimeStamp { get; set; }
             [XmlAttribute]
             public string Target { get; set; }
             [XmlAttribute]
@@ -138,10 +138,10 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             /// default date.
             /// </summary>
             [XmlAttribute]
-            public bool? RoomStayReservation { get; set; }
+            public bool RoomStayReservation { get; set; }
 
             [XmlAttribute]
-            public DateTime? CreateDateTime { get; set; }
+            public DateTime CreateDateTime { get; set; }
 
             [XmlAttribute]
             public string CreatorID { get; set; }

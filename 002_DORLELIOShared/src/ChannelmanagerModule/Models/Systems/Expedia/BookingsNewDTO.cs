@@ -28,7 +28,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             /// DateTime.MinValue.
             /// </summary>
             [System.Xml.Serialization.XmlAttribute]
-            public DateTime? TimeStamp { get; set; }
+            public DateTime TimeStamp { get; set; }
             [System.Xml.Serialization.XmlAttribute]
             public string Target { get; set; }
             [System.Xml.Serialization.XmlAttribute]
@@ -144,7 +144,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             [System.Xml.Serialization.XmlAttribute]
             public string EchoToken { get; set; }
             [System.Xml.Serialization.XmlAttribute]
-            public DateTime? TimeStamp { get; set; }
+            public DateTime TimeStamp { get; set; }
             [System.Xml.Serialization.XmlAttribute]
             public string Target { get; set; }
             [System.Xml.Serialization.XmlAttribute]
@@ -189,10 +189,10 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             /// Nullable bool so that an absent attribute stays null rather than turning into false.
             /// </summary>
             [System.Xml.Serialization.XmlAttributeAttribute()]
-            public bool? RoomStayReservation { get; set; }
+            public bool RoomStayReservation { get; set; }
 
             [System.Xml.Serialization.XmlAttributeAttribute()]
-            public DateTime? CreateDateTime { get; set; }
+            public DateTime CreateDateTime { get; set; }
 
             [System.Xml.Serialization.XmlAttributeAttribute()]
             public string CreatorID { get; set; }

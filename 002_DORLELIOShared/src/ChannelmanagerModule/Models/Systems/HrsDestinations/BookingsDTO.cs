@@ -669,6 +669,8 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
             [XmlElement(ElementName = "last_change")]
             public LastChange LastChange { get; set; }
 
+            public Filter() { }
+
             /// <summary>
             /// Constructs a new Filter object.
             /// </summary>
@@ -710,6 +712,8 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
             [XmlAttribute(AttributeName = "tid")]
             public string Client { get; set; }
 
+            public Branch() { }
+
             /// <summary>
             /// Constructs a new Branch object.
             /// </summary>
@@ -735,6 +739,8 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
             [XmlAttribute(AttributeName = "tid")]
             public string HotelId { get; set; }
 
+            public Object() { }
+
             /// <summary>
             /// Constructs a new Object.
             /// </summary>
@@ -759,6 +765,8 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
             /// </summary>
             [XmlAttribute(AttributeName = "start")]
             public string Start { get; set; }
+
+            public LastChange() { }
 
             /// <summary>
             /// Constructs a new LastChange.

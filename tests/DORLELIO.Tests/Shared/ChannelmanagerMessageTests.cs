@@ -1,0 +1,89 @@
+using System.Collections;
+using System.Collections.Immutable;
+using System.Reflection;
+using System.Xml.Serialization;
+using DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Lux;
+using Xunit;
+
+namespace DORLELIO.Tests.Shared;
+
+public class ChannelmanagerMessageTests
+{
+    private const string Systems = "DORLELIO.Shared.ChannelmanagerModule.Models.Systems.";
+
+    public static TheoryData<string> SystemNames() => new(typeof(AvailabilitiesDTO).Assembly.GetTypes()
+        .Where(t => t.Namespace?.StartsWith(Systems) == true).Select(t => t.Namespace.Substring(Systems.Length)).Distinct().Order());
+
+    // Outgoing messages that are meant not to read back: each Hotelnetsolutions RuleMessage starts
+    // with one empty booking rule for callers to fill, and Dirs21 writes both rate lists under one
+    // element name.
+    private static readonly string[] SendOnly = { "Hotelnetsolutions.RestrictionsDTO+OTA_HotelBookingRuleNotifRQ", "Dirs21.UpdateDTO+UpdateRequest" };
+
+    // The messages of a system: its XML types that no other type of the system holds.
+    private static IEnumerable<Type> Messages(string system)
+    {
+        var types = typeof(AvailabilitiesDTO).Assembly.GetTypes()
+            .Where(t => t.Namespace == Systems + system && t.IsClass && !t.IsAbstract && t.GetCustomAttribute<XmlRootAttribute>() != null && t.GetConstructor(Type.EmptyTypes) != null).ToList();
+        var held = types.SelectMany(t => t.GetProperties()).Select(p => ElementType(p.PropertyType) ?? p.PropertyType).ToHashSet();
+        return types.Where(t => !held.Contains(t) && !SendOnly.Contains(t.FullName.Substring(Systems.Length)));
+    }
+
+    private static Type ElementType(Type type) => type.IsArray ? type.GetElementType()
+        : type.IsGenericType && typeof(IEnumerable).IsAssignableFrom(type) ? type.GetGenericArguments()[0] : null;
+
+    // Fills every writable member with a sample value, as a message built for sending would be.
+    private static object Sample(Type type, int depth, ImmutableStack<Type> path = null)
+    {
+        type = Nullable.GetUnderlyingType(type) ?? type;
+        if (type == typeof(string)) return "S" + depth;
+        if (type == typeof(bool)) return true;
+        if (type.IsEnum) return Enum.GetValues(type).GetValue(Enum.GetValues(type).Length - 1);
+        if (type == typeof(DateTime)) return new DateTime(2024, 5, 1, 14, 0, 0);
+        if (type == typeof(DateOnly)) return new DateOnly(2024, 5, 1);
+        if (type == typeof(decimal)) return 12.5m;
+        if (type == typeof(double) || type == typeof(float)) return Convert.ChangeType(2.5, type);
+        if (type.IsPrimitive) return Convert.ChangeType(7, type);
+        path ??= ImmutableStack<Type>.Empty;
+        if (path.Contains(type) || type == typeof(object)) return null;
+        if (ElementType(type) is { } element)
+        {
+            var item = Sample(element, depth + 1, path);
+            if (type.IsArray) { var array = Array.CreateInstance(element, 1); array.SetValue(item, 0); return array; }
+            var list = (IList)Activator.CreateInstance(type);
+            list.Add(item);
+            return list;
+        }
+        if (type.GetConstructor(Type.EmptyTypes) == null) return null;
+        var value = Activator.CreateInstance(type);
+        foreach (var property in type.GetProperties().Where(p => p.CanWrite && p.GetIndexParameters().Length == 0 && p.GetCustomAttribute<XmlIgnoreAttribute>() == null))
+        {
+            if (Sample(property.PropertyType, depth + 1, path.Push(type)) is { } member) property.SetValue(value, member);
+        }
+        return value;
+    }
+
+    private static string Write(XmlSerializer serializer, object message)
+    {
+        using var writer = new StringWriter();
+        serializer.Serialize(writer, message);
+        return writer.ToString();
+    }
+
+    [Theory]
+    [MemberData(nameof(SystemNames))]
+    public void Messages_of_each_system_serialize_to_xml_and_read_back_equal(string system)
+    {
+        var messages = Messages(system).ToList();
+        Assert.NotEmpty(messages);
+        foreach (var type in messages)
+        {
+            var serializer = new XmlSerializer(type);
+            var xml = Write(serializer, Sample(type, 0));
+
+            var readBack = serializer.Deserialize(new StringReader(xml));
+
+            Assert.Contains("S", xml);
+            Assert.True(xml == Write(serializer, readBack), type.FullName);
+        }
+    }
+}
