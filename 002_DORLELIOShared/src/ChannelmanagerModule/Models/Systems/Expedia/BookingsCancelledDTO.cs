@@ -27,6 +27,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
 
             [XmlAttribute]
             public DateTime TimeStamp { get; set; }
+            [XmlIgnore] public bool TimeStampSpecified { get; set; }
 
             [XmlAttribute]
             public string Target { get; set; }
@@ -136,6 +137,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             public string EchoToken { get; set; }
             [XmlAttribute]
             public DateTime TimeStamp { get; set; }
+            [XmlIgnore] public bool TimeStampSpecified { get; set; }
             [XmlAttribute]
             public string Target { get; set; }
             [XmlAttribute]
@@ -198,8 +200,10 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
         {
             [XmlAttribute]
             public DateTime Start { get; set; }
+            [XmlIgnore] public bool StartSpecified { get; set; }
             [XmlAttribute]
             public DateTime End { get; set; }
+            [XmlIgnore] public bool EndSpecified { get; set; }
         }
 
         [XmlRoot]

@@ -26,6 +26,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             public string EchoToken { get; set; }
             [XmlAttribute]
             public DateTime TimeStamp { get; set; }
+            [XmlIgnore] public bool TimeStampSpecified { get; set; }
             [XmlAttribute]
             public string Target { get; set; }
             [XmlAttribute]
@@ -102,6 +103,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             public string EchoToken { get; set; }
             [XmlAttribute]
             public DateTime TimeStamp { get; set; }
+            [XmlIgnore] public bool TimeStampSpecified { get; set; }
             [XmlAttribute]
             public string Target { get; set; }
             [XmlAttribute]
@@ -134,14 +136,16 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
         public class HotelResModify
         {
             /// <summary>
-            /// The nullable attribute types let an absent attribute be told apart from false or a
-            /// default date.
+            /// The Specified flags let an absent attribute be told apart from false or a default
+            /// date.
             /// </summary>
             [XmlAttribute]
             public bool RoomStayReservation { get; set; }
+            [XmlIgnore] public bool RoomStayReservationSpecified { get; set; }
 
             [XmlAttribute]
             public DateTime CreateDateTime { get; set; }
+            [XmlIgnore] public bool CreateDateTimeSpecified { get; set; }
 
             [XmlAttribute]
             public string CreatorID { get; set; }

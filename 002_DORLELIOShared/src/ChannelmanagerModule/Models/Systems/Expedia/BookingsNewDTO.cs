@@ -24,11 +24,12 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             [System.Xml.Serialization.XmlAttribute]
             public string EchoToken { get; set; }
             /// <summary>
-            /// Nullable so the attribute is left out when no time is set, instead of writing
-            /// DateTime.MinValue.
+            /// TimeStampSpecified false leaves the attribute out when no time is set, instead of
+            /// writing DateTime.MinValue.
             /// </summary>
             [System.Xml.Serialization.XmlAttribute]
             public DateTime TimeStamp { get; set; }
+            [XmlIgnore] public bool TimeStampSpecified { get; set; }
             [System.Xml.Serialization.XmlAttribute]
             public string Target { get; set; }
             [System.Xml.Serialization.XmlAttribute]
@@ -145,6 +146,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             public string EchoToken { get; set; }
             [System.Xml.Serialization.XmlAttribute]
             public DateTime TimeStamp { get; set; }
+            [XmlIgnore] public bool TimeStampSpecified { get; set; }
             [System.Xml.Serialization.XmlAttribute]
             public string Target { get; set; }
             [System.Xml.Serialization.XmlAttribute]
@@ -186,13 +188,15 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
         {
 
             /// <summary>
-            /// Nullable bool so that an absent attribute stays null rather than turning into false.
+            /// An absent attribute leaves RoomStayReservationSpecified false, so it is told apart from false.
             /// </summary>
             [System.Xml.Serialization.XmlAttributeAttribute()]
             public bool RoomStayReservation { get; set; }
+            [XmlIgnore] public bool RoomStayReservationSpecified { get; set; }
 
             [System.Xml.Serialization.XmlAttributeAttribute()]
             public DateTime CreateDateTime { get; set; }
+            [XmlIgnore] public bool CreateDateTimeSpecified { get; set; }
 
             [System.Xml.Serialization.XmlAttributeAttribute()]
             public string CreatorID { get; set; }
