@@ -26,7 +26,8 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             public string EchoToken { get; set; }
 
             [XmlAttribute]
-            public DateTime? TimeStamp { get; set; }
+            public DateTime TimeStamp { get; set; }
+            [XmlIgnore] public bool TimeStampSpecified { get; set; }
 
             [XmlAttribute]
             public string Target { get; set; }
@@ -135,7 +136,8 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
             [XmlAttribute]
             public string EchoToken { get; set; }
             [XmlAttribute]
-            public DateTime? TimeStamp { get; set; }
+            public DateTime TimeStamp { get; set; }
+            [XmlIgnore] public bool TimeStampSpecified { get; set; }
             [XmlAttribute]
             public string Target { get; set; }
             [XmlAttribute]
@@ -197,9 +199,11 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
         public class TimeSpan
         {
             [XmlAttribute]
-            public DateTime? Start { get; set; }
+            public DateTime Start { get; set; }
+            [XmlIgnore] public bool StartSpecified { get; set; }
             [XmlAttribute]
-            public DateTime? End { get; set; }
+            public DateTime End { get; set; }
+            [XmlIgnore] public bool EndSpecified { get; set; }
         }
 
         [XmlRoot]
