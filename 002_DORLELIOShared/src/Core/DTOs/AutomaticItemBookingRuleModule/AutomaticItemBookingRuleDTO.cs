@@ -1,3 +1,4 @@
+using DORLELIO.Shared.Core.Enums.AutomaticItemBookingModule;
 using DORLELIO.Shared.Core.Enums.ReservationModule;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Articles;
 using DORLELIO.Shared.MasterDataModule.Enums;
@@ -19,7 +20,7 @@ public class AutomaticItemBookingRuleDTO
 
     public ICollection<Guid> RoomCategories { get; set; }
 
-    public ReservationMomentTypeEnum ReservationMomentType { get; set; }
+    public ReservationMomentType ReservationMomentType { get; set; }
     /// <summary>
     /// Nullable, so it may be absent depending on ReservationMomentType.
     /// </summary>
@@ -29,7 +30,7 @@ public class AutomaticItemBookingRuleDTO
 
     public Guid ArticleId { get; set; }
 
-    public AutomaticItemBookingRuleTypeEnum RuleType { get; set; }
+    public AutomaticItemBookingRuleType RuleType { get; set; }
 
     public FastBookingInterval? FastBookingInterval { get; set; }
 

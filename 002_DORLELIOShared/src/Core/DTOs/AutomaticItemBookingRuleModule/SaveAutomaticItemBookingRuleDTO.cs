@@ -1,3 +1,4 @@
+using DORLELIO.Shared.Core.Enums.AutomaticItemBookingModule;
 using DORLELIO.Shared.Core.DTOs;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Articles;
 using DORLELIO.Shared.Core.Models;
@@ -28,7 +29,7 @@ namespace DORLELIO.Shared.Core.DTOs.AutomaticItemBookingRuleModule {
 
         public ICollection<Guid> RoomCategories { get; set; }
 
-        public ReservationMomentTypeEnum ReservationMomentType { get; set; }
+        public ReservationMomentType ReservationMomentType { get; set; }
 
         /// <summary>
         /// Nullable, so a moment type can be saved without a numeric offset.
@@ -39,7 +40,7 @@ namespace DORLELIO.Shared.Core.DTOs.AutomaticItemBookingRuleModule {
 
         public Guid ArticleId { get; set; }
 
-        public AutomaticItemBookingRuleTypeEnum RuleType { get; set; }
+        public AutomaticItemBookingRuleType RuleType { get; set; }
 
         /// <summary>
         /// Optional; null means no booking interval is set for the rule.

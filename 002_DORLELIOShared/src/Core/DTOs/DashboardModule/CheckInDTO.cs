@@ -1,3 +1,4 @@
+using DORLELIO.Shared.Core.Enums.DashboardModule;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Rooms;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Registration;

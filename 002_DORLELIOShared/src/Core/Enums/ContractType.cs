@@ -1,0 +1,9 @@
+namespace DORLELIO.Shared.Core.Enums
+{
+    /// <summary>
+    /// Kind of an employment contract.
+    /// </summary>
+    public enum ContractType
+    {
+    }
+}
