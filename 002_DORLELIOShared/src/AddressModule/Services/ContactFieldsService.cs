@@ -60,7 +60,7 @@ namespace DORLELIO.Shared.AddressModule.Services
               }
             }
 
-            if (settingDTO.FieldContentType == FieldContentType.Date && customField.Value != null)
+            if (settingDTO.FieldContentType == FieldContentType.DateTime && customField.Value != null)
             {
               customField.DateTimeValue = DateTime.Parse(customField.Value);
             }
@@ -147,12 +147,12 @@ namespace DORLELIO.Shared.AddressModule.Services
 
       // Contacts use the general flags and ignore requestSource. Other person types look up a
       // requirement by person type and source.
-      if (mode.Equals("visibillity") && personType == PersonType.Contact)
+      if (mode.Equals("visibillity") && personType == PersonType.None)
       {
         return contactFieldSetting.IsVisibleGeneral;
       }
 
-      if (mode.Equals("required") && personType == PersonType.Contact)
+      if (mode.Equals("required") && personType == PersonType.None)
       {
         return contactFieldSetting.IsRequiredGeneral;
       }
@@ -186,8 +186,8 @@ namespace DORLELIO.Shared.AddressModule.Services
 
       foreach (ContactFieldType value in Enum.GetValues(typeof(ContactFieldType)))
       {
-        // None is not a real field and gets no entry.
-        if (value == ContactFieldType.None)
+        // Custom stands for the custom fields, which get their entries by Guid below.
+        if (value == ContactFieldType.Custom)
           continue;
 
         CustomContactFieldDisplaySettings settings = new CustomContactFieldDisplaySettings

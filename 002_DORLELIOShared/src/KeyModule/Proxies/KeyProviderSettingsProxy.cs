@@ -26,7 +26,7 @@ public class KeyProviderSettingsProxy : DORLELIOProxyBase<KeyProviderSettingsDTO
   /// client unchanged.
   /// </summary>
   public async Task<KeyProviderSettingsDTO> SaveAsync(KeyProviderSettingsDTO entityDTO, string? cultureCode = null)
-    => await client.PostAsync(entityDTO, Controller, nameof(SaveAsync), cultureCode);
+    => await client.PostAsync<KeyProviderSettingsDTO>(entityDTO, Controller, nameof(SaveAsync), cultureCode);
 
   /// <summary>
   /// The action name is passed as a literal because it differs from the method name by the Async

@@ -32,9 +32,9 @@ public class ReservationValidator : Interfaces.IReservationValidator
                     {
                         continue;
                     }
-                    // Only rooms at status DueIn or later are checked; one missing room number
+                    // Only rooms at status Booked or later are checked; one missing room number
                     // adds a single Room error, however many rooms lack it.
-                    foreach (var reservationRoom in reservation.ActiveReservationRooms.Where(x => x.ReservationRoomStatus >= API.Enums.Reservation.Reservation.ReservationRoomStatus.DueIn))
+                    foreach (var reservationRoom in reservation.ActiveReservationRooms.Where(x => x.ReservationRoomStatus >= Core.Enums.ReservationModule.ReservationRoomStatus.Booked))
                     {
                         if (string.IsNullOrEmpty(reservationRoom.RoomNumber))
                         {

@@ -88,7 +88,7 @@ public class ContactFieldSettingProxy : DORLELIOProxyBase<ContactFieldSettingDTO
 
     public async Task<ContactFieldSettingDTO> SaveAsync(ContactFieldSettingDTO contactFieldSetting, string? cultureCode = null)
     {
-        var result = await apiClient.PostAsync(contactFieldSetting, Controller, "SaveAsync", cultureCode);
+        var result = await apiClient.PostAsync<ContactFieldSettingDTO>(contactFieldSetting, Controller, "SaveAsync", cultureCode);
         // The entry is evicted before the re-read, so GetByIdAsync fetches the saved entity from
         // the server and caches it with references.
         sessionDataService.RemoveContactFieldSetting(result.Id);

@@ -56,7 +56,7 @@ public class ContactProxy : DORLELIOProxyBase<ContactDTO>, IContactProxy
 
     public async Task<ContactDTO> SaveAsync(ContactDTO contactDTO, string? cultureCode = null)
     {
-        return await apiClient.PostAsync(contactDTO, Controller, "SaveAsync", cultureCode);
+        return await apiClient.PostAsync<ContactDTO>(contactDTO, Controller, "SaveAsync", cultureCode);
     }
 
     public async Task<List<ContactDTO>> GetSimilarContacts(ContactDTO contact, bool loadReferences = true, string? cultureCode = null)

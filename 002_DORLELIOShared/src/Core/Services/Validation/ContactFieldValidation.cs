@@ -48,7 +48,7 @@ namespace DORLELIO.Shared.Core.Services.Validation
 
             // The general requirement applies only to persons and only when the request comes from
             // the DORLELIO source. It is checked before the per-type requirement.
-            if(currentPersonType == PersonType.Person)
+            if(currentPersonType == PersonType.None)
             {
                 if(currentFieldSetting.IsRequiredGeneral && currentRequestSource == RequestSource.DORLELIO)
                 {

@@ -44,7 +44,7 @@ public class ArticleChildPriceModificationProxy : DORLELIOProxyBase<ArticleChild
 
     /// <inheritdoc/>
     public async Task<List<ArticleChildPriceModificationDTO>> PostForArticleAsync(Guid articleId, IEnumerable<ArticleChildPriceModificationDTO> articleValidityPeriodDTOs, string cultureCode = null) =>
-        await client.PostForAsync(articleValidityPeriodDTOs, Controller, $"article/{articleId}");
+        await client.PostForAsync<ArticleChildPriceModificationDTO>(articleValidityPeriodDTOs, Controller, $"article/{articleId}");
 
     /// <inheritdoc/>
     public async Task<ArticleChildPriceModificationDTO> GetByDateAsync(Guid articleId, DateTime date, string cultureCode = null) =>

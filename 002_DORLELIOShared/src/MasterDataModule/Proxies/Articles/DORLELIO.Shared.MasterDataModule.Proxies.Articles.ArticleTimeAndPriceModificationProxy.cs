@@ -42,7 +42,7 @@ public class ArticleTimeAndPriceModificationProxy : DORLELIOProxyBase<ArticleTim
 
     /// <inheritdoc/>
     public async Task<List<ArticleTimeAndPriceModificationDTO>> PostForArticleAsync(Guid articleId, IEnumerable<ArticleTimeAndPriceModificationDTO> articleValidityPeriodDTOs, string cultureCode = null) =>
-        await client.PostForAsync(articleValidityPeriodDTOs, Controller, $"article/{articleId}");
+        await client.PostForAsync<ArticleTimeAndPriceModificationDTO>(articleValidityPeriodDTOs, Controller, $"article/{articleId}");
 
     /// <inheritdoc/>
     public async Task<ArticleTimeAndPriceModificationDTO> GetByDateAsync(Guid articleId, DateTime date, string cultureCode = null) =>

@@ -43,5 +43,5 @@ public class ArticleTraceProxy : DORLELIOProxyBase<ArticleTraceDTO>, IArticleTra
 
     /// <inheritdoc/>
     public async Task<List<ArticleTraceDTO>> PostForArticleAsync(Guid articleId, IEnumerable<ArticleTraceDTO> articleTraceDTOs, string cultureCode = null) =>
-        await client.PostForAsync(articleTraceDTOs, Controller, $"article/{articleId}");
+        await client.PostForAsync<ArticleTraceDTO>(articleTraceDTOs, Controller, $"article/{articleId}");
 }

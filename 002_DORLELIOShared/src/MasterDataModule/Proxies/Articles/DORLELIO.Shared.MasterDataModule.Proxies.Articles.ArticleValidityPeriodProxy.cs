@@ -43,7 +43,7 @@ public class ArticleValidityPeriodProxy : DORLELIOProxyBase<ArticleValidityPerio
 
     /// <inheritdoc/>
     public async Task<List<ArticleValidityPeriodDTO>> PostForArticleAsync(Guid articleId, IEnumerable<ArticleValidityPeriodDTO> articleValidityPeriodDTOs, string cultureCode = null) =>
-        await client.PostForAsync(articleValidityPeriodDTOs, Controller, $"article/{articleId}");
+        await client.PostForAsync<ArticleValidityPeriodDTO>(articleValidityPeriodDTOs, Controller, $"article/{articleId}");
 
     /// <inheritdoc/>
     public async Task IsArticleValidAsync(Guid articleId, DateTime date) =>

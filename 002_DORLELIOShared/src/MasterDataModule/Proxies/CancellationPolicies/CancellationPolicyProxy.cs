@@ -85,7 +85,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.CancellationPolicies
 
 		public async Task<CancellationPolicyDTO> SaveAsync(CancellationPolicyDTO entityDTO, string cultureCode = null)
 		{
-			var result = await client.PostAsync(entityDTO, Controller, "SaveAsync", cultureCode);
+			var result = await client.PostAsync<CancellationPolicyDTO>(entityDTO, Controller, "SaveAsync", cultureCode);
 			// The cache holds the record returned by the server after save.
 			this.sessionDataService.SetCancellationPolicy(result);
 			return result;

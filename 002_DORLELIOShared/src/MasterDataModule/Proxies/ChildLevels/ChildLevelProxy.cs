@@ -88,7 +88,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.ChildLevels
 
 		public async Task<ChildLevelDTO> PutAsync(Guid entityId, ChildLevelDTO entityDTO, string cultureCode = null)
 		{
-			var result = await apiClient.PutAsync(entityId, entityDTO, Controller, null, cultureCode);
+			var result = await apiClient.PutAsync<ChildLevelDTO>(entityId, entityDTO, Controller, null, cultureCode);
 			// The cache is updated only after the server accepts the change, with the record it
 			// returns.
 			this.sessionDataService.SetChildLevel(result);
@@ -97,7 +97,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.ChildLevels
 
 		public async Task<ChildLevelDTO> PostAsync(ChildLevelDTO entityDTO, string cultureCode = null)
 		{
-			var result = await apiClient.PostAsync(entityDTO, Controller, null, cultureCode);
+			var result = await apiClient.PostAsync<ChildLevelDTO>(entityDTO, Controller, null, cultureCode);
 			this.sessionDataService.SetChildLevel(result);
 			return result;
 		}

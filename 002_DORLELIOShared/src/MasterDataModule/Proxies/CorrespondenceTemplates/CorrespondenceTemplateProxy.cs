@@ -35,7 +35,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.CorrespondenceTemplates
 		public async Task<CorrespondenceTemplateDTO> SaveAsync(CorrespondenceTemplateDTO entityDTO, string cultureCode = null)
 		{
 			// The server's answer is returned without updating any cache.
-			return await apiClient.PostAsync(entityDTO, Controller, "SaveAsync", cultureCode);
+			return await apiClient.PostAsync<CorrespondenceTemplateDTO>(entityDTO, Controller, "SaveAsync", cultureCode);
 		}
 
 		public async Task<List<PredefinedTemplateDTO>> GetPredefinedTemplatesAsync(PredefinedTemplateCategory category)

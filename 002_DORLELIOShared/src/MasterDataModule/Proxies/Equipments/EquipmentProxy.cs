@@ -34,7 +34,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.Equipments
 		{
 			// The value cached is what the server returns, not the DTO passed in, so server-set
 			// fields such as the id reach the cache.
-			var result = await apiClient.PostAsync(equipmentDTO, Controller, "SaveAsync", cultureCode);
+			var result = await apiClient.PostAsync<EquipmentDTO>(equipmentDTO, Controller, "SaveAsync", cultureCode);
 			this.sessionDataService.SetEquipment(result);
 			return result;
 		}

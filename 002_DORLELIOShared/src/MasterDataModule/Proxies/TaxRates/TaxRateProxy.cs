@@ -54,6 +54,6 @@ public class TaxRateProxy : DORLELIOProxyBase<TaxRateDTO>, ITaxRateProxy, IEntit
     }
     public async Task<TaxRateDTO> SaveAsync(TaxRateDTO entityDTO, string cultureCode = null)
     {
-        return await client.PostAsync(entityDTO, Controller, nameof(SaveAsync), cultureCode);
+        return await client.PostAsync<TaxRateDTO>(entityDTO, Controller, nameof(SaveAsync), cultureCode);
     }
 }

@@ -85,7 +85,7 @@ public class PackageProxy : DORLELIOProxyBase<PackageDTO>, IPackageProxy
 
 	public async Task<PackageDTO> PutAsync(Guid entityId, PackageDTO entityDTO, string cultureCode = null)
 	{
-		PackageDTO package = await apiClient.PutAsync(entityId, entityDTO, Controller, null, cultureCode);
+		PackageDTO package = await apiClient.PutAsync<PackageDTO>(entityId, entityDTO, Controller, null, cultureCode);
 		// Caches the server's reply so later GetByIdAsync calls see the updated package.
 		sessionDataService.SetPackage(package);
 		

@@ -37,7 +37,7 @@ namespace DORLELIO.Shared.ReservationModule.Proxies.RegistrationForm
         public async Task<List<RegistrationFormPageInformationDTO>> GetRegistrationFormPageInformationAsync(bool loadReferences = false, string? cultureCode = null)
         {
             // The named arguments skip the client's paging parameters.
-            return await apiClient.GetAsync<RegistrationFormPageInformationDTO>(this.Controller, nameof(GetRegistrationFormPageInformationAsync), loadReferences: loadReferences, CultureCode: cultureCode);
+            return await apiClient.GetAsync<RegistrationFormPageInformationDTO>(this.Controller, nameof(GetRegistrationFormPageInformationAsync), loadReferences: loadReferences, cultureCode: cultureCode);
         }
         public async Task<List<RegistrationFormDTO>> GetForDashboardByArrivalDate(DateOnly date)
         {

@@ -35,7 +35,7 @@ public class ReservationInvoiceProxy : IReservationInvoiceProxy
     /// Posts the whole invoice list for one reservation and returns the server's stored list.
     /// </summary>
     public async Task<List<ReservationInvoiceDTO>> PostForReservationAsync(Guid reservationId, List<ReservationInvoiceDTO> reservationInvoiceDTOs, string? cultureCode = null) =>
-        await client.PostForAsync(reservationInvoiceDTOs, controller, $"reservation/{reservationId}", cultureCode);
+        await client.PostForAsync<ReservationInvoiceDTO>(reservationInvoiceDTOs, controller, $"reservation/{reservationId}", cultureCode);
 
     /// <summary>
     /// Only this read and the post forward the culture code.

@@ -30,7 +30,7 @@ namespace DORLELIO.Shared.ReservationModule.Proxies.Reservations
             // The culture is passed by name, so the optional parameters in between keep their
             // defaults.
             return await apiClient.GetAsync<ReservationRoomDTO>(
-                this.Controller, latest, CultureCode: cultureCode);
+                this.Controller, latest, cultureCode: cultureCode);
         }
     }
 }
