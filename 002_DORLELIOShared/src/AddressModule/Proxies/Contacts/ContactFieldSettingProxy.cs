@@ -97,7 +97,7 @@ public class ContactFieldSettingProxy : DORLELIOProxyBase<ContactFieldSettingDTO
 
     public async Task<ContactFieldSettingDTO?> GetContactFieldSettingByFieldType(string fieldType)
     {
-        return await apiClient.GetByIdAsync<ContactFieldSettingDTO>(Controller, "GetContactFieldSettingByFieldType/" + fieldType);
+        return await apiClient.GetByIdAsync<ContactFieldSettingDTO>(null, Controller, "GetContactFieldSettingByFieldType/" + fieldType);
     }
 
     public override async Task DeleteAsync(Guid entityId)
