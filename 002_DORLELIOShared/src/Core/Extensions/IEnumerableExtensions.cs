@@ -75,5 +75,13 @@ namespace DORLELIO.Shared.Core.Extensions
 
         public static bool None<T>(this IEnumerable<T> items, Func<T, bool> query)
             => !items.Any(query);
+
+        /// <summary>
+        /// The entities whose own period, from <paramref name="fromSelector"/> up to and including
+        /// <paramref name="untilSelector"/>, touches the range from <paramref name="from"/> up to and
+        /// including <paramref name="until"/>.
+        /// </summary>
+        public static IEnumerable<T> GetEntitiesInDateRangeIncludeUntil<T>(this IEnumerable<T> entities, Func<T, DateOnly> fromSelector, Func<T, DateOnly> untilSelector, DateOnly from, DateOnly until)
+            => entities.Where(x => fromSelector(x) <= until && untilSelector(x) >= from);
     }
 }

@@ -6,7 +6,7 @@ namespace DORLELIO.Shared.Core.Helpers
         /// The days from <paramref name="from"/> up to and including <paramref name="until"/>.
         /// Nothing when until is before from.
         /// </summary>
-        public static IEnumerable<DateOnly> EachDay(DateOnly from, DateOnly until)
+        public static IEnumerable<DateOnly> EachDay(this DateOnly from, DateOnly until)
         {
             for (var day = from; day <= until; day = day.AddDays(1))
             {

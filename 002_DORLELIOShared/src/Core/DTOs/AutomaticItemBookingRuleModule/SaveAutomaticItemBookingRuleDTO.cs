@@ -1,5 +1,7 @@
 using DORLELIO.Shared.Core.DTOs;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Articles;
+using ReservationMomentTypeEnum = DORLELIO.Shared.Core.Enums.AutomaticItemBookingModule.ReservationMomentType;
+using AutomaticItemBookingRuleTypeEnum = DORLELIO.Shared.Core.Enums.AutomaticItemBookingModule.AutomaticItemBookingRuleType;
 using DORLELIO.Shared.Core.Models;
 using System;
 using System.Collections.Generic;

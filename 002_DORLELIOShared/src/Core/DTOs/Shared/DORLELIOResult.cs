@@ -98,7 +98,7 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
             {
                 // The level values are handed to the helper as they stand. How they are compared
                 // is decided by the helper.
-                Helpers.Logging.Log(result, logLevel: logLevel, wantedLogLevel: 1);
+                Helpers.Logging.Log(result, logLevel: logLevel, displayLogLevel: 1);
             }
             catch (Exception ex)
             {

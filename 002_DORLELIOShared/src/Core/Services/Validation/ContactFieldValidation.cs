@@ -46,9 +46,9 @@ namespace DORLELIO.Shared.Core.Services.Validation
                 return validationResult;
             }
 
-            // The general requirement applies only to persons and only when the request comes from
+            // The general requirement applies only to contacts without a role (PersonType.None) and only when the request comes from
             // the DORLELIO source. It is checked before the per-type requirement.
-            if(currentPersonType == PersonType.Person)
+            if(currentPersonType == PersonType.None)
             {
                 if(currentFieldSetting.IsRequiredGeneral && currentRequestSource == RequestSource.DORLELIO)
                 {

@@ -7,7 +7,6 @@ using DORLELIO.Shared.Core.Enums;
 using DORLELIO.Shared.Core.Enums.AccountingModule.Invoices;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Articles;
 using DORLELIO.Shared.Core.Enums.PricingSystem;
-using DORLELIO.Shared.Core.Enums.ReservationModule.Reservations;
 using System.ComponentModel.DataAnnotations;
 
 namespace DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices

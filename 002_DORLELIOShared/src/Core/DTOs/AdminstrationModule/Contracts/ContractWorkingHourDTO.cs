@@ -1,7 +1,6 @@
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Contracts;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.Enums;
-using DORLELIO.Shared.Core.Enums.MasterDataModule.Vat;
 using DORLELIO.Shared.Core.Interfaces;
 using System.ComponentModel.DataAnnotations;
 

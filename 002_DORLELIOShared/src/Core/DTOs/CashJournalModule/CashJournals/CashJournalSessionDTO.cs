@@ -97,7 +97,7 @@ public class CashJournalSessionDTO : EntityDTO, IEquatable<CashJournalSessionDTO
         // New balance is amount plus the sum of all existing item amounts. Example: items 50 and
         // -20 with amount -5 give 25.
         cashJournalItem.ActualCashJournalAmount = amount + (CashJournalItems?.Sum(x => x.Amount) ?? 0m);
-        cashJournalItem.BookingType = amount < 0 ? BookingType.OutgoingPayment : BookingType.IncomingPayment;
+        cashJournalItem.BookingType = amount < 0 ? BookingType.Expenditure : BookingType.Income;
         // An empty or null reason leaves the reason suffix off the text.
         cashJournalItem.BookingText = string.IsNullOrEmpty(reason) ? "Differenz" : "Differenz (Grund: " + reason + ")";
         cashJournalItem.IsStorno = false;
@@ -118,7 +118,7 @@ public class CashJournalSessionDTO : EntityDTO, IEquatable<CashJournalSessionDTO
             IsExpenditure = amount < 0,
             ActualCashJournalAmount = amount,
             BookingText = string.IsNullOrEmpty(reason) ? "Kassensturz" : "Kassensturz (Differenzgrund: " + reason + ")",
-            BookingType = difference < 0 ? BookingType.OutgoingPayment : BookingType.IncomingPayment,
+            BookingType = difference < 0 ? BookingType.Expenditure : BookingType.Income,
             IsStorno = false
         };
     }

@@ -1,6 +1,5 @@
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.HeatControlModule.Thermostats;
-using DORLELIO.Shared.Core.Enums.HeatControl.TemperatureJob;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Localization.Shared.Attributes;
 using Mapster;

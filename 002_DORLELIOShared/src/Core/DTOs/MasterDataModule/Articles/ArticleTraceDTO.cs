@@ -24,7 +24,7 @@ public class ArticleTraceDTO : EntityDTO, IEquatable<ArticleTraceDTO>,  ICompara
     
     [LocalizeAttribute("NameId")]
     public string Name { get; set; }
-    public TraceTime PointOfTime { get; set; } = TraceTime.ArrivalAsDefaultValue;
+    public TraceTime PointOfTime { get; set; } = TraceTime.OnArrivalDay;
     /// <summary>
     /// Nummer an Tagen bspw: +3 -4 
     /// </summary>

@@ -126,10 +126,10 @@ namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages
                 // If the id matches no child level, the result is empty rather than null.
                 var childLevel = PackageChildLevels.Where(x => x.ChildLevelId == childLevelId).FirstOrDefault();
                 // A child level item takes its rhythm and pricing type from the first package item
-                // with the same Rank. If there is none, it falls back to IntervalRhythm.Default
+                // with the same Rank. If there is none, it falls back to IntervalRhythm.Täglich (0)
                 // and PricingType 0. Child level items are not filtered by article type.
                 packageItems = childLevel?.PackageChildLevelItems.Select(x => 
-                new RelevantPackageItem(PackageItems?.Where(y => y.Rank == x.Rank)?.FirstOrDefault()?.IntervalRhythm ?? IntervalRhythm.Default, 
+                new RelevantPackageItem(PackageItems?.Where(y => y.Rank == x.Rank)?.FirstOrDefault()?.IntervalRhythm ?? IntervalRhythm.Täglich, 
                                         x.Price ?? 0, 
                                         PackageItems?.Where(y => y.Rank == x.Rank)?.FirstOrDefault()?.PricingType ?? 0));
                 packageItems ??= Enumerable.Empty<RelevantPackageItem>();
@@ -140,8 +140,8 @@ namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages
 
         /// <summary>
         /// Arrival-day, departure-day and one-time items count once. Daily items count twice. Only
-        /// Total items are multiplied by personCount. Example: Per_room one-time 10, Per_room daily
-        /// 20 and Total daily 5 for 3 persons give 10 + 40 + 10 * 3 = 80.
+        /// Per_person items are multiplied by personCount. Example: Per_room one-time 10, Per_room daily
+        /// 20 and Per_person daily 5 for 3 persons give 10 + 40 + 10 * 3 = 80.
         /// </summary>
         public decimal GetFirstNightPrice(Guid? childLevelId = null, int personCount = 1)
         {
@@ -154,7 +154,7 @@ namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages
                                               x.IntervalRhythm == IntervalRhythm.Einmalig))?
                                 .Sum(x => x.Price);
 
-            var totalPrice = packageItems?.Where(x => x.PricingType == PricingType.Total &&
+            var totalPrice = packageItems?.Where(x => x.PricingType == PricingType.Per_person &&
                                              (x.IntervalRhythm == IntervalRhythm.Anreisetag ||
                                               x.IntervalRhythm == IntervalRhythm.Abreisetag ||
                                               x.IntervalRhythm == IntervalRhythm.Einmalig))?
@@ -163,10 +163,10 @@ namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages
             roomPrice += packageItems?.Where(x => x.PricingType == PricingType.Per_room &&
                                              x.IntervalRhythm == IntervalRhythm.Täglich)?
                                 .Sum(x => x.Price * 2);
-            totalPrice += (packageItems?.Where(x => x.PricingType == PricingType.Total &&
+            totalPrice += (packageItems?.Where(x => x.PricingType == PricingType.Per_person &&
                                              x.IntervalRhythm == IntervalRhythm.Täglich)?
                                 .Sum(x => x.Price * 2));
-            // -1 is treated as one person. Other values are used as given, so 0 drops every Total
+            // -1 is treated as one person. Other values are used as given, so 0 drops every Per_person
             // item from the price.
             if (personCount == -1)
             {
@@ -179,7 +179,7 @@ namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages
 
         /// <summary>
         /// Arrival-day, departure-day and daily items count once, and one-time items are left out.
-        /// Example: Per_room arrival 10, Per_room daily 20 and Total daily 5 for 2 persons give 30
+        /// Example: Per_room arrival 10, Per_room daily 20 and Per_person daily 5 for 2 persons give 30
         /// + 5 * 2 = 40.
         /// </summary>
         public decimal GetFollowingNightPrice(Guid? childLevelId = null, int personCount = 1)
@@ -192,7 +192,7 @@ namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages
                                               x.IntervalRhythm == IntervalRhythm.Täglich))?
                                 .Sum(x => x.Price);
 
-            var totalPrice = packageItems?.Where(x => x.PricingType == PricingType.Total &&
+            var totalPrice = packageItems?.Where(x => x.PricingType == PricingType.Per_person &&
                                               (x.IntervalRhythm == IntervalRhythm.Anreisetag ||
                                                x.IntervalRhythm == IntervalRhythm.Abreisetag ||
                                                x.IntervalRhythm == IntervalRhythm.Täglich))?

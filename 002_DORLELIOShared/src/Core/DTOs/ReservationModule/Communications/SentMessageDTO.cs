@@ -1,5 +1,4 @@
-using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Reflection; using DORLELIO.Shared.Core.Interfaces; using Newtonsoft.Json; using DORLELIO.Shared.Core.Enums.ReservationsModule.ChangedReservation; using DORLELIO.Shared.Core.DTOs.MasterDataModule.DispatchSettings;  using DORLELIO.Shared.Core.Enums.MasterDataModule.DispatchSettings;
-using DORLELIO.Shared.Core.Enums.MasterDataModule.DocumentFormats;
+using System; using System.Collections.Generic; using System.Linq; using System.Text; using System.Reflection; using DORLELIO.Shared.Core.Interfaces; using Newtonsoft.Json; using DORLELIO.Shared.Core.DTOs.MasterDataModule.DispatchSettings;  using DORLELIO.Shared.Core.Enums.MasterDataModule.DispatchSettings;
 
 namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Communications
 {

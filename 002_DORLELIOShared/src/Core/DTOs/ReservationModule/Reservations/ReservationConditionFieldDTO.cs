@@ -37,7 +37,7 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
             }
             catch (Exception ex)
             {
-                ex.Log();
+                Logging.Log(ex);
                 return false;
             }
         }

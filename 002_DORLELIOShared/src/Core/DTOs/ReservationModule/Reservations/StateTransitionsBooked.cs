@@ -22,7 +22,7 @@ public static class StateTransitionsBooked
     {
         List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>> transitions = new List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>>();
 
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Booked, ReservationRoomStatus.Canceled,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Booked, ReservationRoomStatus.Cancelled,
             senderRoom =>
             {
             },
@@ -31,7 +31,7 @@ public static class StateTransitionsBooked
 
         // A room with no RoomId fails the first check, and the second check also yields false
         // rather than reading Room.
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Booked, ReservationRoomStatus.CheckedIn,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Booked, ReservationRoomStatus.Checked_In,
             senderRoom =>
             {
                 // The current local time becomes ActualCheckin, which the CheckedIn transitions

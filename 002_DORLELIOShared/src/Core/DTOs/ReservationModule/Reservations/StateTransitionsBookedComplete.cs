@@ -21,7 +21,7 @@ public static class StateTransitionsBookedComplete
     {
         List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>> transitions = new List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>>();
 
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.BookedComplete, ReservationRoomStatus.Canceled,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.BookedComplete, ReservationRoomStatus.Cancelled,
             senderRoom =>
             {
             },
@@ -30,7 +30,7 @@ public static class StateTransitionsBookedComplete
 
         // A room without a RoomId fails the first check, and the ternary keeps the second check
         // from reading Room.
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.BookedComplete, ReservationRoomStatus.CheckedIn,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.BookedComplete, ReservationRoomStatus.Checked_In,
             senderRoom =>
             {
                 // The current local time becomes ActualCheckin, the value the CheckedIn

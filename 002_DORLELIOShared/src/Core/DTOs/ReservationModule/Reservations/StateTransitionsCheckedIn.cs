@@ -17,14 +17,14 @@ public static class StateTransitionsCheckedIn
     {
         List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>> transitions = new List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>>();
 
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.CheckedIn, ReservationRoomStatus.InHouse,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Checked_In, ReservationRoomStatus.Checked_In,
             senderRoom =>
             {
             },
             reservationRoom => (true, String.Empty)
             ));
 
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.CheckedIn, ReservationRoomStatus.Canceled,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Checked_In, ReservationRoomStatus.Cancelled,
             senderRoom =>
             {
             },
@@ -33,7 +33,7 @@ public static class StateTransitionsCheckedIn
 
         // Undoing a check-in is allowed only on the day it happened: a check-in dated today
         // passes, one dated yesterday fails.
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.CheckedIn, ReservationRoomStatus.Booked,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Checked_In, ReservationRoomStatus.Booked,
             senderRoom =>
             {
             },
@@ -41,7 +41,7 @@ public static class StateTransitionsCheckedIn
             ));
 
         // Same same-day rule as the move back to Booked.
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.CheckedIn, ReservationRoomStatus.BookedComplete,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Checked_In, ReservationRoomStatus.BookedComplete,
             senderRoom =>
             {
             },
@@ -50,7 +50,7 @@ public static class StateTransitionsCheckedIn
 
         // Check-out is allowed on or after the planned departure date, so an early departure is
         // rejected.
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.CheckedIn, ReservationRoomStatus.CheckedOut,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Checked_In, ReservationRoomStatus.Checked_Out,
             senderRoom =>
             {
                 // The current local time is recorded as ActualCheckout when the room checks out.

@@ -9,7 +9,7 @@ using System.Collections.Generic;
 namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 
 /// <summary>
-/// A checked-out room can only return to CheckedIn, which has no checks and leaves the
+/// A checked-out room can only return to Checked_In, which has no checks and leaves the
 /// ActualCheckout set earlier unchanged.
 /// </summary>
 public static class StateTransitionsCheckedOut
@@ -18,7 +18,7 @@ public static class StateTransitionsCheckedOut
     {
         List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>> transitions = new List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>>();
 
-        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.CheckedOut, ReservationRoomStatus.CheckedIn,
+        transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Checked_Out, ReservationRoomStatus.Checked_In,
             senderRoom =>
             {
             },

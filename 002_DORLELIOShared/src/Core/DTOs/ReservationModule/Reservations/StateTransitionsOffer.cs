@@ -19,12 +19,7 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
         {
             var transitions = new List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>>();
 
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Offer, ReservationRoomStatus.Reservation, reservationRoom =>
-            {
-                // Do Nothing
-            }, reservationRoom => (true, "")));
-
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Offer, ReservationRoomStatus.Option_Blocking, reservationRoom =>
+            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Offer, ReservationRoomStatus.Booked, reservationRoom =>
             {
                 // Do Nothing
             }, reservationRoom => (true, "")));

@@ -20,12 +20,7 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
 
             // Option to Option is not listed, unlike the offer and waiting-list sets. Keeping an
             // option unchanged is not allowed here.
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Option, ReservationRoomStatus.Reservation, reservationRoom =>
-            {
-                // Do Nothing
-            }, reservationRoom => (true, "")));
-
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Option, ReservationRoomStatus.Option_Blocking, reservationRoom =>
+            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Option, ReservationRoomStatus.Booked, reservationRoom =>
             {
                 // Do Nothing
             }, reservationRoom => (true, "")));

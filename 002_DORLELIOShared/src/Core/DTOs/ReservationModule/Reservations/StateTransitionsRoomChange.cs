@@ -6,8 +6,8 @@ using DORLELIO.Shared.Core.Enums.ReservationModule;
 namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
 {
     /// <summary>
-    /// Changes allowed from Room_Change_Blocking. It can only go to Room_Change, Cancellation or
-    /// Option, and none of these is checked.
+    /// Changes allowed from RoomChange. It can only stay, or go to Cancelled or Option, and none of
+    /// these is checked.
     /// </summary>
     public static class StateTransitionsRoomChange
     {
@@ -19,19 +19,18 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
         {
             var transitions = new List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>>();
 
-            // No change back to Room_Change_Blocking and no deletion is listed, so these are not
-            // allowed from this status.
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Room_Change_Blocking, ReservationRoomStatus.Room_Change, reservationRoom =>
+            // No deletion is listed, so it is not allowed from this status.
+            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.RoomChange, ReservationRoomStatus.RoomChange, reservationRoom =>
             {
                 // Do Nothing
             }, reservationRoom => (true, "")));
 
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Room_Change_Blocking, ReservationRoomStatus.Cancellation, reservationRoom =>
+            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.RoomChange, ReservationRoomStatus.Cancelled, reservationRoom =>
             {
                 // Do Nothing
             }, reservationRoom => (true, "")));
 
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Room_Change_Blocking, ReservationRoomStatus.Option, reservationRoom =>
+            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.RoomChange, ReservationRoomStatus.Option, reservationRoom =>
             {
                 // Do Nothing
             }, reservationRoom => (true, "")));

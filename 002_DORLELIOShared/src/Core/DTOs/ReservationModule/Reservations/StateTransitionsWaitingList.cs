@@ -18,12 +18,7 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
         {
             var transitions = new List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>>();
 
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Waiting_List, ReservationRoomStatus.Reservation, reservationRoom =>
-            {
-                // Do Nothing
-            }, reservationRoom => (true, "")));
-
-            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Waiting_List, ReservationRoomStatus.Option_Blocking, reservationRoom =>
+            transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Waiting_List, ReservationRoomStatus.Booked, reservationRoom =>
             {
                 // Do Nothing
             }, reservationRoom => (true, "")));

@@ -165,7 +165,7 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
         decimal centAmount = 0;
         decimal remainingLogisAmount = 0;
 
-        if (availablePackage.PackageTimePeriod == PackageTimePeriod.Firm)
+        if (availablePackage.PackageTimePeriod == PackageTimePeriod.Fixed)
         {
             // The firm total is read from the arrival day's daily price only; later days of the
             // stay do not change it.
@@ -202,7 +202,7 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
                     totalLogisPricePerNight += GetTotalPricePerNightForAdults(adultGuestCount, dailyPrices, day);
                     totalLogisPricePerNight += GetTotalPricePerNightForChildren(childguests, dailyPrices, day);
                 }
-                else if (availablePackage.PackageTimePeriod == PackageTimePeriod.Firm)
+                else if (availablePackage.PackageTimePeriod == PackageTimePeriod.Fixed)
                 {
                     // Arrival carries the rounding remainder, every other night the plain cent
                     // share.
@@ -679,7 +679,7 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
                                 ArticleId = packageChildLevelItem.ArticleId,
                                 ArticleName = packageArticle.Name,
                                 ServiceDate = day.ToDateTime(TimeOnly.FromTimeSpan(new TimeSpan(12, 0, 0))),
-                                Quantity = packageItem.PricingType == PricingType.PerPerson ? childGuest.Amount : 1,
+                                Quantity = packageItem.PricingType == PricingType.Per_person ? childGuest.Amount : 1,
                                 Price = packagePrice.Price,
                                 TaxPercent = taxRate,
                                 PackageItemDate = day,
@@ -845,7 +845,7 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
                         InvoiceGroupName = packageArticle?.InvoiceGroup?.Name,
                         ArticleName = packageArticle.Name,
                         ServiceDate = day.ToDateTime(TimeOnly.FromTimeSpan(new TimeSpan(12, 0, 0))),
-                        Quantity = packageItem.PricingType == PricingType.PerPerson ? adultGuests : 1,
+                        Quantity = packageItem.PricingType == PricingType.Per_person ? adultGuests : 1,
                         Price = articlePrice,
                         TaxPercent = taxRate,
                         PackageItemDate = day,

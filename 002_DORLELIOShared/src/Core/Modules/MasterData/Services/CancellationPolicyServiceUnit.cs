@@ -54,7 +54,7 @@ namespace DORLELIO.Shared.Core.Modules.MasterData.Services
 
             // Whole days since booking, rounded down: booked on the 1st and cancelled on the 3rd
             // at 18:00 gives 2.
-            var totalDaysToBooking = Math.Floor((cancellationDate - referenceDate.ToDateTime())!.Value.TotalDays);
+            var totalDaysToBooking = Math.Floor((cancellationDate - DateOnlyExtensions.ToDateTime(referenceDate))!.Value.TotalDays);
 
             // Both bounds are inclusive, so the levels must not overlap; two matching levels make
             // SingleOrDefault throw.
@@ -82,7 +82,7 @@ namespace DORLELIO.Shared.Core.Modules.MasterData.Services
             
             // Whole days left until midnight of arrival, rounded down: cancelling at 10:00 two
             // days before gives 1.
-            var totalDaysToArrival = Math.Floor((referenceDate.ToDateTime() - cancellationDate)!.Value.TotalDays);
+            var totalDaysToArrival = Math.Floor((DateOnlyExtensions.ToDateTime(referenceDate) - cancellationDate)!.Value.TotalDays);
 
             var validCancellationLevel = cancellationPolicy
                                             .CancellationLevels

@@ -56,7 +56,7 @@ namespace DORLELIO.Shared.Core.DTOs.CashDeskModule.DataTransfer.DorlelioToCashDe
             // Without a room, the field shows whether this is a main or an additional invoice.
             if (string.IsNullOrEmpty(roomNumber))
             {
-                if (InvoiceType == InvoiceType.Main)
+                if (InvoiceType == InvoiceType.MainInvoice)
                 {
                     roomNumber = "Hauptrechnung";
                 }
