@@ -43,6 +43,7 @@ namespace DORLELIO.Shared.AccountingModule.Extensions {
             services.AddScoped<IDatatransProxy, DatatransProxy>();
             services.AddScoped<IDashboardPaymentsProxy, DashboardPaymentsProxy>();
             services.AddScoped<IPaymentViewProxy, PaymentViewProxy>();
+            services.AddScoped<IPaymentAmountProxy, PaymentAmountProxy>();
             services.AddScoped<IDebitorPaymentActionProxy, DebitorPaymentActionProxy>();
 
             // Returns the same collection so registrations can be chained.

@@ -1,5 +1,6 @@
 using Microsoft.Extensions.DependencyInjection;
 using DORLELIO.Shared.AdministrationModule.Interfaces.Audits;
+using DORLELIO.Shared.AdministrationModule.Interfaces.Banks;
 using DORLELIO.Shared.AdministrationModule.Interfaces.ClientSettings;
 using DORLELIO.Shared.AdministrationModule.Interfaces.ClientSettings.IBE;
 using DORLELIO.Shared.AdministrationModule.Interfaces.ClientSettings.OfferManagerSettings;
@@ -8,6 +9,7 @@ using DORLELIO.Shared.AdministrationModule.Interfaces.ContactPersons;
 using DORLELIO.Shared.AdministrationModule.Interfaces.DataSyncs;
 using DORLELIO.Shared.AdministrationModule.Interfaces.Users;
 using DORLELIO.Shared.AdministrationModule.Proxies.Audits;
+using DORLELIO.Shared.AdministrationModule.Proxies.Banks;
 using DORLELIO.Shared.AdministrationModule.Proxies.ClientSettings;
 using DORLELIO.Shared.AdministrationModule.Proxies.ClientSettings.IBE;
 using DORLELIO.Shared.AdministrationModule.Proxies.ClientSettings.OfferManagerSettings;
@@ -33,6 +35,7 @@ namespace DORLELIO.Shared.AdministrationModule.Extensions
             services.AddScoped<IUserGroupProxy, UserGroupProxy>();
             services.AddScoped<IUserProxy, UserProxy>();
             services.AddScoped<IAuditsProxy, AuditsProxy>();
+            services.AddScoped<IBankInformationProxy, BankInformationProxy>();
             services.AddScoped<IContactPersonExternProxy, ContactPersonExternProxy>();
             services.AddScoped<IKioskSettingsProxy, KioskSettingsProxy>();
             services.AddScoped<IKioskSettingsArticleProxy, KioskSettingsArticleProxy>();
