@@ -37,5 +37,13 @@ namespace DORLELIO.Shared.Core.Helpers
         {
             return dateTime.Hour * 60 + dateTime.Minute;
         }
+
+        /// <summary>
+        /// Whether the day is a Saturday or a Sunday.
+        /// </summary>
+        public static bool IsWeekend(DateOnly date)
+        {
+            return date.DayOfWeek == DayOfWeek.Saturday || date.DayOfWeek == DayOfWeek.Sunday;
+        }
     }
 }
