@@ -1,8 +1,7 @@
 namespace DORLELIO.Shared.Core.Enums
 {
     /// <summary>
-    /// Kind of a custom field of a contract (ContractCustomFieldDTO.FieldType; its value is kept in Value or ValueDateTime).
-    /// No member is named by the code here; the values come from the back office.
+    /// Kind of value a contract custom field holds.
     /// </summary>
     public enum FieldType
     {

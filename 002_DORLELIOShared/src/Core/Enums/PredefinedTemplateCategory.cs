@@ -1,8 +1,7 @@
 namespace DORLELIO.Shared.Core.Enums
 {
     /// <summary>
-    /// Category of the predefined text templates that the back office serves (PredefinedTemplateDTO, ICorrespondenceTemplateProxy.GetPredefinedTemplatesAsync).
-    /// No member is named by the code here; the values come from the back office.
+    /// Category of a predefined text template; the proxy asks the server for the templates of one category.
     /// </summary>
     public enum PredefinedTemplateCategory
     {

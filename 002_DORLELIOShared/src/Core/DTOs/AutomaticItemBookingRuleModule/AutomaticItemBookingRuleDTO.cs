@@ -1,3 +1,4 @@
+using DORLELIO.Shared.Core.Enums.AutomaticItemBookingModule;
 using DORLELIO.Shared.Core.Enums.ReservationModule;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.Articles;
 using ReservationMomentTypeEnum = DORLELIO.Shared.Core.Enums.AutomaticItemBookingModule.ReservationMomentType;
@@ -21,7 +22,7 @@ public class AutomaticItemBookingRuleDTO
 
     public ICollection<Guid> RoomCategories { get; set; }
 
-    public ReservationMomentTypeEnum ReservationMomentType { get; set; }
+    public ReservationMomentType ReservationMomentType { get; set; }
     /// <summary>
     /// Nullable, so it may be absent depending on ReservationMomentType.
     /// </summary>
@@ -31,7 +32,7 @@ public class AutomaticItemBookingRuleDTO
 
     public Guid ArticleId { get; set; }
 
-    public AutomaticItemBookingRuleTypeEnum RuleType { get; set; }
+    public AutomaticItemBookingRuleType RuleType { get; set; }
 
     public FastBookingInterval? FastBookingInterval { get; set; }
 

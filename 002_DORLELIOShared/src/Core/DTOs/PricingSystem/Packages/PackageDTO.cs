@@ -126,7 +126,7 @@ namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages
                 // If the id matches no child level, the result is empty rather than null.
                 var childLevel = PackageChildLevels.Where(x => x.ChildLevelId == childLevelId).FirstOrDefault();
                 // A child level item takes its rhythm and pricing type from the first package item
-                // with the same Rank. If there is none, it falls back to IntervalRhythm.Täglich (0)
+                // with the same Rank. If there is none, it falls back to IntervalRhythm.Täglich
                 // and PricingType 0. Child level items are not filtered by article type.
                 packageItems = childLevel?.PackageChildLevelItems.Select(x => 
                 new RelevantPackageItem(PackageItems?.Where(y => y.Rank == x.Rank)?.FirstOrDefault()?.IntervalRhythm ?? IntervalRhythm.Täglich, 

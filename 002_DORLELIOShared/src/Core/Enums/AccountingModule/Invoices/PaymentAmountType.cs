@@ -1,8 +1,7 @@
 namespace DORLELIO.Shared.Core.Enums.AccountingModule.Invoices
 {
     /// <summary>
-    /// Kind of a payment amount: a standard payment, or a credit (the amount of a cancelled payment
-    /// method, see PaymentAmountDTO.Type).
+    /// Whether a payment amount is a standard payment or a credit (a cancelled payment).
     /// </summary>
     public enum PaymentAmountType
     {

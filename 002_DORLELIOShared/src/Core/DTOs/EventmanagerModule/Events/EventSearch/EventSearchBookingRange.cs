@@ -3,8 +3,7 @@ using System;
 namespace DORLELIO.Shared.Core.DTOs.EventmanagerModule.Events.EventSearch;
 
 /// <summary>
-/// One time range of an event search (for search = start and end time to search, for a
-/// reservation = the dates/times to reserve), in UTC.
+/// One booking time range of an event search, in UTC.
 /// </summary>
 public class EventSearchBookingRange
 {
