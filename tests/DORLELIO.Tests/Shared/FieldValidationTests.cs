@@ -7,7 +7,7 @@ using DORLELIO.Shared.Core.Services.Validation;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Tests.Support;
 using Microsoft.Extensions.DependencyInjection;
-using Microsoft.Extensions.Logging.Abstractions;
+using DORLELIO.Shared.Core.Interfaces.Validation;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
@@ -91,7 +91,7 @@ public class FieldValidationTests
     [Fact]
     public void ListCompare_finds_a_new_entry_that_repeats_a_saved_one()
     {
-        var service = new ListCompareValidationService(NullLogger<ListCompareValidationService>.Instance);
+        var service = SharedServices.Get<IListCompareValidationService>();
         var saved = new ContractInterruptionDTO { Id = Guid.NewGuid(), StartDate = new DateTime(2024, 1, 1), EndDate = new DateTime(2024, 1, 5) };
         var repeated = new ContractInterruptionDTO { StartDate = saved.StartDate, EndDate = saved.EndDate };
         var other = new ContractInterruptionDTO { StartDate = saved.StartDate, EndDate = new DateTime(2024, 1, 6) };

@@ -1,11 +1,12 @@
-using DORLELIO.Shared.Core.Services;
+using DORLELIO.Shared.Core.Shared.Interfaces;
+using DORLELIO.Tests.Support;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
 
 public class ParserTests
 {
-    private readonly ParserService parser = new(new CultureService());
+    private readonly IParserService parser = SharedServices.Get<IParserService>();
 
     [Fact]
     public void Amounts_are_written_and_read_in_german_notation()

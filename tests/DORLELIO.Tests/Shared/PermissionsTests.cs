@@ -1,6 +1,7 @@
 using DORLELIO.Shared.Core.Models.Permissions;
 using DORLELIO.Shared.Core.Services;
-using Microsoft.Extensions.Logging.Abstractions;
+using DORLELIO.Shared.Core.Interfaces;
+using DORLELIO.Tests.Support;
 using Xunit;
 using Permission = DORLELIO.Shared.Core.Shared.Enums.Shared.Permission;
 
@@ -8,7 +9,7 @@ namespace DORLELIO.Tests.Shared;
 
 public class PermissionsTests
 {
-    private readonly PermissionsConverterService converter = new(NullLogger<PermissionsConverterService>.Instance);
+    private readonly PermissionsConverterService converter = (PermissionsConverterService)SharedServices.Get<IPermissionsConverterService>();
 
     private static IUserPermission Right(int index) => UserPermission.GlobalPermissions().Single(p => p.Index == index);
 
