@@ -1,13 +1,27 @@
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Devices;
 using DORLELIO.Shared.Core.Helpers;
 using DORLELIO.Shared.Core.Services;
+using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
+using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Services.Http.Shared.Models;
+using DORLELIO.Tests.Support;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
 
 public class SearchTests
 {
+    [Fact]
+    public void Names_that_sound_alike_get_one_search_key()
+    {
+        var encoder = SharedServices.Get<ISearchStringEncoderService>();
+
+        Assert.Equal(new[] { "MEIR", "MEIR", "MEIR", "MULER", "SKHMIZ" }, new[] { "Meier", "Mayer", "Maier", "Müller", "Schmitz" }.Select(encoder.Encode));
+        var (display, search) = encoder.EncodeContact(new ContactDTO { FirstName = "Jörg", LastName = "Meyer", AddressCity = "Köln" });
+        Assert.Equal("Jörg Meyer Köln", display);
+        Assert.Equal("IORG MEIR   KOLN   ", search);
+    }
+
     [Fact]
     public void Builder_filters_run_in_order_on_lower_case_text()
     {
