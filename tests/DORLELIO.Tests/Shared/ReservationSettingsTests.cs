@@ -1,6 +1,9 @@
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ReservationSettings;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.ReservationSettings;
+using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
+using DORLELIO.Shared.Core.Modules.ReservationSettings.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Helpers;
+using DORLELIO.Tests.Support;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
@@ -33,5 +36,21 @@ public class ReservationSettingsTests
     public void Identifiers_carry_name_and_defaults(ReservationSettingIdentifier id, string name, string value, bool flag)
     {
         Assert.Equal((name, value, flag), (id.GetName(), id.GetDefaultStringValue(), id.GetDefaultBoolValue()));
+    }
+
+    [Theory]
+    [InlineData(false, null, true)]
+    [InlineData(false, true, false)]
+    [InlineData(false, false, true)]
+    [InlineData(true, null, false)]
+    public void A_room_without_assignment_needs_the_setting_that_allows_it(bool assigned, bool? allowWithoutRoom, bool refused)
+    {
+        var reservation = new ReservationDTO { ReservationRooms = new() { new() { RoomId = Guid.NewGuid() }, new() { RoomId = assigned ? Guid.NewGuid() : null } } };
+        var settings = new List<ReservationSettingsDTO>(Defaults);
+        if (allowWithoutRoom != null) settings.Add(new() { Category = "ReservationWithoutRoom", BoolValue = allowWithoutRoom.Value });
+
+        var errors = SharedServices.Get<IReservationSettingsUnit>().Validate(reservation, settings);
+
+        Assert.Equal(refused ? new[] { "Es dürfen keine Reservierungen ohne Zimmer angelegt werden." } : Array.Empty<string>(), errors);
     }
 }
