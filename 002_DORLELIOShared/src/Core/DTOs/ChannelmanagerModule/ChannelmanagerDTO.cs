@@ -22,7 +22,9 @@ public class ChannelmanagerDTO : EntityDTO, IEquatable<ChannelmanagerDTO>, IComp
     }
 
     public ChannelmanagerSystems System { get; set; }
+    [ChannelmanagerValidation]
     public string ExternalHotelId { get; set; }
+    [ChannelmanagerValidation]
     public string ExternalObjectId { get; set; }
     public bool Active { get; set; }
     /// <summary>
