@@ -1,3 +1,5 @@
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.Rooms;
+using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 using DORLELIO.Shared.Core.Enums.ReservationModule;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Services;
@@ -23,6 +25,22 @@ public class StateMachineTests
             r => (r.RoomId != null, "Kein Zimmer."), r => (r.RoomId != Guid.Empty, "Leeres Zimmer.")),
         new(ReservationRoomStatus.Booked, ReservationRoomStatus.Cancelled, r => r.SeenInAction.Add(r.Status)),
     });
+
+    [Fact]
+    public void A_booked_room_checks_in_once_it_has_a_ready_room()
+    {
+        var reservation = new ReservationDTO();
+        var room = new ReservationRoomDTO { Id = Guid.NewGuid(), ReservationRoomStatus = ReservationRoomStatus.Booked, PlannedArrivalDate = DateOnly.FromDateTime(DateTime.Today) };
+        var machine = new StateMachine<ReservationRoomStatus, ReservationRoomDTO>(StateTransitionsBooked.Transitions(reservation));
+
+        Assert.Equal((false, "Vor dem Checkin muss ein Zimmer zugewiesen werden. Das Zimmer ist noch nicht zum Einchecken bereit."),
+            reservation.StatusTransitionIsAllowed(room, ReservationRoomStatus.Checked_In));
+        room.RoomId = Guid.NewGuid();
+        room.Room = new RoomDTO { RoomStatus = new RoomStatusDTO { CanCheckin = true } };
+        Assert.True(machine.PerformStatusTransition(room, ReservationRoomStatus.Checked_In));
+        Assert.Equal(ReservationRoomStatus.Checked_In, room.ReservationRoomStatus);
+        Assert.NotNull(room.ActualCheckin);
+    }
 
     [Fact]
     public void A_registered_move_runs_its_action_before_the_status_changes()
