@@ -1,4 +1,5 @@
 using Append.Blazor.Printing;
+using Microsoft.AspNetCore.Components.WebAssembly.Services;
 using Microsoft.Extensions.DependencyInjection;
 using DORLELIO.Blazor.Shared.Interfaces;
 using DORLELIO.Blazor.Shared.Interfaces.DateRangeTable;
@@ -25,6 +26,11 @@ namespace DORLELIO.Blazor.Shared.Extensions
             services.AddScoped<IDateRangeTableSelectOrganizierService, DateRangeTableSelectOrganizierService>();
             services.AddScoped<IDateRangeTableReservationOrganizerService, DateRangeTableReservationOrganizerService>();
             services.AddScoped<IDisplayNameService, DisplayNameService>();
+            services.AddScoped<IDialogService, DialogService>();
+            services.AddScoped<IPMSProcessHandler, DORLELIOProcessHandler>();
+            services.AddScoped<ITopRowManager, TopRowManager>();
+            services.AddScoped<IInternalNavigationManager, InternalNavigationManager>();
+            services.AddScoped<IModuleLazyLoader>(sp => new ModuleLazyLoader(sp.GetRequiredService<LazyAssemblyLoader>(), services));
 
             // A singleton lives for the whole app, so its state is shared across scopes.
             services.AddSingleton<ISessionDataService, SessionDataService>();
