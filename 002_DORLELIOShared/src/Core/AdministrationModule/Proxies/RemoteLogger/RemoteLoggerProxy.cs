@@ -23,7 +23,7 @@ namespace DORLELIO.Shared.Core.AdministrationModule.Proxies.RemoteLogger
         /// </summary>
         public async Task PostAsync(List<RemoteLoggerDTO> entityDTOs, string cultureCode = null)
         {
-            await client.PostAsync<List<RemoteLoggerDTO>>(entityDTOs, Controller, cultureCode);
+            await client.PostAsync<List<RemoteLoggerDTO>>(entityDTOs, Controller, cultureCode: cultureCode);
         }
 
     }
