@@ -5,6 +5,7 @@ using DORLELIO.Shared.Core.AdministrationModule.Proxies.RemoteLogger;
 using DORLELIO.Shared.Core.DTOs.CashDeskModule.Settings;
 using DORLELIO.Shared.Core.DTOs.DATEVModule.AccountingNumbers;
 using DORLELIO.Shared.Core.DTOs.HeatControlModule.RoomTypes;
+using DORLELIO.Shared.Core.DTOs.Payment;
 using DORLELIO.Shared.Core.DTOs.QueueModule.QueueRuns;
 using DORLELIO.Shared.Core.DTOs.RegistrationModule;
 using DORLELIO.Shared.Core.DTOs.ReportingModule.Preferences;
@@ -17,6 +18,8 @@ using DORLELIO.Shared.DATEVModule.Extensions;
 using DORLELIO.Shared.DATEVModule.Interfaces;
 using DORLELIO.Shared.HeatControlModule.Extensions;
 using DORLELIO.Shared.HeatControlModule.Interfaces.RoomTypes;
+using DORLELIO.Shared.PaymentModule.Interfaces;
+using DORLELIO.Shared.PaymentModule.Proxies;
 using DORLELIO.Shared.QueueModule.Extensions;
 using DORLELIO.Shared.QueueModule.Interfaces.QueueRuns;
 using DORLELIO.Shared.RegistrationModule.Extensions;
@@ -93,9 +96,9 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
             .AddReportingProxies();
 
         using var scope = services.BuildServiceProvider(new ServiceProviderOptions { ValidateScopes = true, ValidateOnBuild = true }).CreateScope();
-        foreach (var descriptor in services.Skip(callerCount).Where(d => !d.ServiceType.IsGenericTypeDefinition))
+        foreach (var registered in services.Skip(callerCount).GroupBy(d => d.ServiceType))
         {
-            Assert.NotNull(scope.ServiceProvider.GetRequiredService(descriptor.ServiceType));
+            Assert.Equal(registered.Count(), scope.ServiceProvider.GetServices(registered.Key).Count(service => service != null));
         }
     }
 
@@ -139,6 +142,17 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
     {
         var read = await RoundTrip<ICategoryProxy, CategoryDTO>(s => s.AddReportingProxies(), new CategoryDTO { Identifier = "occupancy" });
         Assert.Equal("occupancy", read.Identifier);
+    }
+
+    /// <summary>
+    /// The payment module's registration file holds only AddMessageProxies, so the caller registers
+    /// the payment proxies itself.
+    /// </summary>
+    [Fact]
+    public async Task Payment()
+    {
+        var read = await RoundTrip<IPaymentTerminalsProxy, PaymentTerminalDTO>(s => s.AddScoped<IPaymentTerminalsProxy, PaymentTerminalsProxy>(), new PaymentTerminalDTO { HotelId = hotelId });
+        Assert.Equal(hotelId, read.HotelId);
     }
 
     [Fact]
