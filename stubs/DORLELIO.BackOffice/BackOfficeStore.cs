@@ -1,8 +1,11 @@
 // Stand-in for the product's back-office Web API: keeps what it is sent in memory by route.
-// POST /{controller} stores the body as a record (an empty "Id" gets a new Guid) and returns it;
-// GET /{controller} lists the records (query skip and take), GET/PUT/DELETE /{controller}/{id}
-// read, replace and remove one. Any other route keeps the body last POSTed or PUT there, which a
-// GET returns. Nothing stored: an empty list for a controller, 404 for an id, 204 otherwise.
+// A controller is a route of one or more segments ("Devices", "address/Contacts"), an id the Guid
+// or number after it. POST /{controller} stores the body as a record (an empty "Id" gets a new
+// Guid) and returns it; a body with an "Id" is a record on any route, one without is only on a
+// one-segment route. GET /{controller} lists the records (query skip and take),
+// GET/PUT/DELETE /{controller}/{id} read, replace and remove one. Any other route keeps the body
+// last POSTed or PUT there, which a GET returns. Nothing stored: an empty list for a one-segment
+// controller, 404 for an id, 204 otherwise.
 using System.Text.Json.Nodes;
 
 namespace DORLELIO.BackOffice;
@@ -26,9 +29,10 @@ public static class BackOfficeStore
         {
             path = (path ?? "").Trim('/');
             var segments = path.Split('/');
-            var controller = segments[0];
-            // /{controller}/{id}: the second and last segment is a Guid or a number.
-            var id = segments.Length == 2 && (Guid.TryParse(segments[1], out _) || long.TryParse(segments[1], out _)) ? segments[1] : null;
+            // /{controller}/{id}: the last segment is a Guid or a number.
+            var last = segments[^1];
+            var id = segments.Length >= 2 && (Guid.TryParse(last, out _) || long.TryParse(last, out _)) ? last : null;
+            var controller = id != null ? path[..path.LastIndexOf('/')] : path;
             var method = context.Request.Method;
             JsonNode? body = null;
             if (method is "POST" or "PUT")
@@ -46,7 +50,7 @@ public static class BackOfficeStore
                         {
                             AssignId(posted);
                         }
-                        if (segments.Length == 1 && body is JsonObject record)
+                        if (id == null && body is JsonObject record && (segments.Length == 1 || IdProperty(record) != null))
                         {
                             Upsert(controller, record, IdOf(record));
                         }
@@ -84,7 +88,7 @@ public static class BackOfficeStore
                         {
                             return Json(value);
                         }
-                        if (segments.Length == 1)
+                        if (id == null && (segments.Length == 1 || records.ContainsKey(controller)))
                         {
                             IEnumerable<JsonObject> listed = records.TryGetValue(controller, out var all) ? all : new List<JsonObject>();
                             if (int.TryParse(context.Request.Query["skip"], out var skip))
