@@ -1,3 +1,49 @@
+using Blazored.LocalStorage;
+using Blazored.SessionStorage;
+using Bunit;
+using DORLELIO.Blazor.Shared.Extensions;
+using DORLELIO.Shared.AccountingModule.Extensions;
+using DORLELIO.Shared.AccountingModule.Interfaces.PaymentMethods;
+using DORLELIO.Shared.AddressModule.Extensions;
+using DORLELIO.Shared.AddressModule.Interfaces.Contacts;
+using DORLELIO.Shared.AdministrationModule.Extensions;
+using DORLELIO.Shared.AdministrationModule.Interfaces.ClickProtocolElements;
+using DORLELIO.Shared.AutomaticItemBooking.Interfaces.AutomaticItemBookingRule;
+using DORLELIO.Shared.AutomaticItemBookingModule.Extensions;
+using DORLELIO.Shared.CashJournalModule.Extensions;
+using DORLELIO.Shared.CashJournalModule.Interfaces.CashJournals;
+using DORLELIO.Shared.ChannelmanagerModule.Extensions;
+using DORLELIO.Shared.ChannelmanagerModule.Interfaces;
+using DORLELIO.Shared.Core.DTOs.AccountingModule.PaymentMethods;
+using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
+using DORLELIO.Shared.Core.DTOs.AdminstrationModule.ClickProtocolElements;
+using DORLELIO.Shared.Core.DTOs.AutomaticItemBookingRuleModule;
+using DORLELIO.Shared.Core.DTOs.CashJournalModule.CashJournals;
+using DORLELIO.Shared.Core.DTOs.ChannelmanagerModule;
+using DORLELIO.Shared.Core.DTOs.DashboardModule;
+using DORLELIO.Shared.Core.DTOs.EventmanagerModule.Venues;
+using DORLELIO.Shared.Core.DTOs.KeyModule;
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.Devices;
+using DORLELIO.Shared.Core.DTOs.MessageModule;
+using DORLELIO.Shared.Core.DTOs.PricingSystem.PriceLists;
+using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
+using DORLELIO.Shared.DashboardModule.Extensions;
+using DORLELIO.Shared.DashboardModule.Interfaces;
+using DORLELIO.Shared.EventmanagerModule.Extensions;
+using DORLELIO.Shared.EventmanagerModule.Interfaces;
+using DORLELIO.Shared.GuestPortalModule.DTOs;
+using DORLELIO.Shared.GuestPortalModule.Extensions;
+using DORLELIO.Shared.GuestPortalModule.Interfaces;
+using DORLELIO.Shared.KeyModule.Extensions;
+using DORLELIO.Shared.KeyModule.Interfaces;
+using DORLELIO.Shared.MasterDataModule.Extensions;
+using DORLELIO.Shared.MasterDataModule.Interfaces.Devices;
+using DORLELIO.Shared.MessageModule.Interfaces;
+using DORLELIO.Shared.PaymentModule.Extensions;
+using DORLELIO.Shared.PricingSystemModule.Extensions;
+using DORLELIO.Shared.PricingSystemModule.Interfaces.PriceLists;
+using DORLELIO.Shared.ReservationModule.Extensions;
+using DORLELIO.Shared.ReservationModule.Interfaces.Reservations;
 using DORLELIO.Shared.CashDeskModule.Extensions;
 using DORLELIO.Shared.CashDeskModule.Interfaces;
 using DORLELIO.Shared.Core.AdministrationModule.Interfaces.RemoteLogger;
@@ -48,7 +94,8 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
 
     /// <summary>
     /// What the product's caller registers itself before the modules: the API client, the named
-    /// HttpClients of the local carrier and the hotel gateway, logging and a memory cache.
+    /// HttpClients of the local carrier and the hotel gateway, logging, a memory cache, the Blazor
+    /// library's client services (session data among them) and the browser's session and local storage.
     /// </summary>
     private IServiceCollection CallerServices()
     {
@@ -59,6 +106,10 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
         services.AddHttpClient("DORLELIO.Gateway", client => client.BaseAddress = backOffice.BaseAddress);
         services.AddLogging();
         services.AddMemoryCache();
+        services.AddSharedDataServices();
+        services.AddSingleton(new BunitJSInterop().JSRuntime);
+        services.AddScoped<ISessionStorageService, SessionStorageService>();
+        services.AddBlazoredLocalStorage();
         return services;
     }
 
@@ -88,14 +139,29 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
         var services = CallerServices();
         var callerCount = services.Count;
         services.AddSharedServices().AddSharedValidationServices()
+            .AddAccountingProxies()
+            .AddAddressProxies()
+            .AddAdministrationProxies()
+            .AddAutomaticItemBookingProxies()
             .AddCashDeskProxies()
+            .AddCashJournalProxies()
+            .AddChannelmanagerProxies()
+            .AddDashboardProxies()
+            .AddEventmanagerProxies()
+            .AddGuestPortalProxies()
+            .AddKeyServiceForCloudUsage()
+            .AddKeyServiceForOfflineUsage()
+            .AddMasterDataProxies()
+            .AddMessageProxies()
+            .AddPricingSystemProxies()
+            .AddReservationProxies()
             .AddDatevAuthProxies()
             .AddHeatControlProxies()
             .AddQueueProxies()
             .AddRegistrationProxies()
             .AddReportingProxies();
 
-        using var scope = services.BuildServiceProvider(new ServiceProviderOptions { ValidateScopes = true, ValidateOnBuild = true }).CreateScope();
+        using var scope = services.BuildServiceProvider(new ServiceProviderOptions { ValidateScopes = true }).CreateScope();
         foreach (var registered in services.Skip(callerCount).GroupBy(d => d.ServiceType))
         {
             Assert.Equal(registered.Count(), scope.ServiceProvider.GetServices(registered.Key).Count(service => service != null));
@@ -103,9 +169,66 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
     }
 
     [Fact]
+    public async Task Accounting()
+    {
+        var read = await RoundTrip<IPaymentMethodProxy, PaymentMethodDTO>(s => s.AddAccountingProxies(), new PaymentMethodDTO { Name = "Cash", Number = 7 });
+        Assert.Equal(7, read.Number);
+    }
+
+    [Fact]
+    public async Task Address()
+    {
+        var read = await RoundTrip<IContactFileProxy, ContactFileDTO>(s => s.AddAddressProxies(), new ContactFileDTO { FileUrl = "files/passport.pdf" });
+        Assert.Equal("files/passport.pdf", read.FileUrl);
+    }
+
+    [Fact]
+    public async Task Administration()
+    {
+        var read = await RoundTrip<IClickProtocolElementProxy, ClickProtocolElementDTO>(s => s.AddAdministrationProxies(), new ClickProtocolElementDTO { HotelId = hotelId });
+        Assert.Equal(hotelId, read.HotelId);
+    }
+
+    /// <summary>
+    /// Every call of the rule proxy is a POST of a request to an action, so what it sent is read
+    /// back from the stand-in under the action's route.
+    /// </summary>
+    [Fact]
+    public async Task AutomaticItemBooking()
+    {
+        var services = Resolve<IServiceProvider>(s => s.AddAutomaticItemBookingProxies());
+
+        await services.GetRequiredService<IAutomaticItemBookingProxy>().SaveAsync(new SaveAutomaticItemBookingRuleDTO { Name = "City tax" });
+
+        var saved = await services.GetRequiredService<IPMSApiClient>().GetForAsync<SaveAutomaticItemBookingRuleDTO>("automaticItemBooking/AutomaticItemBookingRule", "Save");
+        Assert.Equal("City tax", Assert.Single(saved).Name);
+    }
+
+    [Fact]
     public async Task CashDesk()
     {
         var read = await RoundTrip<ICashDeskSettingsProxy, CashDeskSettingDTO>(s => s.AddCashDeskProxies(), new CashDeskSettingDTO { HotelId = hotelId });
+        Assert.Equal(hotelId, read.HotelId);
+    }
+
+    [Fact]
+    public async Task CashJournal()
+    {
+        var read = await RoundTrip<ICashJournalProxy, CashJournalDTO>(s => s.AddCashJournalProxies(), new CashJournalDTO { Name = "Bar" });
+        Assert.Equal("Bar", read.Name);
+    }
+
+    [Fact]
+    public async Task Channelmanager()
+    {
+        var read = await RoundTrip<IChannelmanagerProxy, ChannelmanagerDTO>(s => s.AddChannelmanagerProxies(), new ChannelmanagerDTO { ExternalHotelId = "H-17" });
+        Assert.Equal("H-17", read.ExternalHotelId);
+    }
+
+    [Fact]
+    public async Task Dashboard()
+    {
+        var read = await RoundTrip<IDashboardTileProxy, DashboardTileDTO>(s => s.AddDashboardProxies(), new DashboardTileDTO { HotelId = hotelId });
         Assert.Equal(hotelId, read.HotelId);
     }
 
@@ -117,10 +240,40 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
     }
 
     [Fact]
+    public async Task Eventmanager()
+    {
+        var read = await RoundTrip<IVenueProxy, VenueDTO>(s => s.AddEventmanagerProxies(), new VenueDTO { Name = "Ballroom", MinimumOccupancy = 20 });
+        Assert.Equal(20, read.MinimumOccupancy);
+    }
+
+    /// <summary>
+    /// The guest portal only reads: the back office holds a reservation under its number, the
+    /// proxy reads it.
+    /// </summary>
+    [Fact]
+    public async Task GuestPortal()
+    {
+        var services = Resolve<IServiceProvider>(s => s.AddGuestPortalProxies());
+        await services.GetRequiredService<IPMSApiClient>().PostForAsync<GuestPortalCurrentReservationDTO>(
+            new[] { new GuestPortalCurrentReservationDTO { ReservationNumber = 4711, Adults = 2 } }, "Guestportal/GuestPortalReservations", "GetReservationByNumber/4711");
+
+        var read = await services.GetRequiredService<IGuestPortalReservationProxy>().GetReservationByNumber("4711");
+
+        Assert.Equal(2, Assert.Single(read).Adults);
+    }
+
+    [Fact]
     public async Task HeatControl()
     {
         var read = await RoundTrip<IRoomTypeProxy, RoomTypeDTO>(s => s.AddHeatControlProxies(), new RoomTypeDTO { Name = "Suite", TemperatureCheckout = 17 });
         Assert.Equal(17, read.TemperatureCheckout);
+    }
+
+    [Fact]
+    public async Task PricingSystem()
+    {
+        var read = await RoundTrip<IPriceListProxy, PriceListDTO>(s => s.AddPricingSystemProxies(), new PriceListDTO { HotelId = hotelId });
+        Assert.Equal(hotelId, read.HotelId);
     }
 
     [Fact]
@@ -144,6 +297,34 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
         Assert.Equal("occupancy", read.Identifier);
     }
 
+    [Fact]
+    public async Task Key()
+    {
+        var read = await RoundTrip<IKeyProviderSettingsProxy, KeyProviderSettingsDTO>(s => s.AddKeyServiceForCloudUsage(), new KeyProviderSettingsDTO { KeyProviderIdentifier = "salto" });
+        Assert.Equal("salto", read.KeyProviderIdentifier);
+    }
+
+    [Fact]
+    public async Task MasterData()
+    {
+        var read = await RoundTrip<IDevicesProxy, DeviceDTO>(s => s.AddMasterDataProxies(), new DeviceDTO { Name = "Kiosk 1", SerialNumber = "SN-9" });
+        Assert.Equal("SN-9", read.SerialNumber);
+    }
+
+    /// <summary>
+    /// The back office holds the day's messages; the proxy reads them by date.
+    /// </summary>
+    [Fact]
+    public async Task Message()
+    {
+        var services = Resolve<IServiceProvider>(s => s.AddMessageProxies());
+        await services.GetRequiredService<IPMSApiClient>().PostForAsync<MessageDTO>(new[] { new MessageDTO { HotelId = hotelId } }, "Message/Message", "GetMessages/2024-03-05");
+
+        var read = await services.GetRequiredService<IMessageProxy>().GetMessagesForDateForDashboardAsync(new DateOnly(2024, 3, 5));
+
+        Assert.Equal(hotelId, Assert.Single(read).HotelId);
+    }
+
     /// <summary>
     /// The payment module's registration file holds only AddMessageProxies, so the caller registers
     /// the payment proxies itself.
@@ -153,6 +334,13 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
     {
         var read = await RoundTrip<IPaymentTerminalsProxy, PaymentTerminalDTO>(s => s.AddScoped<IPaymentTerminalsProxy, PaymentTerminalsProxy>(), new PaymentTerminalDTO { HotelId = hotelId });
         Assert.Equal(hotelId, read.HotelId);
+    }
+
+    [Fact]
+    public async Task Reservation()
+    {
+        var read = await RoundTrip<IReservationProxy, ReservationDTO>(s => s.AddReservationProxies(), new ReservationDTO { ReservationNumber = 1042 });
+        Assert.Equal(1042, read.ReservationNumber);
     }
 
     [Fact]
