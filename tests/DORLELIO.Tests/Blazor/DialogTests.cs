@@ -12,7 +12,8 @@ using DORLELIO.Shared.Core.Enums.AdminstrationModule.Journals;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Blazor.Shared.Modals.AdministrationModule;
-using DORLELIO.Shared.MasterDataModule.Proxies.Salutations;
+using DORLELIO.Shared.MasterDataModule.Extensions;
+using DORLELIO.Shared.AdministrationModule.Extensions;
 using DORLELIO.Shared.MasterDataModule.Interfaces.Salutations;
 using Microsoft.Extensions.DependencyInjection;
 using DORLELIO.Tests.Support;
@@ -146,7 +147,7 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
     [Fact]
     public async Task DataPicker_LoadsThroughTheProxy_LeavesOutChosenOnes_AndReturnsTheClickedRows()
     {
-        Services.AddScoped<ISalutationProxy, SalutationProxy>(); // as AddMasterDataProxies does (still out of the build)
+        Services.AddMasterDataProxies();
         var api = Get<IPMSApiClient>();
         var proxy = Get<ISalutationProxy>();
         var herr = await proxy.PostAsync(new SalutationDTO { Identifier = "mr", Value = "Herr" });
@@ -166,7 +167,7 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
     [Fact]
     public async Task AuditsModal_ShowsAuditsAndJournalOfTheReference()
     {
-        Services.AddScoped<IAuditsProxy, AuditsProxy>(); // as AddAdministrationProxies does (still out of the build)
+        Services.AddAdministrationProxies();
         var api = Get<IPMSApiClient>();
         var id = Guid.NewGuid();
         await api.PostAsync<List<AuditDTO>>(new List<AuditDTO> { new() { DateTime = DateTime.Now, TableName = "Rooms", EntryName = "Zimmer 7", OldValues = "{\"a\":1}", UserName = "anna" } },
@@ -176,8 +177,8 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         var modals = Modals();
         var closed = Dialogs.ShowDialogAsync(typeof(AuditsModal), new (string, object)[] { ("ReferenceId", id), ("ObjectType", ObjectType.Contract) });
         modals.WaitForAssertion(() => Assert.Contains("Reservierung erstellt (Preis)", modals.Markup));
-        Assert.Contains("Journal", modals.Markup);
-        Assert.Contains("Zimmer 7", modals.Markup);
+        modals.FindAll(".st-tab-header")[1].Click();
+        Assert.Contains("Zimmer 7", modals.Find(".st-tab-content").TextContent);
         modals.Find(".blazored-modal .fa-x").Click();
         await Done(closed);
     }
