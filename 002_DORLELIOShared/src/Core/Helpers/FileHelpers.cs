@@ -245,9 +245,9 @@ namespace DORLELIO.Shared.Core.Helpers
         /// Gibt den Text des ErrorIdentifiers zurück
         /// </summary>
         /// <param name="identifier">Errortext-Identifier</param>
-        /// <param name="numerus">Plural oder Singular</param>
+        /// <param name="numerus">Plural oder Singular (ohne Angabe: Singular)</param>
         /// <returns></returns>
-        public static string GetErrorMessageText(string identifier, string numerus)
+        public static string GetErrorMessageText(string identifier, string numerus = "singular")
         {
             // Unknown Error
             if (!errorTexts.ContainsKey(identifier)) return "Allgemeiner Fehler";

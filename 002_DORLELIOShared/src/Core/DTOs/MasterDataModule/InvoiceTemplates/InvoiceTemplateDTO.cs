@@ -4,5 +4,6 @@ namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.InvoiceTemplates;
 
 public class InvoiceTemplateDTO : EntityDTO
 {
+    public string Name { get; set; }
     public bool IsDefault { get; set; }
 }

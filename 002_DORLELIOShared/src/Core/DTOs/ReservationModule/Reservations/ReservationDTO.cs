@@ -16,6 +16,8 @@ public class ReservationDTO : EntityDTO
     public decimal TotalPrice { get; set; }
     public List<ReservationRoomDTO> ReservationRooms { get; set; } = new();
     public List<InvoiceDTO> Invoices { get; set; } = new();
+    public Guid? CreditCardForAutomaticChargesId { get; set; }
+    public bool AutomaticallyChargeCreditcard { get; set; }
     
     /// <summary>
     /// The rooms that are neither cancelled nor deleted.
