@@ -65,7 +65,6 @@ using DORLELIO.Shared.DATEVModule.Interfaces;
 using DORLELIO.Shared.HeatControlModule.Extensions;
 using DORLELIO.Shared.HeatControlModule.Interfaces.RoomTypes;
 using DORLELIO.Shared.PaymentModule.Interfaces;
-using DORLELIO.Shared.PaymentModule.Proxies;
 using DORLELIO.Shared.QueueModule.Extensions;
 using DORLELIO.Shared.QueueModule.Interfaces.QueueRuns;
 using DORLELIO.Shared.RegistrationModule.Extensions;
@@ -153,6 +152,7 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
             .AddKeyServiceForOfflineUsage()
             .AddMasterDataProxies()
             .AddMessageProxies()
+            .AddPaymentProxies()
             .AddPricingSystemProxies()
             .AddReservationProxies()
             .AddDatevAuthProxies()
@@ -325,14 +325,10 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
         Assert.Equal(hotelId, Assert.Single(read).HotelId);
     }
 
-    /// <summary>
-    /// The payment module's registration file holds only AddMessageProxies, so the caller registers
-    /// the payment proxies itself.
-    /// </summary>
     [Fact]
     public async Task Payment()
     {
-        var read = await RoundTrip<IPaymentTerminalsProxy, PaymentTerminalDTO>(s => s.AddScoped<IPaymentTerminalsProxy, PaymentTerminalsProxy>(), new PaymentTerminalDTO { HotelId = hotelId });
+        var read = await RoundTrip<IPaymentTerminalsProxy, PaymentTerminalDTO>(s => s.AddPaymentProxies(), new PaymentTerminalDTO { HotelId = hotelId });
         Assert.Equal(hotelId, read.HotelId);
     }
 
