@@ -6,7 +6,13 @@ using BlazorContextMenu;
 using Bunit;
 using DORLELIO.Blazor.Services.Settings.Shared.Interfaces;
 using DORLELIO.Blazor.Shared.Extensions;
+using DORLELIO.Shared.AccountingModule.Extensions;
+using DORLELIO.Shared.AddressModule.Extensions;
+using DORLELIO.Shared.AdministrationModule.Extensions;
 using DORLELIO.Shared.Core.Extensions;
+using DORLELIO.Shared.MasterDataModule.Extensions;
+using DORLELIO.Shared.PricingSystemModule.Extensions;
+using DORLELIO.Shared.ReservationModule.Extensions;
 using DORLELIO.Shared.Core.Models;
 using DORLELIO.Shared.Core.Services;
 using DORLELIO.Shared.Core.Shared.Interfaces;
@@ -37,7 +43,8 @@ public abstract class BlazorHost : BunitContext, IClassFixture<BackOfficeFixture
         BackOffice = backOffice;
         JSInterop.Mode = JSRuntimeMode.Loose;
         Services.AddLogging();
-        Services.AddHttpClient<IPMSApiClient, PMSApiClient>(client => client.BaseAddress = backOffice.BaseAddress);
+        // One API client per user, so the hotel and user the client state sets go with every proxy's request.
+        Services.AddScoped<IPMSApiClient>(_ => new PMSApiClient(new HttpClient { BaseAddress = backOffice.BaseAddress }));
         Services.AddSingleton<IConfiguration>(_ => new ConfigurationBuilder().AddInMemoryCollection(Config).Build());
         Services.AddSingleton<IMapper>(new Mapper());
         Services.AddScoped<IModalService, ModalService>();
@@ -50,6 +57,10 @@ public abstract class BlazorHost : BunitContext, IClassFixture<BackOfficeFixture
         Services.AddSharedServices();
         Services.AddSharedDataServices();
     }
+
+    /// <summary>Every module's proxies, as a front end registers them.</summary>
+    protected void AddModules() => Services.AddAccountingProxies().AddAddressProxies().AddAdministrationProxies()
+        .AddMasterDataProxies().AddPricingSystemProxies().AddReservationProxies();
 
     protected IRenderedComponent<CascadingBlazoredModal> Modals() => Render<CascadingBlazoredModal>();
 
