@@ -13,8 +13,8 @@ namespace DORLELIO.Shared.ReservationModule.Extensions
     using DORLELIO.Shared.ReservationModule.Services;
 
     /// <summary>
-    /// Registers the reservation proxies and the validator with a scoped lifetime. Every resolution
-    /// within one scope therefore shares one instance.
+    /// Registers the reservation proxies, the validator and the overview service with a scoped
+    /// lifetime. Every resolution within one scope therefore shares one instance.
     /// </summary>
     public static class IServiceCollectionExtensions
     {
@@ -41,6 +41,7 @@ namespace DORLELIO.Shared.ReservationModule.Extensions
             // The validator is registered here alongside the proxies, so consumers get it without
             // a separate setup step.
             services.AddScoped<IReservationValidator, ReservationValidator>();
+            services.AddScoped<IReservationOverviewService, ReservationOverviewService>();
             
             services.AddScoped<IReservationInfoProxy, ReservationInfoProxy>();
             services.AddScoped<IReservationRoomContactsProxy, ReservationRoomContactsProxy>();
