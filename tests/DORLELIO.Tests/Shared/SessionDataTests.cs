@@ -1,12 +1,41 @@
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ReservationSettings;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 using DORLELIO.Shared.Core.Services;
+using DORLELIO.Shared.Core.Interfaces;
+using DORLELIO.Shared.Core.Shared.Interfaces;
+using DORLELIO.Shared.MasterDataModule.Extensions;
+using DORLELIO.Shared.MasterDataModule.Interfaces.ReservationSettings;
+using DORLELIO.Tests.Support;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
 
-public class SessionDataTests
+public class SessionDataTests : IClassFixture<BackOfficeFixture>
 {
+    private readonly BackOfficeFixture backOffice;
+
+    public SessionDataTests(BackOfficeFixture backOffice) => this.backOffice = backOffice;
+
+    [Fact]
+    public async Task Proxies_load_the_hotels_settings_once_and_serve_them_from_the_session()
+    {
+        var services = new ServiceCollection();
+        services.AddHttpClient<IPMSApiClient, PMSApiClient>(c => c.BaseAddress = backOffice.BaseAddress);
+        services.AddSingleton<ISessionDataService, SessionDataService>();
+        var provider = services.AddMasterDataProxies().BuildServiceProvider();
+        var client = provider.GetRequiredService<IPMSApiClient>();
+        var stored = await client.PostAsync<ReservationSettingsDTO>(new ReservationSettingsDTO { Identifier = "CheckInTime", Value = "16:00" }, "masterdata/ReservationSettings");
+
+        var loaded = await provider.CreateScope().ServiceProvider.GetRequiredService<IReservationSettingsProxy>().GetAsync(loadReferences: true);
+        await client.PutAsync<ReservationSettingsDTO>(stored!.Id, new ReservationSettingsDTO { Id = stored.Id, Identifier = "CheckInTime", Value = "15:00" }, "masterdata/ReservationSettings");
+        var again = await provider.CreateScope().ServiceProvider.GetRequiredService<IReservationSettingsProxy>().GetAsync(loadReferences: true);
+
+        Assert.Equal("16:00", Assert.Single(loaded).Value);
+        Assert.Equal("16:00", Assert.Single(again).Value);
+        Assert.Equal("16:00", provider.GetRequiredService<ISessionDataService>().GetReservationSetting(stored.Id).Value);
+    }
+
     [Fact]
     public void Session_caches_settings_hands_out_copies_and_notices_reservation_changes()
     {
