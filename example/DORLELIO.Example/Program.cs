@@ -6,18 +6,34 @@
 // then: dotnet run --project example/DORLELIO.Example -- http://127.0.0.1:5080/
 // (the address also comes from the setting DORLELIO_BACKOFFICE_URL; default http://127.0.0.1:5080/)
 using DORLELIO.Blazor.Shared.Components;
+using DORLELIO.Blazor.Shared.Extensions;
+using DORLELIO.Shared.AccountingModule.Extensions;
+using DORLELIO.Shared.AddressModule.Extensions;
+using DORLELIO.Shared.AddressModule.Interfaces.Contacts;
+using DORLELIO.Shared.AdministrationModule.Extensions;
+using DORLELIO.Shared.AutomaticItemBookingModule.Extensions;
 using DORLELIO.Shared.CashDeskModule.Extensions;
+using DORLELIO.Shared.CashJournalModule.Extensions;
+using DORLELIO.Shared.ChannelmanagerModule.Extensions;
 using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 using DORLELIO.Shared.Core.Extensions;
 using DORLELIO.Shared.Core.Helpers;
 using DORLELIO.Shared.Core.Services;
 using DORLELIO.Shared.Core.Shared.Interfaces;
+using DORLELIO.Shared.DashboardModule.Extensions;
 using DORLELIO.Shared.DATEVModule.Extensions;
+using DORLELIO.Shared.EventmanagerModule.Extensions;
+using DORLELIO.Shared.GuestPortalModule.Extensions;
 using DORLELIO.Shared.HeatControlModule.Extensions;
+using DORLELIO.Shared.MasterDataModule.Extensions;
+using DORLELIO.Shared.PaymentModule.Extensions;
+using DORLELIO.Shared.PricingSystemModule.Extensions;
 using DORLELIO.Shared.QueueModule.Extensions;
 using DORLELIO.Shared.RegistrationModule.Extensions;
 using DORLELIO.Shared.ReportingModule.Extensions;
+using DORLELIO.Shared.ReservationModule.Extensions;
+using DORLELIO.Shared.ReservationModule.Interfaces.Reservations;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.DependencyInjection;
@@ -28,14 +44,13 @@ var backOffice = new Uri(args.FirstOrDefault() ?? Environment.GetEnvironmentVari
 // The registrations a front end makes.
 var services = new ServiceCollection();
 services.AddLogging();
-services.AddSharedServices();
-services.AddSharedValidationServices();
-services.AddCashDeskProxies();
-services.AddDatevAuthProxies();
-services.AddHeatControlProxies();
-services.AddQueueProxies();
-services.AddRegistrationProxies();
-services.AddReportingProxies();
+services.AddSharedServices().AddSharedValidationServices();
+services.AddAccountingProxies().AddAddressProxies().AddAdministrationProxies().AddAutomaticItemBookingProxies()
+    .AddCashDeskProxies().AddCashJournalProxies().AddChannelmanagerProxies().AddDashboardProxies()
+    .AddDatevAuthProxies().AddEventmanagerProxies().AddGuestPortalProxies().AddHeatControlProxies()
+    .AddMasterDataProxies().AddMessageProxies().AddPaymentProxies().AddPricingSystemProxies()
+    .AddQueueProxies().AddRegistrationProxies().AddReportingProxies().AddReservationProxies();
+services.AddSharedDataServices();
 services.AddHttpClient<IPMSApiClient, PMSApiClient>(client => client.BaseAddress = backOffice);
 
 await using var provider = services.BuildServiceProvider();
@@ -46,22 +61,23 @@ apiClient.SetHotelId(Guid.NewGuid());
 apiClient.SetUserId(Guid.NewGuid());
 Console.WriteLine($"API client: {backOffice}");
 
-// Until the contact and reservation proxies compile, their records go through the client at
-// the proxies' routes.
-var contact = await apiClient.PostAsync<ContactDTO>(new ContactDTO { FirstName = "Anna", LastName = "Berger" }, "address/Contacts");
+// A contact and a reservation for it, written and listed through their proxies.
+var contacts = scope.ServiceProvider.GetRequiredService<IContactProxy>();
+var reservations = scope.ServiceProvider.GetRequiredService<IReservationProxy>();
+
+var contact = await contacts.PostAsync(new ContactDTO { FirstName = "Anna", LastName = "Berger", Email = "anna.berger@example.org" });
 Console.WriteLine($"Created contact {contact.Id}: {contact.FirstName} {contact.LastName}");
-var reservation = await apiClient.PostAsync<ReservationDTO>(new ReservationDTO { Orderer = contact, TotalPrice = 240m }, "reservation/Reservations");
+var reservation = await reservations.PostAsync(new ReservationDTO { Orderer = contact, TotalPrice = 240m });
 Console.WriteLine($"Created reservation {reservation.Id} for {reservation.Orderer.LastName}, {reservation.TotalPrice}");
-foreach (var listed in await apiClient.GetAsync<ContactDTO>("address/Contacts"))
+
+foreach (var listed in await contacts.GetAsync())
 {
     Console.WriteLine($"Contact     {listed.Id}  {listed.FirstName} {listed.LastName}");
 }
-foreach (var listed in await apiClient.GetAsync<ReservationDTO>("reservation/Reservations"))
+foreach (var listed in await reservations.GetAsync())
 {
     Console.WriteLine($"Reservation {listed.Id}  {listed.Orderer?.LastName}  {listed.TotalPrice}");
 }
-var byId = await apiClient.GetByIdAsync<ContactDTO>(contact.Id, "address/Contacts");
-Console.WriteLine($"By id: {byId.LastName}");
 
 // One validation.
 foreach (var iban in new[] { "DE89 3704 0044 0532 0130 00", "DE89 3704 0044 0532 0130 01" })
