@@ -307,6 +307,7 @@ public class FileUpload : ComponentBase
                     {
                         showScaleMessage = true;
                         filesToScale.Add(uploadFileInfo.Name);
+                        fileToChange.Scale = true;
                     }
 
                     // ForceScale overrides any pending prompt. Every file is then marked Scale

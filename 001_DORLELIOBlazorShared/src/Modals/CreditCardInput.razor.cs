@@ -106,6 +106,9 @@ namespace DORLELIO.Blazor.Shared.Modals
         protected override void OnInitialized()
         {
             voidContext = new EditContext(new { });
+            // Callers that hand on no delegates (CreditCardSelection) tokenize and save through the proxies.
+            TokenizeCreditCardAction ??= (transactionId, expiry) => datatransProxy.TokenizedCreditCard(transactionId, expiry);
+            SaveTokenizedCreditCardAction ??= (creditCard, cultureCode) => creditCardProxy.PostAsync(creditCard, cultureCode);
             cardExpirationDate = DateTime.Now;
             tokenizeCreditCard = null;
         }

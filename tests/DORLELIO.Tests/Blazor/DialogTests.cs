@@ -19,6 +19,10 @@ using Microsoft.Extensions.DependencyInjection;
 using DORLELIO.Tests.Support;
 using Microsoft.AspNetCore.Components;
 using Xunit;
+using DORLELIO.Blazor.Shared.Models;
+using DORLELIO.Shared.AddressModule.Interfaces.CreditCards;
+using DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
+using DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards;
 
 namespace DORLELIO.Tests.Blazor;
 
@@ -181,5 +185,102 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         Assert.Contains("Zimmer 7", modals.Find(".st-tab-content").TextContent);
         modals.Find(".blazored-modal .fa-x").Click();
         await Done(closed);
+    }
+
+    [Fact]
+    public async Task CreditCardInput_TokenizesThroughTheScript_AndSavesTheCardThroughTheProxyWhenTheUserAgrees()
+    {
+        AddModules();
+        Services.AddAntDesign();
+        Config["Datatrans:MerchantId"] = "1100";
+        var script = JSInterop.SetupModule("./_content/DORLELIO.Blazor.Shared/datatrans.js");
+        var contact = Guid.NewGuid();
+        var modals = Modals();
+        var answer = Dialogs.ShowDialogAsync(typeof(CreditCardInput), new (string, object)[] { ("ContactId", (Guid?)contact),
+            ("ShouldAskToSaveTheCreditCard", true), ("OrdererName", "Anna Muster"),
+            ("TokenizeCreditCardAction", (Func<string, DateTime, Task<CreditCardDTO>>)((tx, _) => Task.FromResult(new CreditCardDTO { Alias = tx, MaskedCard = "4242xx4242" }))) });
+        modals.WaitForElement("#card-number");
+        Assert.Equal("1100", script.VerifyInvoke("init").Arguments[1]);
+        var input = modals.FindComponent<CreditCardInput>().Instance;
+        await modals.InvokeAsync(() => input.SetValidationResult(true));
+        modals.Find("button#accept").Click();
+        script.VerifyInvoke("tokenize");
+        input.SetTokenResult("tx-1");
+        modals.WaitForAssertion(() => modals.FindAll("button").Single(b => b.TextContent.Trim() == "Ja").Click(), TimeSpan.FromSeconds(5));
+        var card = (CreditCardDTO)((ModalResult)await Done(answer)).Data;
+        Assert.Equal(("tx-1", "Anna Muster", contact, false), (card.Alias, card.CardHolder, card.ContactId.Value, card.IsOneTimePaymentCard));
+        Assert.Equal("tx-1", (await Get<ICreditCardProxy>().GetByIdAsync(card.Id)).Alias);
+    }
+
+    [Fact]
+    public async Task AutoPaymentCardSelection_SavesAOneTimeCardBeforeReturningIt_AndOffersTheGuarantee()
+    {
+        AddModules();
+        var proxy = Get<ICreditCardProxy>();
+        var contact = Guid.NewGuid();
+        var invoiceCard = await proxy.PostAsync(new CreditCardDTO { MaskedCard = "5555xx1111", Brand = "visa" });
+        await Get<IPMSApiClient>().PostAsync<List<CreditCardDTO>>(new List<CreditCardDTO> { new() { MaskedCard = "4242xx9999", IsOneTimePaymentCard = true } },
+            "address/CreditCard", $"GetForContact/{contact}");
+        var invoice = new InvoiceDTO { CreditCardForAutomaticallyChargesId = invoiceCard.Id, AutomaticallyChargeCreditcard = true };
+        var modals = Modals();
+        (string, object)[] parameters = { ("ContactId", contact), ("Invoice", invoice), ("State", AutoPaymentCreditCardSelectionModalState.ToFulfillBookingGuarantee) };
+        var answer = Dialogs.ShowDialogAsync(typeof(AutoPaymentCreditCardSelectionModal), parameters);
+        modals.WaitForAssertion(() => Assert.Equal(new[] { "9999", "1111" }, modals.FindAll(".credit-card-last4").Select(e => e.TextContent)));
+        modals.FindAll(".credit-card .padding-top-10")[0].Click();
+        var result = (AutoPaymentCreditCardSelectionModalResult)((ModalResult)await Done(answer)).Data;
+        Assert.Equal(AutoPaymentCreditCardSelectionModalResultType.CreditCardSelected, result.Type);
+        Assert.Equal(contact, (await proxy.GetByIdAsync(result.CreditCard.Id)).ContactId);
+
+        answer = Dialogs.ShowDialogAsync(typeof(AutoPaymentCreditCardSelectionModal), parameters);
+        modals.WaitForElement(".credit-card-last4");
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Garantie gewähren").Click();
+        result = (AutoPaymentCreditCardSelectionModalResult)((ModalResult)await Done(answer)).Data;
+        Assert.Equal(AutoPaymentCreditCardSelectionModalResultType.BookingManuallyGuaranteed, result.Type);
+    }
+
+    [Fact]
+    public async Task AppointmentEdit_TakesTheCalendarColour_SavesOrAsksToDelete()
+    {
+        var calendars = new List<CalendarResource> { new() { Text = "Privat", Value = "p", Color = "#FF0000" }, new() { Text = "Team", Value = "t", Color = "#00FF00" } };
+        var start = new DateTime(2025, 3, 5, 14, 30, 0);
+        var appointment = new TelerikSchedulerAppointment { Uid = Guid.NewGuid(), Title = "Meeting", Calendar = "p", Color = "FF0000", Start = start, End = start.AddHours(1) };
+        var modals = Modals();
+        var answer = Dialogs.ShowDialogAsync(typeof(AppointmentEdit), new (string, object)[] { ("Appointment", appointment), ("Calendars", calendars) });
+        modals.WaitForElement(".blazored-modal select").Change("1");
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Speichern").Click();
+        var saved = (TelerikSchedulerAppointment)((ModalResult)await Done(answer)).Data;
+        Assert.Equal(("t", "00FF00", start), (saved.Calendar, saved.Color, saved.Start));
+
+        answer = Dialogs.ShowDialogAsync(typeof(AppointmentEdit), new (string, object)[] { ("Appointment", appointment), ("Calendars", calendars) });
+        modals.WaitForElement(".blazored-modal select");
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Löschen").Click();
+        Assert.Equal("DeleteEvent", ((ModalResult)await Done(answer)).Data);
+    }
+
+    [Fact]
+    public async Task ColorThemePicker_MarksTheGivenColour_AndHandsBackTheClickedOne_NothingOnCancel_OrAnEmptyColour()
+    {
+        Config["Colors:0:BackgroundColor"] = "ff0000";
+        Config["Colors:0:ForegroundColor"] = "ffffff";
+        Config["Colors:1:BackgroundColor"] = "ffffff";
+        Config["Colors:1:ForegroundColor"] = "00305e";
+        var modals = Modals();
+        (string, object)[] parameters = { ("SelectedColor", new ColorViewModel { BackgroundColor = "ffffff" }) };
+        var answer = Dialogs.ShowDialogAsync(typeof(ColorThemePicker), parameters);
+        var swatches = modals.WaitForElements(".blazored-modal .bg");
+        Assert.Contains("selected", swatches[1].ClassName);
+        Assert.Contains("border:1px solid", swatches[1].GetAttribute("style"));
+        swatches[0].Click();
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Übernehmen").Click();
+        Assert.Equal("ff0000", Assert.Single((List<ColorViewModel>)((ModalResult)await Done(answer)).Data).BackgroundColor);
+
+        foreach (var (button, expected) in new[] { ("Abbrechen", (string)null), ("Farbe entfernen", "") })
+        {
+            answer = Dialogs.ShowDialogAsync(typeof(ColorThemePicker), parameters);
+            modals.WaitForElement(".blazored-modal .bg");
+            modals.FindAll("button").Single(b => b.TextContent.Trim() == button).Click();
+            var colours = (List<ColorViewModel>)((ModalResult)await Done(answer)).Data;
+            Assert.Equal(expected, colours == null ? null : colours.Single().BackgroundColor ?? "");
+        }
     }
 }
