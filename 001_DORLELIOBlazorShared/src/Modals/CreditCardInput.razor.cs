@@ -358,7 +358,7 @@ namespace DORLELIO.Blazor.Shared.Modals
             builder.AddAttribute(19, "class", "grid-container-2");
             builder.AddAttribute(20, "style", "margin-top:1rem");
             builder.OpenComponent<AntDesign.DatePicker<DateTime>>(21);
-            builder.AddAttribute(22, "Picker", "month");
+            builder.AddAttribute(22, "Picker", DatePickerType.Month);
             builder.AddAttribute(23, "Class", "st-datepicker");
             builder.AddAttribute(24, "Format", "MM/yyyy");
             // Only months after now can be picked, so an expired card cannot be entered.

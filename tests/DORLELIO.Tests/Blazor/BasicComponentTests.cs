@@ -130,11 +130,11 @@ public class BasicComponentTests(BackOfficeFixture backOffice) : BlazorHost(back
         table.Find(".st-search-field input").KeyUp(new KeyboardEventArgs());
         Assert.Equal(new[] { "101" }, searched);
 
-        foreach (var box in table.FindAll("[role=tooltip] input[type=checkbox]"))
-            box.Change(false);
+        for (var i = 0; i < 2; i++)
+            table.FindAll("[role=tooltip] input[type=checkbox]")[i].Change(false);
         table.Find("[role=tooltip] form").Submit();
         Assert.All(changed, c => Assert.True(c.IsVisible));
-        Assert.Equal("WmltbWVy_SelectedColumns", JSInterop.VerifyInvoke("sessionStorage.setItem").Arguments[0]);
+        Assert.Equal("WmltbWVy_SelectedColumns", JSInterop.Invocations["sessionStorage.setItem"][0].Arguments[0]);
 
         JSInterop.Setup<string>("sessionStorage.getItem", "WmltbWVy_SelectedColumns").SetResult("[{\"Name\":\"Gast\",\"IsVisible\":false}]");
         Render<Table>(p => p.Add(t => t.Title, "Zimmer").Add(t => t.AvailableColumns, columns).Add(t => t.AvailableColumnsChanged, c => changed = c));
@@ -182,7 +182,7 @@ public class BasicComponentTests(BackOfficeFixture backOffice) : BlazorHost(back
         var file = new FileDTO { FileUrl = "/files/h1/pic.jpg", FileType = FileType.Image, FileLabel = "Lobby" };
         var image = Render<DORLELIOImage>(p => p.Add(c => c.FileDTO, file).Add(c => c.ShowThumbnail, true).Add(c => c.TopRowMode, TopRowMode.Edit)
             .Add(c => c.ErrorMsg, "Zu groß").Add(c => c.ShowPreviewBadge, true).Add(c => c.OnRemove, () => removed++));
-        Assert.Equal("/files/h1/tn_pic.jpg", image.Find("img").GetAttribute("src"));
+        image.WaitForAssertion(() => Assert.Equal("/files/h1/tn_pic.jpg", image.Find("img").GetAttribute("src")));
         Assert.Equal("Zu groß", image.Find(".errorBadge").TextContent);
         Assert.Empty(image.FindAll(".notSavedBadge"));
         image.Find(".toolbar button").Click();

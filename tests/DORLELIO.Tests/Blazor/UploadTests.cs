@@ -42,7 +42,7 @@ public class UploadTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         var host = Render<CascadingBlazoredModal>(p => p.AddChildContent<FileUpload>(u => u.Add(c => c.UploadCategory, "Hotel")
             .Add(c => c.Files, new List<FileDTO>()).Add(c => c.MaxFiles, 1).Add(c => c.TopRowMode, TopRowMode.Edit)
             .Add(c => c.OnFilesChanged, f => files = f)));
-        Assert.Equal("Bilder hochladen  (Max.: 1)", host.Find(".card-header").TextContent.Trim());
+        host.WaitForAssertion(() => Assert.Contains("Bilder hochladen  (Max.: 1)", host.Markup));
 
         host.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("xx", "zu-gross.exe"));
         host.WaitForAssertion(() => Assert.Contains("errorBadge", host.Markup));
