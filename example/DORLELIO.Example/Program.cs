@@ -51,7 +51,9 @@ services.AddAccountingProxies().AddAddressProxies().AddAdministrationProxies().A
     .AddMasterDataProxies().AddMessageProxies().AddPaymentProxies().AddPricingSystemProxies()
     .AddQueueProxies().AddRegistrationProxies().AddReportingProxies().AddReservationProxies();
 services.AddSharedDataServices();
-services.AddHttpClient<IPMSApiClient, PMSApiClient>(client => client.BaseAddress = backOffice);
+// One client per scope (a user's session): the hotel and user set on it reach every proxy's request.
+services.AddHttpClient(nameof(PMSApiClient), client => client.BaseAddress = backOffice);
+services.AddScoped<IPMSApiClient>(provider => new PMSApiClient(provider.GetRequiredService<IHttpClientFactory>().CreateClient(nameof(PMSApiClient))));
 
 await using var provider = services.BuildServiceProvider();
 using var scope = provider.CreateScope();
