@@ -1,5 +1,6 @@
 using DORLELIO.Shared.Core.DATEVModule.Validation;
 using DORLELIO.Shared.Core.DTOs.DATEVModule.DatevAuth;
+using DORLELIO.Shared.Core.DTOs.EventmanagerModule.Events.EventSearch;
 using DORLELIO.Shared.Core.DTOs.EventmanagerModule.RentalDurations;
 using DORLELIO.Shared.Core.DTOs.EventmanagerModule.Venues;
 using DORLELIO.Shared.Core.Shared.DTOs.DATEVModule.AccountingNumbers;
@@ -63,5 +64,20 @@ public class ModuleValidatorTests
         var duration = new RentalDurationDTO { Name = "Tag", RentalDurationEntries = ends.Select(e => new RentalDurationEntryDTO { IntervalEnd = e }).ToList() };
 
         Assert.Equal(valid, new RentalDurationDTOValidator().Validate(duration).IsValid);
+    }
+
+    [Theory]
+    [InlineData(1, 0, 2, 1, 0)]
+    [InlineData(1, 0, 0, 1, 2)]
+    [InlineData(1, -1, 2, 1, 1)]
+    [InlineData(0, 2, 0, 1, 1)]
+    [InlineData(1, 2, 0, -1, 3)]
+    public void Event_search_needs_rooms_some_guests_and_a_future_range(int rooms, int adults, int children, int startInDays, int errors)
+    {
+        var start = DateTime.Today.AddDays(startInDays);
+        var request = new EventSearchRequest { NumberOfRequestedRoom = rooms, NumberOfRequestedAdultGuest = adults, NumberOfRequestedChildGuest = children,
+            SearchBookingRanges = new() { new() { RequestedBookingRangeStartUTC = start, RequestedBookingRangeEndUTC = start.AddHours(startInDays < 0 ? -1 : 4) } } };
+
+        Assert.Equal(errors, new EventSearchRequestValidator().Validate(request).Errors.Count);
     }
 }
