@@ -332,9 +332,9 @@ namespace DORLELIO.Blazor.Shared.Modals.AccountingModule
                 builder.CloseComponent();
             }
 
-            // Sending is offered only for billed or paid invoices. It also relies on
+            // Sending is offered only for invoiced or fiscalized invoices. It also relies on
             // invoice.Contact being set, because its email fills the prefilled address.
-            if (invoice?.Status == InvoiceStatus.Billed || invoice?.Status == InvoiceStatus.Paid)
+            if (invoice?.Status == InvoiceStatus.Invoiced || invoice?.Status == InvoiceStatus.Fiscalized)
             {
                 builder.OpenComponent<STButton>(9);
                 builder.AddAttribute(10, "OnClick", EventCallback.Factory.Create<MouseEventArgs>(this, OpenResendInvoiceDocumentModal));

@@ -346,23 +346,23 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
             }
             if (ReservationRoom != null)
             {
-                if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus._100_Offer)
+                if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus.Offer)
                 {
                     bookingState = "Offer";
                 }
-                else if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus._400_BookedIncomplete)
+                else if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus.Booked)
                 {
                     bookingState = "BookedIncomplete";
                 }
-                else if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus._200_Option)
+                else if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus.Option)
                 {
                     bookingState = "Option";
                 }
-                else if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus._500_Booked && ReservationRoom.ActualCheckin is not null)
+                else if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus.Checked_In && ReservationRoom.ActualCheckin is not null)
                 {
                     bookingState = "CheckedIn";
                 }
-                else if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus._600_Booked && ReservationRoom.ActualCheckout is not null)
+                else if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus.Checked_Out && ReservationRoom.ActualCheckout is not null)
                 {
                     bookingState = "CheckedOut";
                 }
@@ -379,7 +379,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
                     if (themes is not null)
                     {
                         var colorIdentifier = ReservationRoom.ReservationRoomStatus.ToString();
-                        if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus._401_Booked)
+                        if (ReservationRoom.ReservationRoomStatus == ReservationRoomStatus.BookedComplete)
                         {
                             colorIdentifier = "Booked";
                         }
@@ -510,7 +510,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
         {
             List<string> secondLineUpperBold = new();
 
-            var reservationSettings = ReservationSettings.Where(x => x.Category == ReservationSettingCategory.ReservationRoomSecondLineConfig.ToString()).ToList();
+            var reservationSettings = ReservationSettings.Where(x => x.Category == ReservationSettingCategory.ReservationSchedule.ToString()).ToList();
 
             if (reservationSettings.Count > 0)
             {
@@ -613,7 +613,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
             builder.AddAttribute(15, "onmousedown", EventCallback.Factory.Create<MouseEventArgs>(this, StartDragMove));
             builder.AddEventPreventDefaultAttribute(16, "oncontextmenu", true);
 
-            if (ReservationRoom.ReservationStatus <= ReservationStatus.Temporary)
+            if (ReservationRoom.ReservationStatus <= ReservationStatus.CreatedBlocking)
             {
                 blockedId = Guid.NewGuid();
                 builder.OpenElement(17, "span");

@@ -84,7 +84,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
                 // Settings are matched on the enum names as strings. The stored value is written
                 // after a '#', so it is expected without one. With no matching setting the tag
                 // falls back to its class styling.
-                var outOfOrderColor = ReservationSettings.FirstOrDefault(x => x.Category == ReservationSettingCategory.MasterDataModule.ToString() && x.Identifier == ReservationSettingIdentifier.OutOfOrderColor.ToString());
+                var outOfOrderColor = ReservationSettings.FirstOrDefault(x => x.Category == ReservationSettingCategory.ReservationRoomStatusColor.ToString() && x.Identifier == ReservationSettingIdentifier.OutOfOrderColor.ToString());
 
                 if (outOfOrderColor is not null)
                 {

@@ -8,4 +8,5 @@ public class ReservationSettingsDTO : EntityDTO
     public string Identifier { get; set; }
     public bool BoolValue { get; set; }
     public string Value { get; set; }
+    public int Rank { get; set; }
 }
