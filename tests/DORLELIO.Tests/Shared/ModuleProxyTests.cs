@@ -47,7 +47,7 @@ using DORLELIO.Shared.ReservationModule.Interfaces.Reservations;
 using DORLELIO.Shared.CashDeskModule.Extensions;
 using DORLELIO.Shared.CashDeskModule.Interfaces;
 using DORLELIO.Shared.Core.AdministrationModule.Interfaces.RemoteLogger;
-using DORLELIO.Shared.Core.AdministrationModule.Proxies.RemoteLogger;
+using DORLELIO.Shared.Core.Models;
 using DORLELIO.Shared.Core.DTOs.CashDeskModule.Settings;
 using DORLELIO.Shared.Core.DTOs.DATEVModule.AccountingNumbers;
 using DORLELIO.Shared.Core.DTOs.HeatControlModule.RoomTypes;
@@ -342,11 +342,14 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
     [Fact]
     public async Task Core()
     {
-        var services = Resolve<IServiceProvider>(s => s.AddSharedServices().AddScoped<IRemoteLoggerProxy, RemoteLoggerProxy>());
+        var services = Resolve<IServiceProvider>(s => s.AddSharedServices());
+        var api = services.GetRequiredService<IPMSApiClient>();
 
         await services.GetRequiredService<IRemoteLoggerProxy>().PostAsync(new List<RemoteLoggerDTO> { new() { Message = "printer offline" } }, "de-DE");
-
-        var logged = await services.GetRequiredService<IPMSApiClient>().GetForAsync<RemoteLoggerDTO>("Administration/RemoteLogger");
+        var logged = await api.GetForAsync<RemoteLoggerDTO>("Administration/RemoteLogger");
         Assert.Equal("printer offline", Assert.Single(logged).Message);
+
+        await api.PostAsync<List<SettingDTO>>(new List<SettingDTO> { new() { Name = "Logo", Value = "blue" } }, "Settings", "Layout");
+        Assert.Equal("blue", Assert.Single(await services.GetRequiredService<ISettingsProxy>().GetAsync("Layout")).Value);
     }
 }

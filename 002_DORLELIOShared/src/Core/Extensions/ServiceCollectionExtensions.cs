@@ -1,5 +1,7 @@
 using Microsoft.Extensions.DependencyInjection;
 using DORLELIO.Shared.Core.Extensions;
+using DORLELIO.Shared.Core.AdministrationModule.Interfaces.RemoteLogger;
+using DORLELIO.Shared.Core.AdministrationModule.Proxies.RemoteLogger;
 using DORLELIO.Shared.Core.Interfaces.Gateway;
 using DORLELIO.Shared.Core.Interfaces.Validation;
 using DORLELIO.Shared.Core.Interfaces;
@@ -42,6 +44,10 @@ namespace DORLELIO.Shared.Core.Extensions
             services.AddTransient<IHotelGatewayProxy, HotelGatewayProxy>();
 
             services.AddTransient<ILocalCarrierPrintProxy, LocalCarrierPrintProxy>();
+            services.AddTransient<IGlobalDataProxy, GlobalDataProxy>();
+            services.AddTransient<ISettingsProxy, SettingsProxy>();
+            services.AddTransient<IDiagnosticsProxy, DiagnosticsProxy>();
+            services.AddTransient<IRemoteLoggerProxy, RemoteLoggerProxy>();
 
             services.AddTransient<IDateTimeProvider, DateTimeProvider>();
 
