@@ -105,10 +105,11 @@ internal class DateRangeTableSelectOrganizierService : IDateRangeTableSelectOrga
             // A click with no movement leaves Until null, so no callback is made.
             if (selectionState.Until != null)
             {
-                // Adds back the day removed during the move, so the callback gets an exclusive
-                // end. Example: From 3rd, hover 5th gives Until 5th.
-                selectionState.Until = selectionState.Until.Value.AddDays(1);
-                await function(ReorderSelectionState(), isCtrlPressed);
+                // Adds back the day removed during the move, after reordering, so the callback gets
+                // an exclusive end in either direction. Example: From 3rd, hover 5th gives Until 5th.
+                var selection = ReorderSelectionState();
+                selection.Until = selection.Until!.Value.AddDays(1);
+                await function(selection, isCtrlPressed);
             }
         }
 
