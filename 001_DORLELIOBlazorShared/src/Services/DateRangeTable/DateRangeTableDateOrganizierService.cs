@@ -110,14 +110,14 @@ namespace DORLELIO.Blazor.Shared.Services.DateRangeTable {
         /// </summary>
         private void GenerateDateRange() {
             // The range starts one day before the selected date and includes both ends. Example:
-            // from 10 March, Left gives 9 March to 9 April (32 days); any other position gives 9
-            // March to 23 March (15 days).
+            // from 10 March, Right ("Monat") gives 9 March to 9 April (32 days); Left ("14-Tage")
+            // gives 9 March to 23 March (15 days).
             DateOnly dayBegin = from.AddDays(-1);
             // The same list instance is refilled, so callers holding it from GetCurrentDateRange
             // see the new dates.
             dateRange.Clear();
 
-            var endDate = (switchPosition == SwitchPosition.Left) ? dayBegin.AddMonths(1) : dayBegin.AddDays(14);
+            var endDate = (switchPosition == SwitchPosition.Right) ? dayBegin.AddMonths(1) : dayBegin.AddDays(14);
 
             for (DateOnly date = dayBegin; date <= endDate; date = date.AddDays(1)) {
                 dateRange.Add(date);

@@ -22,7 +22,7 @@ internal class DateRangeTableSelectOrganizierService : IDateRangeTableSelectOrga
     private DateRangeTableSelectionState selectionState;
     private List<Guid> selectedAreas = new List<Guid>();
     private List<object> selectedRowsData = new List<object>();
-    private bool isBlockedCellSelected = true;
+    private bool isBlockedCellSelected = false;
     public event EventHandler<DateRangeTableSelectionState> OnCellSelectionChanged;
     NotificationService notificationService;
 
