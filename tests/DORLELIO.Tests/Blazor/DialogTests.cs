@@ -206,7 +206,8 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         modals.Find("button#accept").Click();
         script.VerifyInvoke("tokenize");
         input.SetTokenResult("tx-1");
-        modals.WaitForAssertion(() => modals.FindAll("button").Single(b => b.TextContent.Trim() == "Ja").Click(), TimeSpan.FromSeconds(5));
+        modals.WaitForAssertion(() => Assert.Single(modals.FindAll("button"), b => b.TextContent.Trim() == "Ja"), TimeSpan.FromSeconds(5));
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Ja").Click();
         var card = (CreditCardDTO)((ModalResult)await Done(answer)).Data;
         Assert.Equal(("tx-1", "Anna Muster", contact, false), (card.Alias, card.CardHolder, card.ContactId.Value, card.IsOneTimePaymentCard));
         Assert.Equal("tx-1", (await Get<ICreditCardProxy>().GetByIdAsync(card.Id)).Alias);

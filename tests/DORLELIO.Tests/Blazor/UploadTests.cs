@@ -49,10 +49,14 @@ public class UploadTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         host.Find(".toolbar button").Click();
         host.WaitForAssertion(() => Assert.Empty(files));
 
-        host.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("jpegdata", "lobby.jpg"));
-        host.WaitForAssertion(() => host.FindAll("button").Single(b => b.TextContent.Trim() == "Ja").Click());
+        // The upload waits for the scale prompt, so it runs beside the test.
+        var input = host.FindComponent<InputFile>();
+        var upload = Task.Run(() => input.UploadFiles(InputFileContent.CreateFromText("jpegdata", "lobby.jpg")));
+        host.WaitForAssertion(() => Assert.Single(host.FindAll("button"), b => b.TextContent.Trim() == "Ja"));
+        host.FindAll("button").Single(b => b.TextContent.Trim() == "Ja").Click();
         host.WaitForAssertion(() => Assert.Equal("/files/h1/lobby.jpg", Assert.Single(files).FileUrl));
         Assert.True(files[0].Scale);
+        upload.Wait(TimeSpan.FromSeconds(5));
         Assert.Contains("name=category", endpoint.LastForm.Replace("\"", ""));
         Assert.Contains("display:none", host.Find(".card-body > div").GetAttribute("style"));
     }
