@@ -8,6 +8,7 @@ using Xunit;
 namespace DORLELIO.Tests.Blazor;
 
 /// <summary>Job 18: the basic components render their parameters and react to input.</summary>
+[Collection("Blazor")]
 public class BasicComponentTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {
     [Fact]

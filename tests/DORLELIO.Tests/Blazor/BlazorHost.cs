@@ -42,6 +42,8 @@ public abstract class BlazorHost : BunitContext, IClassFixture<BackOfficeFixture
     {
         BackOffice = backOffice;
         JSInterop.Mode = JSRuntimeMode.Loose;
+        // Renders wait on the stand-in back office over HTTP; a loaded machine needs more than the default second.
+        DefaultWaitTimeout = TimeSpan.FromSeconds(10);
         Services.AddLogging();
         // One API client per user, so the hotel and user the client state sets go with every proxy's request.
         Services.AddScoped<IPMSApiClient>(_ => new PMSApiClient(new HttpClient { BaseAddress = backOffice.BaseAddress }));

@@ -23,6 +23,7 @@ using Xunit;
 namespace DORLELIO.Tests.Blazor;
 
 /// <summary>Job 17: DialogService opens each modal inside CascadingBlazoredModal and hands back its result.</summary>
+[Collection("Blazor")]
 public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {
     private IDialogService Dialogs => Get<IDialogService>();

@@ -85,16 +85,16 @@ public class DepartmentsGrid : GridBase<HotelDepartmentDTO, Departments>
     }
 }
 
-/// <summary>Job 20: the page bases, the grid base with the grid service, and the top row.</summary>
-public class PagesAndGridsTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
+/// <summary>Signs in with the given permissions and seeds departments tagged for the test.</summary>
+public abstract class PagesHost(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {
-    private readonly string tag = Guid.NewGuid().ToString("N")[..6];
+    protected readonly string tag = Guid.NewGuid().ToString("N")[..6];
 
     /// <summary>The stand-in back office is shared by the class's tests, so each test reads only its own records.</summary>
-    private async Task<List<HotelDepartmentDTO>> Mine(Departments departments) =>
+    protected async Task<List<HotelDepartmentDTO>> Mine(Departments departments) =>
         (await departments.GetAsync()).Where(d => d.Name.Contains(tag)).ToList();
 
-    private async Task<Departments> SignInAndSeedAsync(string permissions, params string[] names)
+    protected async Task<Departments> SignInAndSeedAsync(string permissions, params string[] names)
     {
         AddModules();
         Services.AddScoped<Departments>();
@@ -105,9 +105,14 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : BlazorHost(backO
             await departments.SaveAsync(new HotelDepartmentDTO { Name = name + tag });
         return departments;
     }
+}
 
+/// <summary>Job 20: the list page base, on its own stand-in back office since it signs in with other permissions.</summary>
+[Collection("Blazor")]
+public class MasterPageTests(BackOfficeFixture backOffice) : PagesHost(backOffice)
+{
     [Fact]
-    public async Task MasterPage_CopiesTheSelectedRowAsANewRecord_AndOpensIt_WhileMissingPermissionLeadsTo401()
+    public async Task MasterPage_CopiesTheSelectedRowAsANewRecord_AndOpensIt()
     {
         var departments = await SignInAndSeedAsync("01", "Küche");
         var nav = Get<NavigationManager>();
@@ -123,9 +128,21 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : BlazorHost(backO
         Assert.Equal(new[] { "Küche" + tag, "Küche" + tag + "_copy" }, all.Select(d => d.Name));
         Assert.EndsWith("/Edit/" + all[1].Id, nav.Uri);
         Assert.Equal(1, listChanged);
-
-        Render<DepartmentPage>().WaitForAssertion(() => Assert.EndsWith("/401", nav.Uri));
     }
+
+    [Fact]
+    public async Task Page_WithoutItsPermission_IsSentTo401()
+    {
+        await SignInAndSeedAsync("1");
+        var nav = Get<NavigationManager>();
+        Render<DepartmentsPage>().WaitForAssertion(() => Assert.EndsWith("/401", nav.Uri));
+    }
+}
+
+/// <summary>Job 20: the detail page base, the grid base with the grid service, and the top row.</summary>
+[Collection("Blazor")]
+public class PagesAndGridsTests(BackOfficeFixture backOffice) : PagesHost(backOffice)
+{
 
     [Fact]
     public async Task DetailPage_LoadsByItemId_CopySavesANewRecord_AndDeleteAsksFirst()
@@ -158,13 +175,14 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : BlazorHost(backO
         var grid = Render<DepartmentsGrid>(p => p.Add(c => c.SelectedItemChanged, d => selected.Add(d)));
         grid.WaitForAssertion(() => Assert.Equal(3, grid.FindAll("tbody td").Count(td => td.TextContent.EndsWith(tag))));
 
-        await grid.Find("th").ClickAsync(new Microsoft.AspNetCore.Components.Web.MouseEventArgs());
+        // Found and clicked on the renderer's thread, so no render can come between the two.
+        await grid.InvokeAsync(() => grid.Find("th").ClickAsync(new Microsoft.AspNetCore.Components.Web.MouseEventArgs()));
         var rows = grid.FindAll("tbody td").Select(td => td.TextContent).ToList();
         Assert.Equal(new[] { "Bar", "Etage 2", "Etage 10" }, rows.Where(r => r.EndsWith(tag)).Select(r => r.Replace(tag, "")));
         var saved = Settings.Store["GridState/departments"].Single().Value;
         Assert.Contains("\"Name\"", saved);
 
-        grid.FindAll("tbody tr")[rows.IndexOf("Etage 2" + tag)].Click();
+        await grid.InvokeAsync(() => grid.FindAll("tbody tr")[rows.IndexOf("Etage 2" + tag)].ClickAsync(new Microsoft.AspNetCore.Components.Web.MouseEventArgs()));
         Assert.Equal("Etage 2" + tag, selected.Single().Name);
 
         // A second grid restores the saved sort through the grid service as a page would.
