@@ -27,6 +27,7 @@ using DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards;
 namespace DORLELIO.Tests.Blazor;
 
 /// <summary>Job 17: DialogService opens each modal inside CascadingBlazoredModal and hands back its result.</summary>
+[Collection("Blazor")]
 public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {
     private IDialogService Dialogs => Get<IDialogService>();
