@@ -23,6 +23,8 @@ using DORLELIO.Blazor.Shared.Models;
 using DORLELIO.Shared.AddressModule.Interfaces.CreditCards;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
 using DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards;
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.InvoiceTemplates;
+using DORLELIO.Blazor.Shared.Modals.AccountingModule;
 
 namespace DORLELIO.Tests.Blazor;
 
@@ -183,7 +185,7 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         var closed = Dialogs.ShowDialogAsync(typeof(AuditsModal), new (string, object)[] { ("ReferenceId", id), ("ObjectType", ObjectType.Contract) });
         modals.WaitForAssertion(() => Assert.Contains("Reservierung erstellt (Preis)", modals.Markup));
         modals.FindAll(".st-tab-header")[1].Click();
-        Assert.Contains("Zimmer 7", modals.Find(".st-tab-content").TextContent);
+        modals.WaitForAssertion(() => Assert.Contains("Zimmer 7", modals.Find(".st-tab-content").TextContent));
         modals.Find(".blazored-modal .fa-x").Click();
         await Done(closed);
     }
@@ -284,5 +286,27 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
             var colours = (List<ColorViewModel>)((ModalResult)await Done(answer)).Data;
             Assert.Equal(expected, colours == null ? null : colours.Single().BackgroundColor ?? "");
         }
+    }
+
+    [Fact]
+    public async Task CreatePDFModal_PreviewsTheDraftWithTheDefaultTemplate_AndAgainWithThePickedOne()
+    {
+        AddModules();
+        var api = Get<IPMSApiClient>();
+        var invoice = await api.PostAsync<InvoiceDTO>(new InvoiceDTO { Id = Guid.NewGuid() }, "accounting/Invoices");
+        var standard = await api.PostAsync<InvoiceTemplateDTO>(new InvoiceTemplateDTO { Id = Guid.NewGuid(), Name = "Standard" }, "masterdata/InvoiceTemplates");
+        var group = await api.PostAsync<InvoiceTemplateDTO>(new InvoiceTemplateDTO { Id = Guid.NewGuid(), Name = "Gruppe", IsDefault = true }, "masterdata/InvoiceTemplates");
+        foreach (var template in new[] { standard, group })
+        {
+            await api.PostAsync<StringResultDTO>(new StringResultDTO { Result = "data:" + template.Name, Base64Result = "AAAA" },
+                "accounting/InvoiceDocuments", $"CreateInvoiceDocumentPreviewAsync/{invoice.Id}/{template.Id}");
+        }
+        var modals = Modals();
+        var closed = Dialogs.ShowDialogAsync(typeof(CreatePDFModal), new (string, object)[] { ("Title", "Rechnung"), ("DataContext", invoice.Id) });
+        modals.WaitForAssertion(() => Assert.Equal("data:Gruppe#toolbar=0", modals.Find("embed#pdfPreview").GetAttribute("src")));
+        modals.Find(".blazored-modal select").Change("0");
+        modals.WaitForAssertion(() => Assert.Equal("data:Standard#toolbar=0", modals.Find("embed#pdfPreview").GetAttribute("src")));
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Schließen").Click();
+        await Done(closed);
     }
 }
