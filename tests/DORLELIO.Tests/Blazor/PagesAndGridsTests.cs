@@ -85,7 +85,7 @@ public class DepartmentsGrid : GridBase<HotelDepartmentDTO, Departments>
     }
 }
 
-/// <summary>Signs in with the given permissions and seeds departments tagged for the test.</summary>
+/// <summary>Signs in with the given permissions (hex, four a digit: "8" grants permission 0, "4" permission 1) and seeds departments tagged for the test.</summary>
 public abstract class PagesHost(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {
     protected readonly string tag = Guid.NewGuid().ToString("N")[..6];
@@ -114,7 +114,7 @@ public class MasterPageTests(BackOfficeFixture backOffice) : PagesHost(backOffic
     [Fact]
     public async Task MasterPage_CopiesTheSelectedRowAsANewRecord_AndOpensIt()
     {
-        var departments = await SignInAndSeedAsync("01", "Küche");
+        var departments = await SignInAndSeedAsync("4", "Küche");
         var nav = Get<NavigationManager>();
         var page = Render<DepartmentsPage>();
         Assert.Equal(nav.Uri + "/Edit", page.Instance.DetailPage);
@@ -147,7 +147,7 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : PagesHost(backOf
     [Fact]
     public async Task DetailPage_LoadsByItemId_CopySavesANewRecord_AndDeleteAsksFirst()
     {
-        var departments = await SignInAndSeedAsync("1", "Service");
+        var departments = await SignInAndSeedAsync("8", "Service");
         var id = (await Mine(departments)).Single().Id;
         var page = Render<DepartmentPage>(p => p.Add(c => c.ItemId, id));
         page.WaitForAssertion(() => Assert.Equal("Service" + tag, page.Instance.Item?.Name));
@@ -170,7 +170,7 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : PagesHost(backOf
     [Fact]
     public async Task Grid_SortsNamesNaturally_SavesItsState_AndSelectsTheClickedRow()
     {
-        await SignInAndSeedAsync("1", "Etage 10", "Etage 2", "Bar");
+        await SignInAndSeedAsync("8", "Etage 10", "Etage 2", "Bar");
         var selected = new List<HotelDepartmentDTO>();
         var grid = Render<DepartmentsGrid>(p => p.Add(c => c.SelectedItemChanged, d => selected.Add(d)));
         grid.WaitForAssertion(() => Assert.Equal(3, grid.FindAll("tbody td").Count(td => td.TextContent.EndsWith(tag))));
