@@ -71,53 +71,6 @@ public class STDropdown<TItem, TValue> : STFormInputBase<TValue>
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
-        var items = Items;
-        var selected = FormatValue(currentValue);
-
-        builder.OpenElement(0, "div");
-        builder.AddAttribute(1, "class", getCssClass);
-        builder.AddAttribute(2, "style", getCssStyle);
-        builder.AddAttribute(3, "id", wrapperId);
-
-        builder.OpenRegion(4);
-        BuildLabel(builder);
-        builder.CloseRegion();
-
-        builder.OpenElement(5, "select");
-        builder.AddMultipleAttributes(6, AdditionalAttributes);
-        builder.AddAttribute(7, "id", inputId);
-        builder.AddAttribute(8, "class", getInputCssClass);
-        builder.AddAttribute(9, "style", getInputCssStyle);
-        builder.AddAttribute(10, "disabled", IsReadonly);
-        builder.AddAttribute(11, "value", selected);
-        builder.AddAttribute(12, "onchange", EventCallback.Factory.CreateBinder<string>(this, SetCurrentValueFromString, selected));
-        builder.SetUpdatesAttributeName("value");
-
-        if (CanBeEmpty)
-        {
-            builder.OpenElement(13, "option");
-            builder.AddAttribute(14, "value", "");
-            builder.CloseElement();
-        }
-
-        for (var i = 0; i < items.Count; i++)
-        {
-            builder.OpenElement(15, "option");
-            builder.AddAttribute(16, "value", i.ToString());
-            builder.AddAttribute(17, "selected", i.ToString() == selected);
-            builder.AddContent(18, DisplayOf(items[i]));
-            builder.CloseElement();
-        }
-        builder.CloseElement();
-
-        builder.OpenRegion(19);
-        BuildHelpTextAndValidation(builder);
-        builder.CloseRegion();
-
-        builder.CloseElement();
-
-        builder.OpenRegion(20);
-        BuildTooltip(builder);
-        builder.CloseRegion();
+        BuildSelect(builder, CanBeEmpty, Items.Select((item, i) => (i.ToString(), DisplayOf(item))));
     }
 }

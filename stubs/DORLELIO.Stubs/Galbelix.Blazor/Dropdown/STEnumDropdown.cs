@@ -42,52 +42,7 @@ public class STEnumDropdown<TValue> : STFormInputBase<TValue>
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
     {
-        var selected = FormatValue(currentValue);
-
-        builder.OpenElement(0, "div");
-        builder.AddAttribute(1, "class", getCssClass);
-        builder.AddAttribute(2, "style", getCssStyle);
-        builder.AddAttribute(3, "id", wrapperId);
-
-        builder.OpenRegion(4);
-        BuildLabel(builder);
-        builder.CloseRegion();
-
-        builder.OpenElement(5, "select");
-        builder.AddMultipleAttributes(6, AdditionalAttributes);
-        builder.AddAttribute(7, "id", inputId);
-        builder.AddAttribute(8, "class", getInputCssClass);
-        builder.AddAttribute(9, "style", getInputCssStyle);
-        builder.AddAttribute(10, "disabled", IsReadonly);
-        builder.AddAttribute(11, "value", selected);
-        builder.AddAttribute(12, "onchange", EventCallback.Factory.CreateBinder<string>(this, SetCurrentValueFromString, selected));
-        builder.SetUpdatesAttributeName("value");
-
-        if (enumType != typeof(TValue))
-        {
-            builder.OpenElement(13, "option");
-            builder.AddAttribute(14, "value", "");
-            builder.CloseElement();
-        }
-
-        foreach (var member in Enum.GetValues(enumType))
-        {
-            builder.OpenElement(15, "option");
-            builder.AddAttribute(16, "value", member.ToString());
-            builder.AddAttribute(17, "selected", member.ToString() == selected);
-            builder.AddContent(18, DisplayOf(member));
-            builder.CloseElement();
-        }
-        builder.CloseElement();
-
-        builder.OpenRegion(19);
-        BuildHelpTextAndValidation(builder);
-        builder.CloseRegion();
-
-        builder.CloseElement();
-
-        builder.OpenRegion(20);
-        BuildTooltip(builder);
-        builder.CloseRegion();
+        BuildSelect(builder, enumType != typeof(TValue),
+            Enum.GetValues(enumType).Cast<object>().Select(member => (member.ToString(), DisplayOf(member))));
     }
 }

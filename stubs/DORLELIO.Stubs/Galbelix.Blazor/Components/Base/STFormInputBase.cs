@@ -229,4 +229,59 @@ public abstract class STFormInputBase<TValue> : ComponentBase
         BuildTooltip(builder);
         builder.CloseRegion();
     }
+
+    /// <summary>
+    /// Renders the wrapper with label, a select bound to currentValue over the given options (value and text),
+    /// led by an empty option when the value may be empty, the help text, the validation message and the tooltip.
+    /// </summary>
+    protected void BuildSelect(RenderTreeBuilder builder, bool canBeEmpty, IEnumerable<(string Value, string Text)> options)
+    {
+        var selected = FormatValue(currentValue);
+
+        builder.OpenElement(0, "div");
+        builder.AddAttribute(1, "class", getCssClass);
+        builder.AddAttribute(2, "style", getCssStyle);
+        builder.AddAttribute(3, "id", wrapperId);
+
+        builder.OpenRegion(4);
+        BuildLabel(builder);
+        builder.CloseRegion();
+
+        builder.OpenElement(5, "select");
+        builder.AddMultipleAttributes(6, AdditionalAttributes);
+        builder.AddAttribute(7, "id", inputId);
+        builder.AddAttribute(8, "class", getInputCssClass);
+        builder.AddAttribute(9, "style", getInputCssStyle);
+        builder.AddAttribute(10, "disabled", IsReadonly);
+        builder.AddAttribute(11, "value", selected);
+        builder.AddAttribute(12, "onchange", EventCallback.Factory.CreateBinder<string>(this, SetCurrentValueFromString, selected));
+        builder.SetUpdatesAttributeName("value");
+
+        if (canBeEmpty)
+        {
+            builder.OpenElement(13, "option");
+            builder.AddAttribute(14, "value", "");
+            builder.CloseElement();
+        }
+
+        foreach (var option in options)
+        {
+            builder.OpenElement(15, "option");
+            builder.AddAttribute(16, "value", option.Value);
+            builder.AddAttribute(17, "selected", option.Value == selected);
+            builder.AddContent(18, option.Text);
+            builder.CloseElement();
+        }
+        builder.CloseElement();
+
+        builder.OpenRegion(19);
+        BuildHelpTextAndValidation(builder);
+        builder.CloseRegion();
+
+        builder.CloseElement();
+
+        builder.OpenRegion(20);
+        BuildTooltip(builder);
+        builder.CloseRegion();
+    }
 }
