@@ -48,6 +48,18 @@ public class ReservationOverviewTests : IClassFixture<BackOfficeFixture>
         Assert.Equal(2, changes);
     }
 
+    [Fact]
+    public async Task Another_tile_loads_its_own_list_without_force()
+    {
+        await Serve("GetForArrivingGuests/2024-06-11", 201);
+        await Serve("GetForLeavingGuests/2024-06-11", 301);
+
+        await overview.ReloadDetailedReservationOverviewAsync("check-in", date: new DateOnly(2024, 6, 11));
+        var departures = await overview.ReloadDetailedReservationOverviewAsync("check-out", date: new DateOnly(2024, 6, 11));
+
+        Assert.Equal(301, Assert.Single(departures).ReservationNumber);
+    }
+
     [Theory]
     [InlineData("stay-over", 1)]
     [InlineData("weather", 0)]

@@ -8,8 +8,8 @@ using DORLELIO.Shared.ReservationModule.Interfaces.Reservations;
 namespace DORLELIO.Shared.ReservationModule.Services;
 
 /// <summary>
-/// Keeps a single cached reservation list shared by all tiles, so a load for one tile replaces the
-/// list another tile loaded.
+/// Keeps the reservation list of the tile last loaded; asking for another tile loads that tile's
+/// list in its place.
 /// </summary>
 public class ReservationOverviewService : IDisposable, IReservationOverviewService
 {
@@ -18,6 +18,7 @@ public class ReservationOverviewService : IDisposable, IReservationOverviewServi
     public event EventHandler<List<ReservationDTO>>? HasChanged;
     private readonly DateTime detailedDataAge = DateTime.MinValue;
     private List<ReservationDTO> detailedData = new();
+    private string? detailedDataTile;
 
     public ReservationOverviewService(IReservationProxy reservationProxy, IDevicesProxy devicesProxy)
     {
@@ -39,7 +40,7 @@ public class ReservationOverviewService : IDisposable, IReservationOverviewServi
     {
         try
         {
-            // Without force, reloads only when the cache is empty; detailedDataAge stays at
+            // Without force, reloads only when the cache is empty or holds another tile's list; detailedDataAge stays at
             // DateTime.MinValue, so the ten-minute age test always passes.
             if (force || (!HasDetailedData(tileIdentifier) && detailedDataAge <= DateTime.Now.AddMinutes(-10)))
             {
@@ -71,6 +72,7 @@ public class ReservationOverviewService : IDisposable, IReservationOverviewServi
                         break;
                 }
 
+                detailedDataTile = tileIdentifier;
                 // Subscribers receive an empty list, not the loaded data, and must read the result
                 // or reload to get the reservations.
                 this.HasChanged?.Invoke(this, new List<ReservationDTO>());
@@ -88,8 +90,9 @@ public class ReservationOverviewService : IDisposable, IReservationOverviewServi
     }
     private bool HasDetailedData(string tileIdentifier)
     {
-        // A null or empty list counts as no data, which lets the next non-forced call reload.
-        if (this.detailedData is null)
+        // A null or empty list, or the list of another tile, counts as no data, which lets the next
+        // non-forced call reload.
+        if (this.detailedData is null || this.detailedDataTile != tileIdentifier)
         {
             return false;
         }
