@@ -1,9 +1,12 @@
 using System.ComponentModel.DataAnnotations;
 using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
 using DORLELIO.Shared.Core.DTOs.ChannelmanagerModule;
+using DORLELIO.Shared.Core.DTOs.RegistrationModule;
 using DORLELIO.Shared.Core.Enums;
 using DORLELIO.Shared.Core.Enums.AddressModule.Contacts;
 using DORLELIO.Shared.Core.Enums.ChannelmanagerModule;
+using DORLELIO.Shared.Core.Enums.RegistrationModule;
+using DORLELIO.Shared.Core.Services.Validation;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
@@ -56,5 +59,20 @@ public class RecordValidationTests
 
         Assert.Equal(error, Errors(channel, member).SingleOrDefault());
         Assert.Empty(Errors(new ChannelmanagerDTO { System = system }, member));
+    }
+
+    [Theory]
+    [InlineData(RegistrationSystem.AVS, nameof(RegistrationDTO.CompanyNumber), "12a", "Value is not valid - only integer values are allowed")]
+    [InlineData(RegistrationSystem.Bayerwaldmedia, nameof(RegistrationDTO.CompanyNumber), " ", "Value is required")]
+    [InlineData(RegistrationSystem.Feratel, nameof(RegistrationDTO.CommuneId), "4711", null)]
+    [InlineData(RegistrationSystem.Feratel, nameof(RegistrationDTO.CommuneId), "47-11", "Value is not valid - only integer values are allowed")]
+    public void Registration_numbers_are_required_and_integer_where_the_system_needs(RegistrationSystem system, string member, string text, string error)
+    {
+        var registration = new RegistrationDTO { Id = Guid.NewGuid(), System = system };
+        typeof(RegistrationDTO).GetProperty(member)!.SetValue(registration, text);
+
+        var result = new RegistrationValidationAttribute().GetValidationResult(text, new ValidationContext(registration) { MemberName = member });
+
+        Assert.Equal(error, result?.ErrorMessage);
     }
 }

@@ -30,32 +30,25 @@ namespace DORLELIO.Shared.Core.Services.Validation
                 {
                     if (validationContext.MemberName == "CompanyNumber")
                     {
-                        // The per-system branches below run only when the value is null or
-                        // whitespace.
                         if (string.IsNullOrWhiteSpace(registration.CompanyNumber))
                         {
-                            // For AVS a blank CompanyNumber goes to long.TryParse, which fails on
-                            // blank input, so this returns the integer-only message rather than
-                            // "required".
-                            if (registration.System == RegistrationSystem.AVS)
+                            return new ValidationResult(this.ErrorMessage ?? "Value is required", new[] { validationContext.MemberName });
+                        }
+                        // AVS and Bayerwaldmedia take only integer company numbers.
+                        if (registration.System == RegistrationSystem.AVS)
+                        {
+                            if (!long.TryParse(registration.CompanyNumber, out long value2))
                             {
-                                if (!long.TryParse(registration.CompanyNumber, out long value2))
-                                {
-                                    return new ValidationResult(this.ErrorMessage ?? "Value is not valid - only integer values are allowed", new[] { validationContext.MemberName });
-                                }
+                                return new ValidationResult(this.ErrorMessage ?? "Value is not valid - only integer values are allowed", new[] { validationContext.MemberName });
                             }
-                            else if (registration.System == RegistrationSystem.Bayerwaldmedia)
+                        }
+                        else if (registration.System == RegistrationSystem.Bayerwaldmedia)
+                        {
+                            // Bayerwaldmedia uses int.TryParse here, so its range is narrower
+                            // than the long used for AVS.
+                            if (!int.TryParse(registration.CompanyNumber, out int value3))
                             {
-                                // Bayerwaldmedia uses int.TryParse here, so its range is narrower
-                                // than the long used for AVS.
-                                if (!int.TryParse(registration.CompanyNumber, out int value3))
-                                {
-                                    return new ValidationResult(this.ErrorMessage ?? "Value is not valid - only integer values are allowed", new[] { validationContext.MemberName });
-                                }
-                            }
-                            else
-                            {
-                                return new ValidationResult(this.ErrorMessage ?? "Value is required", new[] { validationContext.MemberName });
+                                return new ValidationResult(this.ErrorMessage ?? "Value is not valid - only integer values are allowed", new[] { validationContext.MemberName });
                             }
                         }
                     }
@@ -66,18 +59,14 @@ namespace DORLELIO.Shared.Core.Services.Validation
                     {
                         if (string.IsNullOrWhiteSpace(registration.CommuneId))
                         {
-                            // Feratel gets the integer-only message for a blank CommuneId, and
-                            // every other system gets "required".
-                            if (registration.System == RegistrationSystem.Feratel)
+                            return new ValidationResult(this.ErrorMessage ?? "Value is required", new[] { validationContext.MemberName });
+                        }
+                        // Feratel takes only an integer CommuneId.
+                        if (registration.System == RegistrationSystem.Feratel)
+                        {
+                            if (!int.TryParse(registration.CommuneId, out int value3))
                             {
-                                if (!int.TryParse(registration.CommuneId, out int value3))
-                                {
-                                    return new ValidationResult(this.ErrorMessage ?? "Value is not valid - only integer values are allowed", new[] { validationContext.MemberName });
-                                }
-                            }
-                            else
-                            {
-                                return new ValidationResult(this.ErrorMessage ?? "Value is required", new[] { validationContext.MemberName });
+                                return new ValidationResult(this.ErrorMessage ?? "Value is not valid - only integer values are allowed", new[] { validationContext.MemberName });
                             }
                         }
                     }
