@@ -181,7 +181,7 @@ public static class ValidationHelpers
         }
         else
         {
-            if (Regex.IsMatch(iBAN, "^[A-Z0-9]"))
+            if (Regex.IsMatch(iBAN, "^[A-Z0-9 ]+$"))
             {
                 iBAN = iBAN.Replace(" ", string.Empty);
 
