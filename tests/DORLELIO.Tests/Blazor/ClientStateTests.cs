@@ -3,9 +3,13 @@ using System.Security.Claims;
 using Bunit;
 using DORLELIO.Blazor.Shared.Interfaces;
 using DORLELIO.Blazor.Shared.Models;
+using DORLELIO.Shared.AdministrationModule.Interfaces.DataSyncs;
+using DORLELIO.Shared.Core.DTOs.AdministrationModule.DataSyncs;
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Azure;
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.Nations;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Enums.PricingSystem;
+using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Tests.Support;
 using Microsoft.AspNetCore.Components;
@@ -77,6 +81,27 @@ public class ClientStateTests(BackOfficeFixture backOffice) : BlazorHost(backOff
         await state.TrySetClientStateData();
         Assert.Equal(1, signIn.SelectorShown);
         Assert.Equal(2, state.GetAvailableHotels().Count);
+    }
+
+    [Fact]
+    public async Task TableSync_ReloadsTheTableTheBackOfficeReportsOutOfSync()
+    {
+        AddModules();
+        var api = Get<IPMSApiClient>();
+        var session = Get<ISessionDataService>();
+        session.SetNations(new() { new NationDTO { Id = Guid.NewGuid(), Name = "Alt" } });
+        await api.PostAsync<NationDTO>(new NationDTO { Name = "Neu" }, "masterdata/Nations");
+        var answer = new TableSyncDTO();
+        foreach (var flag in typeof(TableSyncDTO).GetProperties().Where(p => p.Name.Contains('_')))
+        {
+            flag.SetValue(answer, flag.Name != nameof(TableSyncDTO.IsSynced_Nations));
+        }
+        await api.PutAsync<TableSyncDTO>("h1", answer, "administration/TableSyncs", "CheckSyncState");
+        JSInterop.Setup<string>("sessionStorage.getItem", "synchash").SetResult("h1");
+
+        await Get<ITableSyncProxy>().Check();
+
+        Assert.Equal("Neu", Assert.Single(session.GetNations()).Name);
     }
 
     [Fact]
