@@ -1,8 +1,10 @@
 using System.ComponentModel.DataAnnotations;
 using System.Net.Http.Json;
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Contracts;
+using DORLELIO.Shared.Core.Extensions;
 using DORLELIO.Shared.Core.Helpers;
 using DORLELIO.Shared.Core.Models;
+using DORLELIO.Shared.Core.Services;
 using DORLELIO.Shared.Core.Services.Validation;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Tests.Support;
@@ -12,21 +14,29 @@ using Xunit;
 
 namespace DORLELIO.Tests.Shared;
 
-public class FieldValidationTests
+public class FieldValidationTests : IClassFixture<BackOfficeFixture>, IAsyncLifetime
 {
     private static readonly Guid Germany = Guid.NewGuid(), Austria = Guid.NewGuid(), Switzerland = Guid.NewGuid(), France = Guid.NewGuid();
 
-    // The nation list a caller's IGlobalDataService serves: Value holds the nation's Guid.
-    private sealed class Nations : IGlobalDataService
+    // The nation list the back office serves as global data: Value holds the nation's Guid.
+    private static readonly List<GlobalDataDTO> Nations = new()
     {
-        public Task<string> ReadByKeyAsync(string key, bool renewInSession = false) => Task.FromResult<string>(null);
-        public string ReadByKey(string key) => null;
-        public List<GlobalDataDTO> ReadNations() => new()
-        {
-            new() { Name = "GER", Value = Germany.ToString() }, new() { Name = "AUT", Value = Austria.ToString() },
-            new() { Name = "CHE", Value = Switzerland.ToString() }, new() { Name = "FRA", Value = France.ToString() },
-        };
+        new() { Name = "GER", Value = Germany.ToString() }, new() { Name = "AUT", Value = Austria.ToString() },
+        new() { Name = "CHE", Value = Switzerland.ToString() }, new() { Name = "FRA", Value = France.ToString() },
+    };
+
+    private readonly IServiceProvider services;
+
+    public FieldValidationTests(BackOfficeFixture backOffice)
+    {
+        var collection = new ServiceCollection().AddSharedServices();
+        collection.AddHttpClient<IPMSApiClient, PMSApiClient>(c => c.BaseAddress = backOffice.BaseAddress);
+        services = collection.BuildServiceProvider();
     }
+
+    public async Task InitializeAsync() => await services.GetRequiredService<IPMSApiClient>().PostAsync<List<GlobalDataDTO>>(Nations, "GlobalData/Nations");
+
+    public Task DisposeAsync() => Task.CompletedTask;
 
     private sealed class Customer
     {
@@ -41,11 +51,10 @@ public class FieldValidationTests
     }
 
     private static Guid IdOf(string nation) =>
-        nation == null ? Guid.Empty : Guid.Parse(new Nations().ReadNations().Single(n => n.Name == nation).Value);
+        nation == null ? Guid.Empty : Guid.Parse(Nations.Single(n => n.Name == nation).Value);
 
-    private static List<string> Validate(object model)
+    private List<string> Validate(object model)
     {
-        var services = new ServiceCollection().AddSingleton<IGlobalDataService, Nations>().BuildServiceProvider();
         var results = new List<ValidationResult>();
         Validator.TryValidateObject(model, new ValidationContext(model, services, null), results, true);
         return results.Select(r => r.ErrorMessage).ToList();

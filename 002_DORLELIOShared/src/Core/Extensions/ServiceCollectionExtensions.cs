@@ -45,6 +45,7 @@ namespace DORLELIO.Shared.Core.Extensions
 
             services.AddTransient<ILocalCarrierPrintProxy, LocalCarrierPrintProxy>();
             services.AddTransient<IGlobalDataProxy, GlobalDataProxy>();
+            services.AddScoped<IGlobalDataService, GlobalDataService>();
             services.AddTransient<ISettingsProxy, SettingsProxy>();
             services.AddTransient<IDiagnosticsProxy, DiagnosticsProxy>();
             services.AddTransient<IRemoteLoggerProxy, RemoteLoggerProxy>();
