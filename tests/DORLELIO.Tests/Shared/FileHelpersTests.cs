@@ -37,6 +37,19 @@ public class FileHelpersTests
         Assert.Equal((100, 50), (image.Width, image.Height));
     }
 
+    [Fact]
+    public void An_svg_logo_is_scaled_by_its_view_box_and_converted_to_png()
+    {
+        var svg = Encoding.UTF8.GetBytes("<svg xmlns=\"http://www.w3.org/2000/svg\" viewBox=\"0 0 400 200\"><rect width=\"400\" height=\"200\" fill=\"red\"/></svg>");
+
+        var (scaled, path) = FileHelpers.ScaleImage(svg, "uploads/logo.svg", 100, 100, "mail_");
+
+        Assert.Equal("mail_logo.svg", path);
+        using var png = Image.Load<Rgba32>(FileHelpers.ConvertSvgToPng(scaled));
+        Assert.Equal((100, 50), (png.Width, png.Height));
+        Assert.Equal(new Rgba32(255, 0, 0), png[50, 25]);
+    }
+
     [Theory]
     [InlineData(300, 200, true)]
     [InlineData(300, 99, false)]
