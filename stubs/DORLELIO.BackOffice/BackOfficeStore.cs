@@ -2,9 +2,10 @@
 // POST /{controller} stores the body as a record (an empty "Id" gets a new Guid) and returns it;
 // GET /{controller} lists the records (query skip and take), GET/PUT/DELETE /{controller}/{id}
 // read, replace and remove one. A controller may carry an area ("Queue/QueueRuns"): any route a
-// record (an object with an "Id") is POSTed to holds records. Any other route keeps the body last
-// POSTed or PUT there, which a GET returns. Nothing stored: an empty list for a one-segment
-// controller, 404 for an id, 204 otherwise.
+// record (an object with an "Id") is POSTed to holds records, and a record POSTed or PUT to
+// {area}/{controller}/{endpoint} is kept among the controller's records too. Any other route keeps
+// the body last POSTed or PUT there, which a GET returns. Nothing stored: an empty list for a
+// one-segment controller, 404 for an id, 204 otherwise.
 using System.Text.Json.Nodes;
 
 namespace DORLELIO.BackOffice;
@@ -57,6 +58,7 @@ public static class BackOfficeStore
                         {
                             values[path] = body;
                         }
+                        KeepInController(segments, id, body);
                         return Json(body);
 
                     case "PUT":
@@ -68,6 +70,7 @@ public static class BackOfficeStore
                         {
                             values[path] = body;
                         }
+                        KeepInController(segments, id, body);
                         return Json(body);
 
                     case "DELETE":
@@ -119,6 +122,18 @@ public static class BackOfficeStore
             else
             {
                 list.Add(record);
+            }
+        }
+
+        /// <summary>
+        /// A record POSTed or PUT to {area}/{controller}/{endpoint} is kept among the controller's
+        /// records too, so a read by its Id finds it.
+        /// </summary>
+        private void KeepInController(string[] segments, string? id, JsonNode? body)
+        {
+            if (id == null && segments.Length > 2 && body is JsonObject record && IdProperty(record) != null)
+            {
+                Upsert(string.Join('/', segments[..2]), record, IdOf(record));
             }
         }
 

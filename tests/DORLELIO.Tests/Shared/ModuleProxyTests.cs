@@ -182,6 +182,16 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
         Assert.Equal("files/passport.pdf", read.FileUrl);
     }
 
+    /// <summary>
+    /// SaveAsync posts to the controller's SaveAsync endpoint, then reads the record back by its Id.
+    /// </summary>
+    [Fact]
+    public async Task Address_SaveAsync()
+    {
+        var saved = await Resolve<IContactFieldSettingProxy>(s => s.AddAddressProxies()).SaveAsync(new ContactFieldSettingDTO { ConfigValue = "dd.MM.yyyy" });
+        Assert.Equal("dd.MM.yyyy", saved.ConfigValue);
+    }
+
     [Fact]
     public async Task Administration()
     {
