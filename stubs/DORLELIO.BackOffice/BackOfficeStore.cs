@@ -5,7 +5,8 @@
 // record (an object with an "Id") is POSTed to holds records, and a record POSTed or PUT to
 // {area}/{controller}/{endpoint} is kept among the controller's records too. Any other route keeps
 // the body last POSTed or PUT there, which a GET returns. Nothing stored: an empty list for a
-// one-segment controller, 404 for an id, 204 otherwise.
+// list read of a controller (one segment, or {area}/{controller} with the query loadReferences
+// that the API client's list reads carry), 404 for an id, 204 otherwise.
 using System.Text.Json.Nodes;
 
 namespace DORLELIO.BackOffice;
@@ -86,7 +87,8 @@ public static class BackOfficeStore
                         {
                             return Json(found);
                         }
-                        if (id == null && (records.TryGetValue(controller, out var all) || !values.ContainsKey(path) && segments.Length == 1))
+                        if (id == null && (records.TryGetValue(controller, out var all) || !values.ContainsKey(path)
+                            && (segments.Length == 1 || segments.Length == 2 && context.Request.Query.ContainsKey("loadReferences"))))
                         {
                             IEnumerable<JsonObject> listed = all ?? new List<JsonObject>();
                             if (int.TryParse(context.Request.Query["skip"], out var skip))

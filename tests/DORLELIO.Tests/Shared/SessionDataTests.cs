@@ -1,9 +1,11 @@
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.ChildLevels;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ReservationSettings;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 using DORLELIO.Shared.Core.Services;
 using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Extensions;
+using DORLELIO.Shared.MasterDataModule.Interfaces.ChildLevels;
 using DORLELIO.Shared.MasterDataModule.Interfaces.ReservationSettings;
 using DORLELIO.Tests.Support;
 using Microsoft.Extensions.DependencyInjection;
@@ -34,6 +36,21 @@ public class SessionDataTests : IClassFixture<BackOfficeFixture>
         Assert.Equal("16:00", Assert.Single(loaded).Value);
         Assert.Equal("16:00", Assert.Single(again).Value);
         Assert.Equal("16:00", provider.GetRequiredService<ISessionDataService>().GetReservationSetting(stored.Id).Value);
+    }
+
+    [Fact]
+    public async Task An_empty_table_is_cached_as_an_empty_list_that_takes_the_next_record()
+    {
+        var services = new ServiceCollection().AddLogging();
+        services.AddHttpClient<IPMSApiClient, PMSApiClient>(c => c.BaseAddress = backOffice.BaseAddress);
+        services.AddSingleton<ISessionDataService, SessionDataService>();
+        var provider = services.AddMasterDataProxies().BuildServiceProvider();
+        var proxy = provider.CreateScope().ServiceProvider.GetRequiredService<IChildLevelProxy>();
+
+        Assert.Empty(await proxy.GetAsync(loadReferences: true));
+        var posted = await proxy.PostAsync(new ChildLevelDTO { Name = "Baby" });
+
+        Assert.Equal(posted.Id, Assert.Single(provider.GetRequiredService<ISessionDataService>().GetChildLevels()).Id);
     }
 
     [Fact]
