@@ -4,7 +4,9 @@
 // read, replace and remove one. A controller may carry an area ("Queue/QueueRuns"): any route a
 // record (an object with an "Id") is POSTed to holds records, and a record POSTed or PUT to
 // {area}/{controller}/{endpoint} is kept among the controller's records too. Any other route keeps
-// the body last POSTed or PUT there, which a GET returns. Nothing stored: an empty list for a
+// the body last POSTed or PUT there, which a GET returns; once a body was PUT there, a POST there
+// answers that body and leaves it in place (so a caller sets what an action route such as
+// "accounting/Invoices/PrintInvoiceDocument" answers). Nothing stored: an empty list for a
 // list read of a controller (one segment, or {area}/{controller} with the query loadReferences
 // that the API client's list reads carry), 404 for an id, 204 otherwise.
 using System.Text.Json.Nodes;
@@ -25,6 +27,8 @@ public static class BackOfficeStore
         private readonly object gate = new();
         private readonly Dictionary<string, List<JsonObject>> records = new(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, JsonNode?> values = new(StringComparer.OrdinalIgnoreCase);
+        // Routes whose value was PUT: a POST there answers that value.
+        private readonly HashSet<string> answers = new(StringComparer.OrdinalIgnoreCase);
 
         public async Task<IResult> HandleAsync(HttpContext context, string? path)
         {
@@ -47,6 +51,10 @@ public static class BackOfficeStore
                 switch (method)
                 {
                     case "POST":
+                        if (answers.Contains(path) && values.TryGetValue(path, out var answer))
+                        {
+                            return Json(answer);
+                        }
                         if (body is JsonObject posted)
                         {
                             AssignId(posted);
@@ -70,11 +78,13 @@ public static class BackOfficeStore
                         else
                         {
                             values[path] = body;
+                            answers.Add(path);
                         }
                         KeepInController(segments, id, body);
                         return Json(body);
 
                     case "DELETE":
+                        answers.Remove(path);
                         var removed = values.Remove(path);
                         if (id != null && records.TryGetValue(controller, out var list))
                         {

@@ -1,3 +1,4 @@
+using System.Net.Http.Json;
 using Blazored.Modal.Services;
 using Bunit;
 using DORLELIO.Blazor.Shared.Interfaces;
@@ -22,6 +23,7 @@ using Xunit;
 using DORLELIO.Blazor.Shared.Models;
 using DORLELIO.Shared.AddressModule.Interfaces.CreditCards;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
+using DORLELIO.Shared.Core.DTOs.AccountingModule.Payments;
 using DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.InvoiceTemplates;
 using DORLELIO.Blazor.Shared.Modals.AccountingModule;
@@ -35,6 +37,9 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
     private IDialogService Dialogs => Get<IDialogService>();
 
     private static async Task<T> Done<T>(Task<T> task) => await task.WaitAsync(TimeSpan.FromSeconds(5));
+
+    /// <summary>Sets what the back office answers to POSTs on an action route.</summary>
+    private Task Answer(string route, object answer) => new HttpClient().PutAsJsonAsync(new Uri(BackOffice.BaseAddress, route), answer);
 
     [Theory]
     [InlineData("Ja", true)]
@@ -308,5 +313,32 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         modals.WaitForAssertion(() => Assert.Equal("data:Standard#toolbar=0", modals.Find("embed#pdfPreview").GetAttribute("src")));
         modals.FindAll("button").Single(b => b.TextContent.Trim() == "Schließen").Click();
         await Done(closed);
+    }
+
+    [Fact]
+    public async Task CreatePDFModal_PrintsTheStoredDocument_AndReportsTheDailyClosingThePrintStarted()
+    {
+        AddModules();
+        var invoice = await Get<IPMSApiClient>().PostAsync<InvoiceDTO>(new InvoiceDTO { Id = Guid.NewGuid(), InvoiceNumber = "R-1" }, "accounting/Invoices");
+        await Answer("accounting/Invoices/GetInvoiceDocument", new DORLELIOResult<GetInvoiceDocumentResponseDTO> { Value = new("AAAA", "R-1.pdf") });
+        await Answer("accounting/Invoices/PrintInvoiceDocument", new DORLELIOResult<PrintInvoiceDocumentResponseDTO> { Value = new(Guid.NewGuid()) });
+        var modals = Modals();
+        _ = Dialogs.ShowDialogAsync(typeof(CreatePDFModal), new (string, object)[] { ("Title", "Rechnung"), ("DataContext", invoice.Id) });
+        modals.WaitForElement("embed#pdfPreview");
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Drucken").Click();
+        modals.WaitForAssertion(() => Assert.Contains("Der Tagesabschluss wurde erfolgreich angestoßen.", modals.Markup));
+    }
+
+    [Fact]
+    public async Task SendinvoiceDocumentModal_Sends_AndClosesWithTheServersAnswer()
+    {
+        AddModules();
+        await Answer("accounting/Invoices/SendInvoiceDocument", new DORLELIOResult<SendInvoiceDocumentResponseDTO> { Value = new() });
+        var modals = Modals();
+        var sent = Dialogs.ShowDialogAsync(typeof(SendinvoiceDocumentModal), new (string, object)[] { ("Invoice", new InvoiceDTO { Id = Guid.NewGuid() }),
+            ("Title", "Rechnung versenden"), ("PrefilledEmail", "gast@example.org") });
+        modals.WaitForElement(".send-invoice-document");
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Senden").Click();
+        Assert.IsType<SendInvoiceDocumentResponseDTO>(((ModalResult)await Done(sent)).Data);
     }
 }
