@@ -8,7 +8,9 @@
 // answers that body and leaves it in place (so a caller sets what an action route such as
 // "accounting/Invoices/PrintInvoiceDocument" answers). Nothing stored: an empty list for a
 // list read of a controller (one segment, or {area}/{controller} with the query loadReferences
-// that the API client's list reads carry), 404 for an id, 204 otherwise.
+// that the API client's list reads carry), 404 for an id, 204 otherwise. A multipart POST keeps
+// each file it carries under {route}/{file name}, which a GET returns, and answers per file the
+// JSON of an upload result (Id, FileName, ContentType, FileSize, FilePath, Uploaded).
 using System.Text.Json.Nodes;
 
 namespace DORLELIO.BackOffice;
@@ -29,6 +31,8 @@ public static class BackOfficeStore
         private readonly Dictionary<string, JsonNode?> values = new(StringComparer.OrdinalIgnoreCase);
         // Routes whose value was PUT: a POST there answers that value.
         private readonly HashSet<string> answers = new(StringComparer.OrdinalIgnoreCase);
+        // Files of multipart POSTs by {route}/{file name}.
+        private readonly Dictionary<string, (byte[] Content, string ContentType)> files = new(StringComparer.OrdinalIgnoreCase);
 
         public async Task<IResult> HandleAsync(HttpContext context, string? path)
         {
@@ -40,6 +44,10 @@ public static class BackOfficeStore
             var controller = id != null ? path[..path.LastIndexOf('/')] : path;
             var method = context.Request.Method;
             JsonNode? body = null;
+            if (method == "POST" && context.Request.ContentType?.StartsWith("multipart/") == true)
+            {
+                return await UploadAsync(context.Request, path);
+            }
             if (method is "POST" or "PUT")
             {
                 var text = await new StreamReader(context.Request.Body).ReadToEndAsync();
@@ -93,6 +101,10 @@ public static class BackOfficeStore
                         return removed ? Results.NoContent() : Results.NotFound();
 
                     default:
+                        if (files.TryGetValue(path, out var file))
+                        {
+                            return Results.File(file.Content, file.ContentType);
+                        }
                         if (id != null && Find(controller, id) is { } found)
                         {
                             return Json(found);
@@ -118,6 +130,38 @@ public static class BackOfficeStore
                         return id != null ? Results.NotFound() : Results.NoContent();
                 }
             }
+        }
+
+        /// <summary>
+        /// Keeps each file of a multipart POST under {route}/{file name} and answers per file its
+        /// upload result (Id, FileName, ContentType, FileSize, FilePath, Uploaded). The Id is the one
+        /// a form field holding a JSON object keyed by file names gives the file, else a new Guid.
+        /// </summary>
+        private async Task<IResult> UploadAsync(HttpRequest request, string path)
+        {
+            var form = await request.ReadFormAsync();
+            var ids = form.Select(f => f.Value.ToString()).Where(v => v.StartsWith('{')).Select(v => JsonNode.Parse(v)).ToList();
+            var results = new JsonArray();
+            foreach (var file in form.Files)
+            {
+                using var content = new MemoryStream();
+                await file.CopyToAsync(content);
+                var filePath = path + "/" + file.FileName;
+                lock (gate)
+                {
+                    files[filePath] = (content.ToArray(), file.ContentType);
+                }
+                results.Add(new JsonObject
+                {
+                    ["Id"] = ids.Select(i => i?[file.FileName]?.ToString()).FirstOrDefault(i => i != null) ?? Guid.NewGuid().ToString(),
+                    ["FileName"] = file.FileName,
+                    ["ContentType"] = file.ContentType,
+                    ["FileSize"] = file.Length,
+                    ["FilePath"] = "/" + filePath,
+                    ["Uploaded"] = true
+                });
+            }
+            return Json(results);
         }
 
         private void Upsert(string controller, JsonObject record, string? id)
