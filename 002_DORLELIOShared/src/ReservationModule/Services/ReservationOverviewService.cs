@@ -40,8 +40,8 @@ public class ReservationOverviewService : IDisposable, IReservationOverviewServi
     {
         try
         {
-            // Without force, reloads only when the cache is empty or holds another tile's list; detailedDataAge stays at
-            // DateTime.MinValue, so the ten-minute age test always passes.
+            // Without force, reloads only when the cache is empty or holds another tile's list;
+            // detailedDataAge stays at DateTime.MinValue, so the ten-minute age test always passes.
             if (force || (!HasDetailedData(tileIdentifier) && detailedDataAge <= DateTime.Now.AddMinutes(-10)))
             {
                 switch (tileIdentifier)
