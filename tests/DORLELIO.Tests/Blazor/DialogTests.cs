@@ -25,6 +25,7 @@ using DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices;
 using DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.InvoiceTemplates;
 using DORLELIO.Blazor.Shared.Modals.AccountingModule;
+using System.Text.Json;
 
 namespace DORLELIO.Tests.Blazor;
 
@@ -214,6 +215,17 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         var card = (CreditCardDTO)((ModalResult)await Done(answer)).Data;
         Assert.Equal(("tx-1", "Anna Muster", contact, false), (card.Alias, card.CardHolder, card.ContactId.Value, card.IsOneTimePaymentCard));
         Assert.Equal("tx-1", (await Get<ICreditCardProxy>().GetByIdAsync(card.Id)).Alias);
+    }
+
+    [Fact]
+    public void CreditCardInput_ItsScriptIsAStaticWebAssetOfTheLibrary()
+    {
+        var manifest = JsonDocument.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "DORLELIO.Tests.staticwebassets.runtime.json"))).RootElement;
+        var asset = manifest.GetProperty("Root").GetProperty("Children").GetProperty("_content").GetProperty("Children")
+            .GetProperty("DORLELIO.Blazor.Shared").GetProperty("Children").GetProperty("datatrans.js").GetProperty("Asset");
+        var script = File.ReadAllText(manifest.GetProperty("ContentRoots")[asset.GetProperty("ContentRootIndex").GetInt32()].GetString() + asset.GetProperty("SubPath").GetString());
+        Assert.Contains("export function init(dotNetHelper, merchantId)", script);
+        Assert.Contains("export function tokenize(year, month)", script);
     }
 
     [Fact]
