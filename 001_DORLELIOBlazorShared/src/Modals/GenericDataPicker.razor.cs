@@ -146,7 +146,7 @@ public class GenericDataPicker<TViewModel, TDTO> : ComponentBase where TViewMode
         }
         else
         {
-            SelectedViewModels = SelectedViewModels.Concat(new[] { model });
+            SelectedViewModels = DataContext.GridSelectionMode == GridSelectionMode.Single ? new[] { model } : SelectedViewModels.Concat(new[] { model });
         }
 
         // Forces the grid to re-render so the checkbox column reflects the new selection.
@@ -295,7 +295,7 @@ public class GenericDataPicker<TViewModel, TDTO> : ComponentBase where TViewMode
         builder.AddAttribute(15, "SelectedItems", SelectedViewModels);
         builder.AddAttribute(16, "OnRowClick", EventCallback.Factory.Create<GridRowClickEventArgs>(this, OnRowClick));
         builder.AddAttribute(17, "OnRead", EventCallback.Factory.Create<GridReadEventArgs>(this, ReadItems));
-        builder.AddAttribute(18, "SelectionMode", GridSelectionMode.Multiple);
+        builder.AddAttribute(18, "SelectionMode", DataContext.GridSelectionMode);
         builder.AddAttribute(19, "ScrollMode", GridScrollMode.Virtual);
         builder.AddAttribute(20, "Width", "750px");
         builder.AddAttribute(21, "RowHeight", 50m);
@@ -321,7 +321,7 @@ public class GenericDataPicker<TViewModel, TDTO> : ComponentBase where TViewMode
         builder.AddAttribute(38, "SelectedItems", SelectedViewModels);
         builder.AddAttribute(39, "SelectedItemsChanged", EventCallback.Factory.Create<IEnumerable<TViewModel>>(this, SetSelectedRows));
         builder.AddAttribute(40, "OnRowClick", EventCallback.Factory.Create<GridRowClickEventArgs>(this, OnRowClick));
-        builder.AddAttribute(41, "SelectionMode", GridSelectionMode.Multiple);
+        builder.AddAttribute(41, "SelectionMode", DataContext.GridSelectionMode);
         builder.AddAttribute(42, "GridToolBarTemplate", (RenderFragment)(toolbar =>
         {
             toolbar.OpenComponent<GridSearchBox>(43);

@@ -173,6 +173,20 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
     }
 
     [Fact]
+    public async Task DataPickerOnDemand_InSingleMode_AClickReplacesTheSelection()
+    {
+        var rows = new List<SalutationDTO> { new() { Id = Guid.NewGuid(), Value = "Frau" }, new() { Id = Guid.NewGuid(), Value = "Divers" } };
+        var modals = Modals();
+        var picked = Dialogs.ShowDataPickerOnDemandLoaderAsync<SalutationDTO, SalutationDTO>("Anrede",
+            _ => Task.FromResult(new ViewDataEnvelopeDTO<SalutationDTO> { CurrentPageData = rows, TotalItemCount = 2 }), new() { ("Value", "Anrede") });
+        modals.WaitForAssertion(() => Assert.Equal(2, modals.FindAll(".blazored-modal tbody tr").Count));
+        modals.FindAll("tbody tr").Single(r => r.TextContent.Contains("Frau")).Click();
+        modals.FindAll("tbody tr").Single(r => r.TextContent.Contains("Divers")).Click();
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Übernehmen").Click();
+        Assert.Equal(rows[1].Id, Assert.Single(await Done(picked)).Id);
+    }
+
+    [Fact]
     public async Task AuditsModal_ShowsAuditsAndJournalOfTheReference()
     {
         Services.AddAdministrationProxies();
