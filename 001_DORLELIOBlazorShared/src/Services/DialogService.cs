@@ -110,10 +110,8 @@ public class DialogService : IDialogService
         modalOptions.Position ??= ModalPosition.Middle;
 
         var confirmationModal = modalService.Show<OkPrompt>(null, parameters, modalOptions);
-        var confirmationResult = await confirmationModal.Result;
-        // The timer starts only after the first await of Result, that is, once the prompt has
-        // already closed without being cancelled.
-        if (closeAfterSecondsIfNotConfirmed > 0 && !confirmationResult.Cancelled)
+        // The timer starts with the prompt, so it closes the prompt if OK was not clicked in time.
+        if (closeAfterSecondsIfNotConfirmed > 0)
         {
             // Converts seconds to the milliseconds Timer expects: 5 becomes 5000.
             Timer timer = new Timer(closeAfterSecondsIfNotConfirmed * 1000); // Wert ist in Millisekunden angegeben
@@ -123,8 +121,6 @@ public class DialogService : IDialogService
             timer.Start();
         }
 
-        // Awaiting the same Result a second time completes straight away, because the modal has
-        // already returned.
         await confirmationModal.Result;
     }
 

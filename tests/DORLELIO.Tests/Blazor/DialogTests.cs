@@ -91,6 +91,16 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
     }
 
     [Fact]
+    public async Task OkPrompt_ClosesItselfWhenOkIsNotClickedInTime()
+    {
+        var modals = Modals();
+        var ok = Dialogs.ShowOkPromptAsync("Info", "Gespeichert", 1);
+        modals.WaitForElement(".blazored-modal");
+        await ok.WaitAsync(TimeSpan.FromSeconds(5));
+        modals.WaitForAssertion(() => Assert.Empty(modals.FindAll(".blazored-modal")));
+    }
+
+    [Fact]
     public async Task YesNoInputPrompt_ReturnsTheTypedReason_OrAnEmptyRefusal()
     {
         var modals = Modals();
