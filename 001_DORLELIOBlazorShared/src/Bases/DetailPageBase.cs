@@ -348,8 +348,7 @@ public abstract class DetailPageBase<
     {
         try
         {
-            // When validation fails nothing is saved, yet true is still returned, so callers go on
-            // to copy, create or navigate.
+            // When validation fails nothing is saved and false is returned, so callers stop.
             if (EditContext.Validate())
             {
                 var success = await SetFilesToSave();
@@ -361,6 +360,10 @@ public abstract class DetailPageBase<
                 var saveDTO = await PageService.SaveAsync(Item);
                 // A null result from the service leaves ItemId null.
                 ItemId = saveDTO?.Id;
+            }
+            else
+            {
+                return false;
             }
         }
         catch (Exception e)

@@ -140,11 +140,14 @@ public abstract class DetailPageBaseWithoutPageService<
     {
         try
         {
-            // The default does not persist anything and returns true whether validation passes or
-            // not.
+            // The default does not persist anything; it returns false when validation fails.
             if (EditContext.Validate())
             {
                 await Task.CompletedTask;
+            }
+            else
+            {
+                return false;
             }
         }
         catch (Exception e)

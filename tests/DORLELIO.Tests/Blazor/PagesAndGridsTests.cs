@@ -14,6 +14,7 @@ using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.HotelDepartments;
 using DORLELIO.Tests.Support;
 using Microsoft.AspNetCore.Components;
+using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.WebAssembly.Authentication;
 using Microsoft.Extensions.DependencyInjection;
@@ -165,6 +166,20 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : PagesHost(backOf
         modals.WaitForAssertion(() => modals.FindAll("button").Single(b => b.TextContent.Trim() == "Ja").Click());
         await deleting;
         Assert.Equal(new[] { id }, (await Mine(departments)).Select(d => d.Id));
+    }
+
+    [Fact]
+    public async Task DetailPage_SaveWithAFailingValidation_StaysOnThePage()
+    {
+        await SignInAndSeedAsync("8");
+        var page = Render<DepartmentPage>();
+        page.WaitForAssertion(() => Assert.NotNull(page.Instance.EditContext));
+        var messages = new ValidationMessageStore(page.Instance.EditContext);
+        page.Instance.EditContext.OnValidationRequested += (_, _) => messages.Add(() => page.Instance.Item.Name, "Pflichtfeld");
+        var nav = Get<NavigationManager>();
+        var start = nav.Uri;
+        await page.InvokeAsync(page.Instance.SaveAsync);
+        Assert.Equal(start, nav.Uri);
     }
 
     [Fact]
