@@ -197,7 +197,7 @@ namespace DORLELIO.Blazor.Shared
                         return result;
 
                     }
-                    int value = (short)fd.Value;
+                    int value = fd.Value is JsonElement json ? json.GetInt16() : Convert.ToInt16(fd.Value);
                     result = new FilterDescriptor(fd.Member, fd.Operator, (int)value);
                 }
                 else {

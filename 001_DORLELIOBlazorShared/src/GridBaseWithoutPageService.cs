@@ -238,9 +238,8 @@ public abstract class GridBaseWithoutPageService<TDTO> : DetailsComponentBase wh
 				}
 				else
 				{
-					// The unboxing cast needs the value to be a boxed short; a value of any other
-					// type throws InvalidCastException.
-					var currentSelection = (short)oldMemberFilter.Value;
+					// A restored value is a JsonElement; another boxed number is converted.
+					var currentSelection = oldMemberFilter.Value is JsonElement json ? json.GetInt16() : Convert.ToInt16(oldMemberFilter.Value);
 					result = new FilterDescriptor(oldMemberFilter.Member, oldMemberFilter.Operator, (int)currentSelection);
 				}
 			}

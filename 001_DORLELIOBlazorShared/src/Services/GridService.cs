@@ -107,9 +107,8 @@ internal class GridService : IGridService
                 }
                 else
                 {
-                    // Unboxing requires the stored value to be a boxed short exactly; an int or
-                    // JsonElement value throws an InvalidCastException.
-                    short val = (short)descriptor.Value;
+                    // A restored value is a JsonElement; another boxed number is converted.
+                    short val = descriptor.Value is JsonElement json ? json.GetInt16() : Convert.ToInt16(descriptor.Value);
                     returnValue = new FilterDescriptor(descriptor.Member, descriptor.Operator, (int)val);
                 }
             }

@@ -9,7 +9,9 @@ using DORLELIO.Blazor.Shared.Enums;
 using DORLELIO.Blazor.Shared.Interfaces;
 using DORLELIO.Blazor.Shared.Models;
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.Azure;
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.Devices;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.HotelDepartments;
+using DORLELIO.Shared.Core.Enums.MasterDataModule.Devices;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Interfaces.HotelDepartments;
 using DORLELIO.Tests.Support;
@@ -204,6 +206,19 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : PagesHost(backOf
         var args = new GridStateEventArgs<HotelDepartmentDTO> { GridState = new() };
         await Get<IGridService>().OnGridInitialized(args, "departments", null);
         Assert.Equal(ListSortDirection.Ascending, args.GridState.SortDescriptors.Single().SortDirection);
+    }
+
+    [Fact]
+    public async Task GridService_RestoresASavedEnumFilterWithItsSort()
+    {
+        var grids = Get<IGridService>();
+        var state = new GridState<DeviceDTO> { SortDescriptors = new List<SortDescriptor> { new("Name", ListSortDirection.Descending) },
+            FilterDescriptors = new List<IFilterDescriptor> { new FilterDescriptor("Type", FilterOperator.IsEqualTo, DeviceType.Printer) } };
+        await grids.OnGridStateChanged(new GridStateEventArgs<DeviceDTO> { GridState = state }, "devices");
+        var args = new GridStateEventArgs<DeviceDTO> { GridState = new() };
+        await grids.OnGridInitialized(args, "devices", null);
+        Assert.Equal(ListSortDirection.Descending, args.GridState.SortDescriptors.Single().SortDirection);
+        Assert.Equal((int)DeviceType.Printer, ((FilterDescriptor)args.GridState.FilterDescriptors.Single()).Value);
     }
 
     [Fact]
