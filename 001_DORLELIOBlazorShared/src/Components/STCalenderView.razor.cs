@@ -10,8 +10,8 @@ namespace DORLELIO.Blazor.Shared.Components
     public class STCalenderView : ComponentBase
     {
         /// <summary>
-        /// The seven labels run Monday to Sunday, while the day list starts at 1 with no leading
-        /// offset, so the labels do not line up with the weekday of the first.
+        /// The seven labels run Monday to Sunday; the day list starts with one empty cell per
+        /// weekday before the first, so each day lines up with its label.
         /// </summary>
         private List<string> dayOfWeek = new()
         {
@@ -87,14 +87,19 @@ namespace DORLELIO.Blazor.Shared.Components
                     builder.OpenElement(19, "ul");
                     builder.AddAttribute(20, "class", "days");
                     builder.AddAttribute(21, "b-ko5ciq9lv7");
+                    // One empty cell per weekday before the first, Monday first as the labels run.
+                    for (int blank = 0; blank < ((int)firstOfMonth.DayOfWeek + 6) % 7; blank++)
+                    {
+                        builder.OpenElement(29, "li");
+                        builder.AddAttribute(30, "b-ko5ciq9lv7");
+                        builder.CloseElement();
+                    }
                     for (int day = 1; day <= daysInMonth; day++)
                     {
                         var date = new DateTime(year, month, day);
-                        // DateFrom and DateTo are compared with their time of day, and each date
-                        // here is at midnight. A DateTo later than midnight still includes its own
-                        // day, but a DateFrom later than midnight excludes its own day from
-                        // highlighting.
-                        if (date >= DateFrom && date <= DateTo)
+                        // DateFrom and DateTo are compared without their time of day, so both
+                        // their own days are highlighted.
+                        if (date >= DateFrom.Date && date <= DateTo.Date)
                         {
                             builder.OpenElement(22, "li");
                             builder.AddAttribute(23, "class", "active");

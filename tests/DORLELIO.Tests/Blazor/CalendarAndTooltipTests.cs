@@ -18,9 +18,17 @@ public class CalendarAndTooltipTests(BackOfficeFixture backOffice) : BlazorHost(
     {
         var view = Render<STCalenderView>(p => p.Add(c => c.DateFrom, new DateTime(2023, 12, 30)).Add(c => c.DateTo, new DateTime(2024, 2, 2, 10, 0, 0)));
         Assert.Equal(new[] { "December -  2023", "January -  2024", "February -  2024" }, view.FindAll(".month-year").Select(m => m.TextContent));
-        Assert.Equal(31 + 31 + 29, view.FindAll(".days li").Count);
+        Assert.Equal(31 + 31 + 29, view.FindAll(".days li:not(:empty)").Count);
         Assert.Equal(2 + 31 + 2, view.FindAll(".days li.active").Count);
         Assert.Equal("30", view.Find(".days li.active").TextContent);
+    }
+
+    [Fact]
+    public void CalendarView_PutsTheFirstUnderItsWeekday_AndMarksTheArrivalDay()
+    {
+        var view = Render<STCalenderView>(p => p.Add(c => c.DateFrom, new DateTime(2024, 3, 1, 14, 0, 0)).Add(c => c.DateTo, new DateTime(2024, 3, 3)));
+        Assert.Equal(new[] { "", "", "", "", "1" }, view.FindAll(".days li").Take(5).Select(d => d.TextContent));
+        Assert.Equal(new[] { "1", "2", "3" }, view.FindAll(".days li.active").Select(d => d.TextContent));
     }
 
     private static InvoiceItemDTO Item(string name, int day, decimal price) => new()
