@@ -27,6 +27,7 @@ using DORLELIO.Shared.Core.DTOs.AccountingModule.Payments;
 using DORLELIO.Shared.Core.DTOs.AddressModule.CreditCards;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.InvoiceTemplates;
 using DORLELIO.Blazor.Shared.Modals.AccountingModule;
+using System.Text.Json;
 
 namespace DORLELIO.Tests.Blazor;
 
@@ -92,6 +93,16 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         modals.WaitForElement(".blazored-modal");
         modals.FindAll("button").Single(b => b.TextContent.Trim() == "Fortfahren").Click();
         Assert.True(await Done(note));
+    }
+
+    [Fact]
+    public async Task OkPrompt_ClosesItselfWhenOkIsNotClickedInTime()
+    {
+        var modals = Modals();
+        var ok = Dialogs.ShowOkPromptAsync("Info", "Gespeichert", 1);
+        modals.WaitForElement(".blazored-modal");
+        await ok.WaitAsync(TimeSpan.FromSeconds(5));
+        modals.WaitForAssertion(() => Assert.Empty(modals.FindAll(".blazored-modal")));
     }
 
     [Fact]
@@ -177,6 +188,20 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
     }
 
     [Fact]
+    public async Task DataPickerOnDemand_InSingleMode_AClickReplacesTheSelection()
+    {
+        var rows = new List<SalutationDTO> { new() { Id = Guid.NewGuid(), Value = "Frau" }, new() { Id = Guid.NewGuid(), Value = "Divers" } };
+        var modals = Modals();
+        var picked = Dialogs.ShowDataPickerOnDemandLoaderAsync<SalutationDTO, SalutationDTO>("Anrede",
+            _ => Task.FromResult(new ViewDataEnvelopeDTO<SalutationDTO> { CurrentPageData = rows, TotalItemCount = 2 }), new() { ("Value", "Anrede") });
+        modals.WaitForAssertion(() => Assert.Equal(2, modals.FindAll(".blazored-modal tbody tr").Count));
+        modals.FindAll("tbody tr").Single(r => r.TextContent.Contains("Frau")).Click();
+        modals.FindAll("tbody tr").Single(r => r.TextContent.Contains("Divers")).Click();
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Übernehmen").Click();
+        Assert.Equal(rows[1].Id, Assert.Single(await Done(picked)).Id);
+    }
+
+    [Fact]
     public async Task AuditsModal_ShowsAuditsAndJournalOfTheReference()
     {
         Services.AddAdministrationProxies();
@@ -219,6 +244,17 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         var card = (CreditCardDTO)((ModalResult)await Done(answer)).Data;
         Assert.Equal(("tx-1", "Anna Muster", contact, false), (card.Alias, card.CardHolder, card.ContactId.Value, card.IsOneTimePaymentCard));
         Assert.Equal("tx-1", (await Get<ICreditCardProxy>().GetByIdAsync(card.Id)).Alias);
+    }
+
+    [Fact]
+    public void CreditCardInput_ItsScriptIsAStaticWebAssetOfTheLibrary()
+    {
+        var manifest = JsonDocument.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "DORLELIO.Tests.staticwebassets.runtime.json"))).RootElement;
+        var asset = manifest.GetProperty("Root").GetProperty("Children").GetProperty("_content").GetProperty("Children")
+            .GetProperty("DORLELIO.Blazor.Shared").GetProperty("Children").GetProperty("datatrans.js").GetProperty("Asset");
+        var script = File.ReadAllText(manifest.GetProperty("ContentRoots")[asset.GetProperty("ContentRootIndex").GetInt32()].GetString() + asset.GetProperty("SubPath").GetString());
+        Assert.Contains("export function init(dotNetHelper, merchantId)", script);
+        Assert.Contains("export function tokenize(year, month)", script);
     }
 
     [Fact]
