@@ -66,6 +66,8 @@ public class RecordValidationTests
     [InlineData(RegistrationSystem.Bayerwaldmedia, nameof(RegistrationDTO.CompanyNumber), " ", "Value is required")]
     [InlineData(RegistrationSystem.Feratel, nameof(RegistrationDTO.CommuneId), "4711", null)]
     [InlineData(RegistrationSystem.Feratel, nameof(RegistrationDTO.CommuneId), "47-11", "Value is not valid - only integer values are allowed")]
+    [InlineData(RegistrationSystem.AVS, nameof(RegistrationDTO.User), "12a", "Value is not valid - only integer values are allowed")]
+    [InlineData(RegistrationSystem.AVS, nameof(RegistrationDTO.User), " ", "Value is required")]
     public void Registration_numbers_are_required_and_integer_where_the_system_needs(RegistrationSystem system, string member, string text, string error)
     {
         var registration = new RegistrationDTO { Id = Guid.NewGuid(), System = system };

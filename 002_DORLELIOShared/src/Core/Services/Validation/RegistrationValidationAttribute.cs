@@ -87,17 +87,14 @@ namespace DORLELIO.Shared.Core.Services.Validation
                     {
                         if (string.IsNullOrWhiteSpace(registration.User))
                         {
-                            // Only AVS reports the integer-only message for a blank User.
-                            if (registration.System == RegistrationSystem.AVS)
+                            return new ValidationResult(this.ErrorMessage ?? "Value is required", new[] { validationContext.MemberName });
+                        }
+                        // AVS takes only an integer User.
+                        if (registration.System == RegistrationSystem.AVS)
+                        {
+                            if (!long.TryParse(registration.User, out long value2))
                             {
-                                if (!long.TryParse(registration.User, out long value2))
-                                {
-                                    return new ValidationResult(this.ErrorMessage ?? "Value is not valid - only integer values are allowed", new[] { validationContext.MemberName });
-                                }
-                            }
-                            else
-                            {
-                                return new ValidationResult(this.ErrorMessage ?? "Value is required", new[] { validationContext.MemberName });
+                                return new ValidationResult(this.ErrorMessage ?? "Value is not valid - only integer values are allowed", new[] { validationContext.MemberName });
                             }
                         }
                     }
