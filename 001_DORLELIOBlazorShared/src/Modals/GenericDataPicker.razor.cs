@@ -188,16 +188,16 @@ public class GenericDataPicker<TViewModel, TDTO> : ComponentBase where TViewMode
         
         ViewDataEnvelopeDTO<TDTO?> result = await DataContext.VirtualDataFetchingFunction.Invoke(args.Request);
 
-        // When the request groups rows, the grouped result is returned instead of the flat page.
-        // Total is the server's full count in either case, which the virtual scroll uses to size
-        // the scrollbar.
+        // When the request groups rows, the grouped result is returned instead of the flat page,
+        // whose DTOs Mapster turns into the grid's view models. Total is the server's full count
+        // in either case, which the virtual scroll uses to size the scrollbar.
         if (args.Request.Groups.Count > 0)
         {
             args.Data = result.GroupedData.Cast<object>().ToList();
         }
         else
         {
-            args.Data = result.CurrentPageData.Cast<object>().ToList();
+            args.Data = Mapper.Map<List<TViewModel>>(result.CurrentPageData).Cast<object>().ToList();
         }
 
         args.Total = result.TotalItemCount;

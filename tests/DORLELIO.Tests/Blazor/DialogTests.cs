@@ -192,7 +192,7 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
     {
         var rows = new List<SalutationDTO> { new() { Id = Guid.NewGuid(), Value = "Frau" }, new() { Id = Guid.NewGuid(), Value = "Divers" } };
         var modals = Modals();
-        var picked = Dialogs.ShowDataPickerOnDemandLoaderAsync<SalutationDTO, SalutationDTO>("Anrede",
+        var picked = Dialogs.ShowDataPickerOnDemandLoaderAsync<SalutationRow, SalutationDTO>("Anrede",
             _ => Task.FromResult(new ViewDataEnvelopeDTO<SalutationDTO> { CurrentPageData = rows, TotalItemCount = 2 }), new() { ("Value", "Anrede") });
         modals.WaitForAssertion(() => Assert.Equal(2, modals.FindAll(".blazored-modal tbody tr").Count));
         modals.FindAll("tbody tr").Single(r => r.TextContent.Contains("Frau")).Click();
