@@ -121,9 +121,9 @@ namespace DORLELIO.Blazor.Shared.Bases
                     return;
                 }
 
-                // newItem is the same object as SelectedItem, not a copy, so every change below
-                // also changes the selected row.
-                var newItem = SelectedItem;
+                // newItem is a mapped copy of SelectedItem, so the changes below leave the
+                // selected row as it is.
+                var newItem = SelectedItem.Adapt<TDTO>();
                 // An empty Id makes SaveAsync post a new entity instead of updating the selected
                 // one.
                 newItem.Id = Guid.Empty;
@@ -174,8 +174,8 @@ namespace DORLELIO.Blazor.Shared.Bases
         }
 
         /// <summary>
-        /// This is async void, so the caller cannot await it and an exception thrown by the delete
-        /// is not caught here.
+        /// This is async void, so the caller cannot await it; an exception thrown by the delete
+        /// is logged here and the loader is hidden.
         /// </summary>
         public virtual async void OnDelete()
         {
@@ -184,7 +184,16 @@ namespace DORLELIO.Blazor.Shared.Bases
                 return;
             }
 
-            await DeleteIfYes();
+            try
+            {
+                await DeleteIfYes();
+            }
+            catch (Exception ex)
+            {
+                Logger.LogError(ex, "OnDelete()");
+                ShowLoader = false;
+                StateHasChanged();
+            }
         }
 
         public virtual async Task DeleteIfYes()

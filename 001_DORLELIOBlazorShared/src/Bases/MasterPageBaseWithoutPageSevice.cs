@@ -102,8 +102,8 @@ namespace DORLELIO.Blazor.Shared.Bases
         }
 
         /// <summary>
-        /// This is async void, so callers cannot await it and exceptions are not passed back to
-        /// them.
+        /// This is async void, so callers cannot await it; an exception thrown by the delete is
+        /// logged here and the loader is hidden.
         /// </summary>
         public virtual async void OnDelete()
         {
@@ -112,7 +112,16 @@ namespace DORLELIO.Blazor.Shared.Bases
                 return;
             }
 
-            await DeleteIfYes();
+            try
+            {
+                await DeleteIfYes();
+            }
+            catch (Exception ex)
+            {
+                Logger.LogError(ex, "OnDelete()");
+                ShowLoader = false;
+                StateHasChanged();
+            }
         }
 
         public virtual async Task DeleteIfYes()

@@ -129,6 +129,7 @@ public class MasterPageTests(BackOfficeFixture backOffice) : PagesHost(backOffic
         await page.InvokeAsync(page.Instance.OnCopyAsync);
         var all = await Mine(departments);
         Assert.Equal(new[] { "Küche" + tag, "Küche" + tag + "_copy" }, all.Select(d => d.Name));
+        Assert.Equal((all[0].Id, "Küche" + tag), (source.Id, source.Name)); // the selected row stays as it was
         Assert.EndsWith("/Edit/" + all[1].Id, nav.Uri);
         Assert.Equal(1, listChanged);
     }
