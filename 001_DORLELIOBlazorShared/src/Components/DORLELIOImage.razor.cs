@@ -158,7 +158,7 @@ namespace DORLELIO.Blazor.Shared.Components
             {
                 builder.OpenElement(12, "img");
                 builder.AddAttribute(13, "src", thumbnailUrl);
-                builder.AddAttribute(14, "onerror", "this.src = '" + FileDTO.FileUrl + "';");
+                builder.AddAttribute(14, "onerror", "this.src = '" + System.Text.Encodings.Web.JavaScriptEncoder.Default.Encode(FileDTO.FileUrl ?? string.Empty) + "';");
                 builder.AddAttribute(15, "style", "width:100% !important");
                 builder.CloseElement();
             }
