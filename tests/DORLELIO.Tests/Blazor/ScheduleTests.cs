@@ -73,13 +73,13 @@ public class ScheduleTests : BlazorHost
     /// A room category with room 101 (a reservation from D(2) to D(5)) and room 102 (a virtual-room
     /// tag blocking D(6) and D(7)), shown from D(0) on, as the reservation schedule fills it.
     /// </summary>
-    private async Task<IRenderedComponent<STDateRangeTable>> ScheduleAsync()
+    private async Task<IRenderedComponent<STDateRangeTable>> ScheduleAsync(int departure = 5)
     {
         await Get<IDateRangeTableDateOrganizierService>().SetSelectedDate(D(0));
         var room = new ReservationRoomViewDTO
         {
             Id = Guid.NewGuid(), ReservationId = Guid.NewGuid(), RoomId = Guid.NewGuid(), RoomCategoryId = Guid.NewGuid(),
-            ArrivalDate = D(2), DepartureDate = D(5), OrdererLastName = "Huber", Adults = 2,
+            ArrivalDate = D(2), DepartureDate = D(departure), OrdererLastName = "Huber", Adults = 2,
         };
         var tag = new DateRangeTableInfoTag { Text = "Virtuell", From = D(6), Until = D(8), InfoTagType = InfoTagType.VirtualRoom };
         var grouping = Guid.NewGuid();
@@ -154,5 +154,20 @@ public class ScheduleTests : BlazorHost
         else
             Assert.Empty(booked);
         Assert.Contains("top:calc(var(--cell-height) * 0)", cut.Find(".st-daterange-table-body-cell-reservation").GetAttribute("style"));
+    }
+
+    [Fact]
+    public async Task DraggingTheArrival_OfAReservationPastTheShownRange_BooksTheDroppedArrival()
+    {
+        var cut = await ScheduleAsync(departure: 20); // the 14 days shown end at D(13)
+        IElement Cell101() => cut.FindAll("tbody tr")[1].QuerySelectorAll(".st-daterange-table-body-cell-wrapper")[4 + 1];
+
+        cut.Find(".st-daterange-table-body-cell-reservation-drag").MouseDown();
+        Cell101().MouseMove();
+        await Task.Delay(550);
+        Cell101().MouseUp();
+
+        var (update, rank) = Assert.Single(booked);
+        Assert.Equal((D(2), D(4), D(20), D(20), 1), (update.FromBefore, update.From, update.UntilBefore, update.Until, rank));
     }
 }

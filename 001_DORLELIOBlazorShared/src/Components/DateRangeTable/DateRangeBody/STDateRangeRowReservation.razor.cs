@@ -222,7 +222,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
                 new ReservationUpdateDTO()
                 {
                     FromBefore = ReservationRoom.ArrivalDate,
-                    From = ReservationRoom.DepartureDate.AddDays(rowSpan * -1),
+                    From = ReservationRoom.ArrivalDate.AddDays(dayOffset),
                     UntilBefore = ReservationRoom.DepartureDate,
                     Until = ReservationRoom.DepartureDate,
                     ReservationId = ReservationRoom.ReservationId.Value,
