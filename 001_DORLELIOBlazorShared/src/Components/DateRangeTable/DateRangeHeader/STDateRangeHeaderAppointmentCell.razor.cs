@@ -58,17 +58,19 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeHeader
             builder.OpenElement(0, "th");
             builder.AddAttribute(1, "class", "st-daterange-table-header-cell");
 
+            int index = 0;
             foreach (EventDTO calendarEvent in events)
             {
+                string spanId = $"{id}-{index++}";
                 builder.OpenElement(2, "span");
                 builder.AddAttribute(3, "class", "st-daterange-table-header-cell-appointment");
-                builder.AddAttribute(4, "id", id.ToString());
+                builder.AddAttribute(4, "id", spanId);
                 builder.AddContent(5, calendarEvent.Summary);
                 builder.CloseElement();
 
                 builder.OpenComponent<STTooltip>(6);
                 builder.AddAttribute(7, "Placement", TooltipPlacement.Left);
-                builder.AddAttribute(8, "TargetId", id.ToString());
+                builder.AddAttribute(8, "TargetId", spanId);
                 builder.AddAttribute(9, "TooltipContent", (RenderFragment<STTooltip>)(context => tooltipBuilder =>
                 {
                     tooltipBuilder.OpenElement(10, "div");
