@@ -414,11 +414,12 @@ public abstract class DetailPageBase<
                 var fileToDelete = FileUploadComponent.GetReplacementFile();
                 if (fileToDelete != null && fileToDelete.Id != Guid.Empty)
                 {
-                    // Replacement happens only with exactly one file: the old file is added with
-                    // Delete set so the save removes it.
-                    if (files is {Count: 1})
+                    // Replacement happens only with exactly one file of the replaced file's
+                    // category: the old file is added with Delete set so the save removes it.
+                    var categoryFiles = files.Where(x => x.UploadFileCategory == fileToDelete.UploadFileCategory).ToList();
+                    if (categoryFiles is {Count: 1})
                     {
-                        if (files[0].Id != fileToDelete.Id)
+                        if (categoryFiles[0].Id != fileToDelete.Id)
                         {
                             fileToDelete.Delete = true; //SetFilesToSave needs to indicate that it needs to be deleted
                             files.Add(fileToDelete); // The FileDTO that was just saved and has an ID (so goes th edit and not add route)

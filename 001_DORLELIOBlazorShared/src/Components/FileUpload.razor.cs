@@ -169,7 +169,7 @@ public class FileUpload : ComponentBase
         await OnShowLoader.InvokeAsync(true);
 
         // In single mode, an already stored file of this category is remembered as replaceFile.
-        // The lists below are then replaced by the new file alone.
+        // The entries of this category in the lists below are then replaced by the new file alone.
         if (!MultipleFileUpload)
         {
             if (filesClone.Any(x => x.UploadFileCategory.Equals(UploadCategory)))
@@ -253,7 +253,8 @@ public class FileUpload : ComponentBase
         }
         else
         {
-            uploadFileDataClone = new List<UploadFileData> { uploadFileData };
+            uploadFileDataClone.RemoveAll(d => filesClone?.Any(f => f.Id == d.FileId && f.UploadFileCategory.Equals(UploadCategory)) == true);
+            uploadFileDataClone.Add(uploadFileData);
         }
 
         if (filesClone == null)
@@ -267,7 +268,8 @@ public class FileUpload : ComponentBase
         }
         else
         {
-            filesClone = new List<FileDTO> { newFile };
+            filesClone.RemoveAll(x => x.UploadFileCategory.Equals(UploadCategory));
+            filesClone.Add(newFile);
         }
 
         await UpdateUploadFileData();
@@ -359,6 +361,7 @@ public class FileUpload : ComponentBase
                 }
 
                 filesToScale = new List<string>();
+                showScaleMessage = false;
             }
             else if (forceScaling)
             {

@@ -2,6 +2,7 @@ using Blazored.Modal;
 using Bunit;
 using DORLELIO.Blazor.Shared.Components;
 using DORLELIO.Blazor.Shared.Enums;
+using DORLELIO.Blazor.Shared.Models;
 using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Models;
 using DORLELIO.Tests.Support;
@@ -35,6 +36,26 @@ public class UploadTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         host.WaitForAssertion(() => Assert.Equal("/upload/lobby.jpg", Assert.Single(files).FileUrl));
         Assert.Equal("jpegdata", new HttpClient().GetStringAsync(new Uri(BackOffice.BaseAddress, files[0].FileUrl)).Result);
         Assert.Contains("display:none", host.Find(".card-body > div").GetAttribute("style"));
+    }
+
+    [Fact]
+    public void FileUpload_InSingleMode_ReplacesOnlyTheFileOfItsCategory()
+    {
+        Services.AddSingleton(new HttpClient());
+        Settings.Defaults["saveUrl"] = BackOffice.BaseAddress + "upload";
+        Settings.Store["Hotel/"] = new() { new SettingDTO { Name = "AllowedFileTypes", Value = ".jpg,.png" }, new SettingDTO { Name = "MaxFileSize", Value = "1000" } };
+        var logo = new FileDTO { Id = Guid.NewGuid(), UploadFileCategory = "Logo", FileUrl = "/files/logo.png" };
+        var stored = new FileDTO { Id = Guid.NewGuid(), UploadFileCategory = "Hotel", FileUrl = "/files/alt.jpg" };
+        List<FileDTO> files = null;
+        List<UploadFileData> data = null;
+        var host = Render<CascadingBlazoredModal>(p => p.AddChildContent<FileUpload>(u => u.Add(c => c.UploadCategory, "Hotel").Add(c => c.MultipleFileUpload, false)
+            .Add(c => c.Files, new List<FileDTO> { logo, stored }).Add(c => c.UploadFileData, new List<UploadFileData> { new() { FileId = logo.Id }, new() { FileId = stored.Id } })
+            .Add(c => c.TopRowMode, TopRowMode.Edit).Add(c => c.OnFilesChanged, f => files = f).Add(c => c.OnUploadFileDataChanged, d => data = d)));
+
+        host.FindComponent<InputFile>().UploadFiles(InputFileContent.CreateFromText("jpegdata", "lobby.jpg"));
+        host.WaitForAssertion(() => Assert.Equal(new[] { "/files/logo.png", "/upload/lobby.jpg" }, files.Select(f => f.FileUrl)));
+        Assert.Equal(files.Select(f => (Guid?)f.Id), data.Select(d => d.FileId));
+        Assert.Equal(stored.Id, host.FindComponent<FileUpload>().Instance.GetReplacementFile().Id);
     }
 
     [Fact]
