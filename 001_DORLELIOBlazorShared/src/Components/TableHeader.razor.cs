@@ -112,11 +112,11 @@ public class TableHeader : ComponentBase
     /// <summary>
     /// Key is the UTF-8 Base64 of the title, cut at the first '=' padding, plus "_SelectedColumns".
     /// Example: "Ab" gives "QWI=", so the key is "QWI_SelectedColumns". An empty title gives
-    /// "_SelectedColumns". Title must not be null, since GetBytes throws on null.
+    /// "_SelectedColumns". A null title is treated as an empty title.
     /// </summary>
     private async Task ReadSessionStorage(string key)
     {
-        byte[] bytes = Encoding.UTF8.GetBytes(key);
+        byte[] bytes = Encoding.UTF8.GetBytes(key ?? "");
         storageSaveKey = Convert.ToBase64String(bytes); 
 
         int equalSignIndex = storageSaveKey.IndexOf("=");
@@ -139,7 +139,8 @@ public class TableHeader : ComponentBase
         if (await sessionStorage.ContainKeyAsync(storageSaveKey + "_orig") == true)
         {
             string savedColumns = await sessionStorage.GetItemAsync<string>(storageSaveKey + "_orig");
-            originalAvailableColumns = JsonConvert.DeserializeObject<List<GridViewItem>>(savedColumns);
+            var savedOrig = JsonConvert.DeserializeObject<List<GridViewItem>>(savedColumns);
+            originalAvailableColumns = savedOrig.Select(o => AvailableColumns.FirstOrDefault(c => c.Name == o.Name) ?? o).ToList();
         }
     }
 

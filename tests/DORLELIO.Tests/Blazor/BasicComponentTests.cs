@@ -140,6 +140,18 @@ public class BasicComponentTests(BackOfficeFixture backOffice) : BlazorHost(back
         JSInterop.Setup<string>("sessionStorage.getItem", "WmltbWVy_SelectedColumns").SetResult("[{\"Name\":\"Gast\",\"IsVisible\":false}]");
         Render<Table>(p => p.Add(t => t.Title, "Zimmer").Add(t => t.AvailableColumns, columns).Add(t => t.AvailableColumnsChanged, c => changed = c));
         Assert.False(Assert.Single(changed).IsVisible);
+
+        // Stored sorted A-Z beside the standard order: a column hidden before switching back stays hidden.
+        JSInterop.Setup<string>("sessionStorage.getItem", "R2FzdA_SelectedColumns").SetResult("[{\"Name\":\"Gast\"},{\"Name\":\"Zimmer\"}]");
+        JSInterop.Setup<string>("sessionStorage.getItem", "R2FzdA_SelectedColumns_orig").SetResult("[{\"Name\":\"Zimmer\"},{\"Name\":\"Gast\"}]");
+        var sorted = Render<Table>(p => p.Add(t => t.Title, "Gast").Add(t => t.AvailableColumns, columns).Add(t => t.AvailableColumnsChanged, c => changed = c));
+        sorted.FindAll("[role=tooltip] input[type=checkbox]")[0].Change(false);
+        sorted.FindAll("[role=tooltip] button")[0].Click();
+        sorted.Find("[role=tooltip] form").Submit();
+        Assert.Equal(new[] { ("Zimmer", true), ("Gast", false) }, changed.Select(c => (c.Name, c.IsVisible)));
+
+        // A table without a title still loads its column chooser.
+        Assert.Equal(2, Render<Table>(p => p.Add(t => t.AvailableColumns, columns)).FindAll("[role=tooltip] input[type=checkbox]").Count);
     }
 
     [Fact]
