@@ -1,6 +1,5 @@
 using AntDesign;
 using Microsoft.AspNetCore.Components.Forms;
-using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Reflection;
@@ -37,11 +36,12 @@ namespace DORLELIO.Blazor.Shared.Extensions
 
             results.ForEach(result =>
             {
-                // Only the first member name is used, and it is looked up on ContactDTO whatever
-                // the model type is. A result with no member names throws here.
-                PropertyInfo? property = typeof(ContactDTO).GetProperty(result.MemberNames.First());
+                // Only the first member name is used, and it is looked up on the model type.
+                // A result with no member names or no matching property produces no message.
+                string? memberName = result.MemberNames.FirstOrDefault();
+                PropertyInfo? property = memberName == null ? null : editContext.Model.GetType().GetProperty(memberName);
 
-                property.GetCustomAttributesData().ForEach(attribute =>
+                property?.GetCustomAttributesData().ForEach(attribute =>
                 {
                     // Errors on members without a DescriptionAttribute produce no message.
                     if (attribute.AttributeType == typeof(DescriptionAttribute))
