@@ -279,7 +279,7 @@ namespace DORLELIO.Blazor.Shared
                 if (SelectedItem == null) return;
                 await BlazorContextMenuService.HideMenu("ContextMenu");
                 if (OnCopy.HasDelegate) {
-                    await OnCopy.InvokeAsync();
+                    await OnCopy.InvokeAsync(SelectedItem);
                 }
             }
             catch (Exception e) { Logger.LogError(e, "OnContextCopy()"); }

@@ -190,7 +190,8 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : PagesHost(backOf
     {
         await SignInAndSeedAsync("8", "Etage 10", "Etage 2", "Bar");
         var selected = new List<HotelDepartmentDTO>();
-        var grid = Render<DepartmentsGrid>(p => p.Add(c => c.SelectedItemChanged, d => selected.Add(d)));
+        var copied = new List<HotelDepartmentDTO>();
+        var grid = Render<DepartmentsGrid>(p => p.Add(c => c.SelectedItemChanged, d => selected.Add(d)).Add(c => c.OnCopy, d => copied.Add(d)));
         grid.WaitForAssertion(() => Assert.Equal(3, grid.FindAll("tbody td").Count(td => td.TextContent.EndsWith(tag))));
 
         // Found and clicked on the renderer's thread, so no render can come between the two.
@@ -202,6 +203,8 @@ public class PagesAndGridsTests(BackOfficeFixture backOffice) : PagesHost(backOf
 
         await grid.InvokeAsync(() => grid.FindAll("tbody tr")[rows.IndexOf("Etage 2" + tag)].ClickAsync(new Microsoft.AspNetCore.Components.Web.MouseEventArgs()));
         Assert.Equal("Etage 2" + tag, selected.Single().Name);
+        await grid.InvokeAsync(() => grid.Instance.OnContextCopy(null));
+        Assert.Equal("Etage 2" + tag, copied.Single()?.Name);
 
         // A second grid restores the saved sort through the grid service as a page would.
         var args = new GridStateEventArgs<HotelDepartmentDTO> { GridState = new() };
