@@ -172,8 +172,10 @@ namespace DORLELIO.Blazor.Shared.Modals
         /// </summary>
         async Task OnClose(bool save)
         {
-            if (save && editContext.Validate())
+            if (save)
             {
+                if (!editContext.Validate()) return;
+
                 Appointment.Start = dateStart.Date.Add(timeStart.TimeOfDay);
                 Appointment.End = dateEnd.Date.Add(timeEnd.TimeOfDay);
 

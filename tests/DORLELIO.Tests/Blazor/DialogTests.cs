@@ -296,6 +296,15 @@ public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
         var saved = (TelerikSchedulerAppointment)((ModalResult)await Done(answer)).Data;
         Assert.Equal(("t", "00FF00", start), (saved.Calendar, saved.Color, saved.Start));
 
+        // Saving without a title keeps the modal open and shows why.
+        answer = Dialogs.ShowDialogAsync(typeof(AppointmentEdit), new (string, object)[] { ("Appointment", new TelerikSchedulerAppointment { Start = start, End = start.AddHours(1) }), ("Calendars", calendars) });
+        modals.WaitForElement(".blazored-modal select");
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Speichern").Click();
+        Assert.Contains("Feld darf nicht leer sein.", modals.Find(".validation-errors").TextContent);
+        Assert.False(answer.IsCompleted);
+        modals.FindAll("button").Single(b => b.TextContent.Trim() == "Abbrechen").Click();
+        await Done(answer);
+
         answer = Dialogs.ShowDialogAsync(typeof(AppointmentEdit), new (string, object)[] { ("Appointment", appointment), ("Calendars", calendars) });
         modals.WaitForElement(".blazored-modal select");
         modals.FindAll("button").Single(b => b.TextContent.Trim() == "Löschen").Click();
