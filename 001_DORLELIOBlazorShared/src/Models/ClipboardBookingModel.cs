@@ -30,11 +30,8 @@ namespace DORLELIO.Blazor.Shared.Models
         }
         public override int GetHashCode()
         {
-            // XOR ignores room search order and an empty list adds 0; two equal searches cancel
-            // each other out.
-            int hashRoomSearch = RoomSearches.Aggregate(0, (currentHash, nextItem) => currentHash ^ nextItem.GetHashCode());
-
-            return ReservationRequest.GetHashCode() ^ hashRoomSearch;
+            // Room searches play no part in equality, so they stay out of the hash.
+            return ReservationRequest.GetHashCode();
         }
 
         public List<RoomSearchDTO> RoomSearches { get; set; } = new List<RoomSearchDTO>();
