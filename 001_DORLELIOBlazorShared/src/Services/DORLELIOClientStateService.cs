@@ -139,6 +139,9 @@ namespace DORLELIO.Blazor.Shared.Services {
                             if (dorlelioAppstateData.AvailableHotels.FirstOrDefault(x => x.HotelId == parsedId) is not null) {
                                 await SetActiveHotelIdAsync(parsedId);
                             }
+                            else if (dorlelioAppstateData.AvailableHotels.Count > 1) {
+                                hotelSelectorService.ShowSelector();
+                            }
                             if (dorlelioAppstateData.AvailableHotels.Count == 1) {
                                 await SetActiveHotelIdAsync(dorlelioAppstateData.AvailableHotels.FirstOrDefault()!.HotelId);
                             }

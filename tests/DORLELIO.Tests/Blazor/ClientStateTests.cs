@@ -67,9 +67,12 @@ public class ClientStateTests(BackOfficeFixture backOffice) : BlazorHost(backOff
         await Assert.ThrowsAsync<Exception>(() => state.SetActiveHotelIdAsync(Guid.NewGuid()));
     }
 
-    [Fact]
-    public async Task ClientState_WithSeveralHotelsAndNoneStored_ShowsTheSelector()
+    [Theory]
+    [InlineData(false)]
+    [InlineData(true)] // the stored hotel is no longer assigned to the user
+    public async Task ClientState_WithSeveralHotelsAndNoneOrAStaleOneStored_ShowsTheSelector(bool storedStale)
     {
+        if (storedStale) JSInterop.Setup<string>("sessionStorage.getItem", "SelectedHotelId").SetResult(Guid.NewGuid().ToString());
         var signIn = new SignedIn();
         Services.AddSingleton<IAccessTokenProvider>(signIn);
         Services.AddSingleton<IHotelSelectorService>(signIn);
