@@ -154,6 +154,15 @@ public class ScheduleTests : BlazorHost
         else
             Assert.Empty(booked);
         Assert.Contains("top:calc(var(--cell-height) * 0)", cut.Find(".st-daterange-table-body-cell-reservation").GetAttribute("style"));
+
+        // A second drag to the same cell starts afresh and is shown and booked the same way.
+        booked.Clear();
+        cut.Find(".st-daterange-table-body-cell-reservation-tag").MouseDown();
+        Cell102().MouseMove();
+        Assert.Contains("top:calc(var(--cell-height) * 1)", cut.Find(".st-daterange-table-body-cell-reservation").GetAttribute("style"));
+        await Task.Delay(550);
+        Cell102().MouseUp();
+        Assert.Equal(moved ? new[] { (D(4), 2) } : Array.Empty<(DateOnly, int)>(), booked.Select(b => (b.Update.From, b.Rank)));
     }
 
     [Fact]

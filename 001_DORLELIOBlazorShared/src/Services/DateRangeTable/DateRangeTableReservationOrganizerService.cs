@@ -84,6 +84,8 @@ namespace DORLELIO.Blazor.Shared.Services.DateRangeTable {
             IsDragModeActive = true;
             ReservationId = reservationId;
             startetAt = DateTime.Now;
+            targetDate = null;
+            targetRow = null;
         }
 
         /// <summary>
@@ -140,6 +142,10 @@ namespace DORLELIO.Blazor.Shared.Services.DateRangeTable {
             var dateDiff = DateTime.Now - startetAt.Value;
 
             if (dateDiff.TotalMilliseconds < 500) {
+                CancelDrag();
+                return;
+            }
+            if (!targetDate.HasValue || (dragMode == DragMode.Move && !targetRow.HasValue)) {
                 CancelDrag();
                 return;
             }
