@@ -32,8 +32,8 @@ namespace DORLELIO.Shared.AccountingModule.Proxies.Currencies {
                 // skip and take apply only to this fetch; once the list is cached, later calls
                 // return the full cached list whatever paging they ask for.
                 currenciesList = await client.GetAsync<CurrencyDTO>(Controller, skip: skip, take: take, loadReferences: loadReferences, cultureCode: cultureCode);
-                if(!loadReferences) {
-                    // The caller gets the list without references right away, while a second
+                if(!loadReferences || skip != null || take != null) {
+                    // The caller gets the fetched list right away, while a second
                     // request with references fills the session in the background. The task is not
                     // awaited, so until it completes further calls miss the cache and fetch again.
                     Task.Run(async () => {
