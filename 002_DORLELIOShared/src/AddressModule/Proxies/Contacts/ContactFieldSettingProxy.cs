@@ -33,8 +33,8 @@ public class ContactFieldSettingProxy : DORLELIOProxyBase<ContactFieldSettingDTO
             // below fetches the full list without them.
             result = await apiClient.GetAsync<ContactFieldSettingDTO>(Controller, null, skip, take, loadReferences, cultureCode);
 
-            //If references are not loaded, get them from the server in a task.
-            if (!loadReferences)
+            //If references are not loaded or only a page was fetched, get the full list from the server in a task.
+            if (!loadReferences || skip != null || take != null)
             {
                 // This is fire-and-forget. The caller gets the list without references at once,
                 // and the cache is filled later with the referenced list. Exceptions from the task
