@@ -37,6 +37,11 @@ public class ContactFieldsTests
         Assert.Equal(option, fields[0].GuidValue);
         Assert.Equal("Bahn", Assert.Single(fields[0].ContactCustomFieldConfig.DropdownItems).Value);
         Assert.Equal((3.14m, true), (fields[1].DecimalValue, fields[1].IsRequired));
+
+        // A dropdown whose options are not set yet lists with no options.
+        var unset = Custom("Zimmerwunsch", FieldContentType.Dropdown, null, true, false);
+        var unsetFields = service.GetCustomFieldsFromContact(new() { unset }, new ContactDTO { ContactToContactCustomFields = new() { new() { ContactFieldSettingId = unset.Id } } }, PersonType.Orderer, RequestSource.DORLELIO);
+        Assert.Empty(Assert.Single(unsetFields).ContactCustomFieldConfig.DropdownItems);
     }
 
     [Theory]

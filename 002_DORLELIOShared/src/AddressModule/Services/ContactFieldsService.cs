@@ -39,7 +39,7 @@ namespace DORLELIO.Shared.AddressModule.Services
             {
               // Dropdown options are stored as JSON in ConfigValue. GuidValue is set only when the
               // stored value parses as a Guid.
-              List<ContactCustomFieldDropdownItem> dropdownItems = JsonConvert.DeserializeObject<List<ContactCustomFieldDropdownItem>>(settingDTO.ConfigValue);
+              List<ContactCustomFieldDropdownItem> dropdownItems = settingDTO.ConfigValue != null ? JsonConvert.DeserializeObject<List<ContactCustomFieldDropdownItem>>(settingDTO.ConfigValue) : new List<ContactCustomFieldDropdownItem>();
               customField.ContactCustomFieldConfig.DropdownItems = dropdownItems;
               if (customField.Value != null && Guid.TryParse(customField.Value, out var id))
               {
