@@ -3,6 +3,7 @@ using System.Collections.Immutable;
 using System.Reflection;
 using System.Xml.Serialization;
 using DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Lux;
+using Cm = DORLELIO.Shared.ChannelmanagerModule.Models.Systems;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
@@ -85,5 +86,16 @@ public class ChannelmanagerMessageTests
             Assert.Contains("S", xml);
             Assert.True(xml == Write(serializer, readBack), type.FullName);
         }
+    }
+
+    private static T Read<T>(string xml) => (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
+
+    [Fact]
+    public void Messages_use_the_counterparts_names_and_forms()
+    {
+        const string Ota = "xmlns=\"http://www.opentravel.org/OTA/2003/05\"";
+
+        var booking = Read<Cm.Booking.BookingsNewDTO.OTA_HotelResNotifRQ>($"<OTA_HotelResNotifRQ {Ota}><HotelReservations><HotelReservation><RoomStays><RoomStay><RatePlans><RatePlan><Commission><CommissionPayableAmount Amount=\"1500\" DecimalPlaces=\"2\" CurrencyCode=\"EUR\"/></Commission></RatePlan></RatePlans></RoomStay></RoomStays></HotelReservation></HotelReservations></OTA_HotelResNotifRQ>");
+        Assert.Equal("1500", Assert.Single(booking.HotelReservations[0].RoomStays[0].RatePlans).Commission.CommissionPayableAmount.Amount);
     }
 }

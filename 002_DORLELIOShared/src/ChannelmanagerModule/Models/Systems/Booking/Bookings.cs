@@ -90,7 +90,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Booking
             public RoomStay()
             {
                 RoomTypes = new List<RoomType>();
-                // RatenPlan items keep their class name as the element name, while the wrapper
+                // RatenPlan items are written as RatePlan elements, while the wrapper
                 // takes the property name RatePlans.
                 RatePlans = new List<RatenPlan>();
                 RoomRates = new List<RoomRate>();
@@ -111,7 +111,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Booking
             public List<RoomType> RoomTypes { get; set; }
 
             [XmlArray]
-            [XmlArrayItem(typeof(RatenPlan))]
+            [XmlArrayItem("RatePlan", typeof(RatenPlan))]
             public List<RatenPlan> RatePlans { get; set; }
 
             [XmlArray]
