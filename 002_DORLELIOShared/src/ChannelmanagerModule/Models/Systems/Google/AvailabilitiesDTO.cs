@@ -30,9 +30,9 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Google
 
             public OTA_HotelInvCountNotifRQ(string googleUsername, string hotelId)
             {
-                // UtcNow with the zzz specifier writes the local machine offset, not +00:00,
-                // unless the host runs at UTC.
-                TimeStamp = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:sszzz");
+                // DateTimeOffset.UtcNow with the zzz specifier writes +00:00, so the stamp reads
+                // as UTC on any machine.
+                TimeStamp = DateTimeOffset.UtcNow.ToString("yyyy-MM-ddTHH:mm:sszzz");
                 // Local time to ten-thousandths of a second; two requests built within the same
                 // tick share a token.
                 EchoToken = DateTime.Now.ToString("yyyyMMddHHmmssffff");

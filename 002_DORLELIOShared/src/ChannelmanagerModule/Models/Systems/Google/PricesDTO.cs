@@ -26,9 +26,9 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Google
 
             public OTA_HotelRateAmountNotifRQ(string googleUsername, string hotelId, string type)
             {
-                // UtcNow with zzz writes the host offset, so the stamp reads as UTC only on a
-                // machine set to UTC.
-                TimeStamp = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:sszzz");
+                // DateTimeOffset.UtcNow with zzz writes +00:00, so the stamp reads as UTC on any
+                // machine.
+                TimeStamp = DateTimeOffset.UtcNow.ToString("yyyy-MM-ddTHH:mm:sszzz");
                 // Echo token from local time to ten-thousandths of a second; requests built within
                 // one tick get the same token.
                 EchoToken = DateTime.Now.ToString("yyyyMMddHHmmssffff");

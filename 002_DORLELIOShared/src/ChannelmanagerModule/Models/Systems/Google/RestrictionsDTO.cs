@@ -27,9 +27,9 @@ public class RestrictionsDTO
 
         public OTA_HotelAvailNotifRQ(string googleUsername, string hotelId)
         {
-            // Uses UtcNow with a "zzz" offset, so the stamp reads as UTC only where the process's
-            // local offset is zero.
-            TimeStamp = DateTime.UtcNow.ToString("yyyy-MM-ddTHH:mm:sszzz");
+            // Uses DateTimeOffset.UtcNow with a "zzz" offset, so the stamp reads as UTC on any
+            // machine.
+            TimeStamp = DateTimeOffset.UtcNow.ToString("yyyy-MM-ddTHH:mm:sszzz");
             // Local time to ten-thousandths of a second, e.g. 2024-03-05 14:07:09.1234 gives
             // "202403051407091234"; two requests built in the same tick get the same token.
             EchoToken = DateTime.Now.ToString("yyyyMMddHHmmssffff");
