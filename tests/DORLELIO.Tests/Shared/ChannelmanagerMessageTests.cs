@@ -97,5 +97,9 @@ public class ChannelmanagerMessageTests
 
         var booking = Read<Cm.Booking.BookingsNewDTO.OTA_HotelResNotifRQ>($"<OTA_HotelResNotifRQ {Ota}><HotelReservations><HotelReservation><RoomStays><RoomStay><RatePlans><RatePlan><Commission><CommissionPayableAmount Amount=\"1500\" DecimalPlaces=\"2\" CurrencyCode=\"EUR\"/></Commission></RatePlan></RatePlans></RoomStay></RoomStays></HotelReservation></HotelReservations></OTA_HotelResNotifRQ>");
         Assert.Equal("1500", Assert.Single(booking.HotelReservations[0].RoomStays[0].RatePlans).Commission.CommissionPayableAmount.Amount);
+
+        var day = new DateOnly(2024, 5, 1);
+        var hrs = new Cm.HrsDestinations.PricesDTO.Request("c", "u", "p") { Periods = { new("4v0j", "StandardPreis", day, day, 90m, null, "standard") } };
+        Assert.DoesNotContain("room_quantity", Write(new XmlSerializer(hrs.GetType()), hrs));
     }
 }

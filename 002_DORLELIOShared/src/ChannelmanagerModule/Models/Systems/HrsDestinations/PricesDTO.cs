@@ -154,7 +154,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
                 // дата ДО
                 End = dateTo.ToString("yyyy-MM-dd");
                 // доступность
-                Availability = availability.ToString();
+                Availability = availability?.ToString();
 
                 // priceType selects which single price element is filled; the others stay null and
                 // XmlSerializer omits them. Comparison is by ToLower, so "Standard" and "STANDARD"
@@ -169,7 +169,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
                 }
 
                 // Returning after each match keeps exactly one price element per period; any
-                // unrecognised priceType sends only dates, category, rate type and room_quantity.
+                // unrecognised priceType sends only dates, category, rate type and any room_quantity.
                 if (priceType.ToLower() == "single")
                 {
                     RateSingle = rate.ToString("F").Replace(",", ".");

@@ -153,7 +153,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
                 // дата ДО
                 End = dateTo.ToString("yyyy-MM-dd");
                 // доступность
-                Availability = availability.ToString();
+                Availability = availability?.ToString();
 
                 // Only "minlos", in any letter case, sets minimum_stay; every other type string
                 // falls through to maximum_stay, so a misspelled type silently becomes a maximum
@@ -185,7 +185,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
                 // дата ДО
                 End = dateTo.ToString("yyyy-MM-dd");
                 // доступность
-                Availability = availability.ToString();
+                Availability = availability?.ToString();
 
                 // Only "cta", in any letter case, sets arrival_day; any other type sets
                 // departure_day.
