@@ -101,5 +101,10 @@ public class ChannelmanagerMessageTests
         var day = new DateOnly(2024, 5, 1);
         var hrs = new Cm.HrsDestinations.PricesDTO.Request("c", "u", "p") { Periods = { new("4v0j", "StandardPreis", day, day, 90m, null, "standard") } };
         Assert.DoesNotContain("room_quantity", Write(new XmlSerializer(hrs.GetType()), hrs));
+
+        const string Deadline = "<CancelPenalties><CancelPenalty><Deadline OffsetTimeUnit=\"Day\" OffsetUnitMultiplier=\"3\"/></CancelPenalty></CancelPenalties>";
+        var kognitiv = Read<Cm.Kognitiv.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS><ReservationsList><HotelReservation><RoomStays><RoomStay>{Deadline}</RoomStay></RoomStays></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
+        var kognitivDeadline = kognitiv.ReservationsList[0].RoomStays.RoomStay[0].CancelPenalties.CancelPenalty[0].Deadline;
+        Assert.Equal(("Day", "3"), (kognitivDeadline.OffsetTimeUnit, kognitivDeadline.OffsetUnitMulitplier));
     }
 }

@@ -1522,10 +1522,10 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Kognitiv
             public string OffsetTimeUnit { get; set; }
 
             /// <summary>
-            /// The attribute name is this property name letter for letter. Changing the spelling
-            /// changes which attribute is read.
+            /// The attribute name is given explicitly and differs from this property's spelling.
+            /// Changing that name changes which attribute is read.
             /// </summary>
-            [XmlAttribute]
+            [XmlAttribute("OffsetUnitMultiplier")]
             public string OffsetUnitMulitplier { get; set; }
 
             [XmlAttribute]
