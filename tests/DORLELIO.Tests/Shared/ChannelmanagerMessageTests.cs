@@ -106,5 +106,8 @@ public class ChannelmanagerMessageTests
         var kognitiv = Read<Cm.Kognitiv.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS><ReservationsList><HotelReservation><RoomStays><RoomStay>{Deadline}</RoomStay></RoomStays></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
         var kognitivDeadline = kognitiv.ReservationsList[0].RoomStays.RoomStay[0].CancelPenalties.CancelPenalty[0].Deadline;
         Assert.Equal(("Day", "3"), (kognitivDeadline.OffsetTimeUnit, kognitivDeadline.OffsetUnitMulitplier));
+
+        var kurzurlaub = Write(new XmlSerializer(typeof(Cm.Kurzurlaub.PricesDTO.OTA_HotelRateAmountNotifRQ)), new Cm.Kurzurlaub.PricesDTO.OTA_HotelRateAmountNotifRQ("duty", "H-17"));
+        Assert.Contains("<RateAmountMessages HotelCode=\"H-17\"", kurzurlaub);
     }
 }

@@ -116,7 +116,7 @@ public class PricesDTO
 			this.RateAmountMessage = new List<RateAmountMessage>();
 		}
 
-		[XmlElement]
+		[XmlAttribute]
 		public string HotelCode { get; set; }
 		[XmlElement]
 		public List<RateAmountMessage> RateAmountMessage { get; set; }
