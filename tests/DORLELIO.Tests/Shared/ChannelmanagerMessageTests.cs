@@ -109,5 +109,9 @@ public class ChannelmanagerMessageTests
 
         var kurzurlaub = Write(new XmlSerializer(typeof(Cm.Kurzurlaub.PricesDTO.OTA_HotelRateAmountNotifRQ)), new Cm.Kurzurlaub.PricesDTO.OTA_HotelRateAmountNotifRQ("duty", "H-17"));
         Assert.Contains("<RateAmountMessages HotelCode=\"H-17\"", kurzurlaub);
+
+        var lux = Read<Cm.Lux.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS {Ota}><ReservationsList><HotelReservation><RoomStays><RoomStay>{Deadline}</RoomStay></RoomStays></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
+        var luxDeadline = lux.ReservationsList[0].RoomStays[0].CancelPenalties.CancelPenalty[0].Deadline;
+        Assert.Equal(("Day", "3"), (luxDeadline.OffsetTimeUni, luxDeadline.OffsetUnitMultiplier));
     }
 }

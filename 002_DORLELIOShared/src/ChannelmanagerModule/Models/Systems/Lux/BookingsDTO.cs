@@ -273,10 +273,10 @@ public class BookingsDTO{
     public class Deadline
     {
         /// <summary>
-        /// The attribute name is taken literally from this property name. Renaming the property
-        /// changes which attribute is read.
+        /// The attribute name is given explicitly on the mark below. Renaming the property
+        /// does not change which attribute is read.
         /// </summary>
-        [XmlAttribute]
+        [XmlAttribute("OffsetTimeUnit")]
         public string? OffsetTimeUni {get;set;}
         [XmlAttribute]
         public string? OffsetUnitMultiplier {get;set;}
