@@ -113,5 +113,8 @@ public class ChannelmanagerMessageTests
         var lux = Read<Cm.Lux.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS {Ota}><ReservationsList><HotelReservation><RoomStays><RoomStay>{Deadline}</RoomStay></RoomStays></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
         var luxDeadline = lux.ReservationsList[0].RoomStays[0].CancelPenalties.CancelPenalty[0].Deadline;
         Assert.Equal(("Day", "3"), (luxDeadline.OffsetTimeUni, luxDeadline.OffsetUnitMultiplier));
+
+        var vioma = Read<Cm.Vioma.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS {Ota}><ReservationsList><HotelReservation><ResGlobalInfo><Guarantee><GuaranteesAccepted><GuaranteeAccepted><PaymentCard ExpireDate=\"1226\"><CardType>VI</CardType></PaymentCard></GuaranteeAccepted></GuaranteesAccepted></Guarantee></ResGlobalInfo></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
+        Assert.Equal(new DateTime(2026, 12, 1), vioma.ReservationsList[0].ResGlobalInfo.Guarantee.GuaranteesAccepted[0].PaymentCard.ExpireDate);
     }
 }

@@ -893,11 +893,28 @@ public class BookingsDTO
     public class PaymentCard
     {
         /// <summary>
-        /// Expiry is typed as a full DateTime, so the attribute must be in xs:dateTime form to
-        /// parse.
+        /// Expiry as a DateTime. The attribute itself is read and written through ExpireDateText,
+        /// which accepts the short month-year code as well as the xs:dateTime form.
         /// </summary>
-        [System.Xml.Serialization.XmlAttribute]
-        public DateTime ExpireDate { get; set; }
+        [System.Xml.Serialization.XmlIgnore]
+        public DateTime ExpireDate { get => expireDate; set { expireDate = value; expireDateText = null; } }
+        private DateTime expireDate;
+        private string? expireDateText;
+
+        [System.Xml.Serialization.XmlAttribute("ExpireDate")]
+        public string? ExpireDateText
+        {
+            get => expireDateText ?? System.Xml.XmlConvert.ToString(expireDate, System.Xml.XmlDateTimeSerializationMode.RoundtripKind);
+            set
+            {
+                if (DateTime.TryParseExact(value, "MMyy", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out var parsed)
+                    || DateTime.TryParse(value, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.RoundtripKind, out parsed))
+                {
+                    expireDate = parsed;
+                }
+                expireDateText = value;
+            }
+        }
 
         [System.Xml.Serialization.XmlElement]
         public string? CardType { get; set; }
