@@ -56,4 +56,15 @@ public class InvoiceItemsTests
         Assert.Equal(130m, items[1].Price);
         Assert.Equal(150m, items.GetPriceForNight(new DateOnly(2024, 6, 11)));
     }
+
+    [Fact]
+    public void A_modification_invoice_reverses_the_items_and_adds_the_new_ones()
+    {
+        var invoice = new InvoiceDTO { InvoiceItems = new() { Item("Logis", 10, 100m), Item("Parken", 10, 20m) } };
+        invoice.InvoiceItems[0].Quantity = 2;
+
+        var modification = invoice.CreateModificationInvoiceDTO(new() { Item("Logis", 10, 90m) }, new(), new DateTime(2024, 6, 12));
+
+        Assert.Equal(new[] { (-2d, 100m), (-1d, 20m), (1d, 90m) }, modification.InvoiceItems.Select(i => (i.Quantity, i.Price)));
+    }
 }

@@ -319,7 +319,7 @@ namespace DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices
 
             // Copies whose CancelledInvoiceItemId matches the id of an item in toBeDeleted are
             // left out and get no negative line.
-            invoiceItems = invoiceItems.Where(x => !toBeDeleted.Select(y => y.Id).Contains(x.CancelledInvoiceItemId!.Value))
+            invoiceItems = invoiceItems.Where(x => !(x.CancelledInvoiceItemId.HasValue && toBeDeleted.Select(y => y.Id).Contains(x.CancelledInvoiceItemId.Value)))
                 .ToList();
 
             foreach (var item in invoiceItems)
