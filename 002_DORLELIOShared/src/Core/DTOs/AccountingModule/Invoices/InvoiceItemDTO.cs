@@ -135,7 +135,13 @@ namespace DORLELIO.Shared.Core.DTOs.AccountingModule.Invoices
                 return false;
             }
 
-            // Equality is by Id only, so two unsaved items with an empty Id compare equal here.
+            // Unsaved items with an empty Id compare by their content; saved items compare by Id.
+            if (Id == Guid.Empty && other.Id == Guid.Empty)
+            {
+                return ArticleName == other.ArticleName && PackageName == other.PackageName &&
+                    Price == other.Price && Quantity.Equals(other.Quantity) && ItemId == other.ItemId;
+            }
+
             return Id.Equals(other.Id);
         }
 
