@@ -15,6 +15,8 @@ using DORLELIO.Shared.CashJournalModule.Interfaces.CashJournals;
 using DORLELIO.Shared.ChannelmanagerModule.Extensions;
 using DORLELIO.Shared.ChannelmanagerModule.Interfaces;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.PaymentMethods;
+using DORLELIO.Shared.Core.Enums.AccountingModule.Fiskalisierung;
+using DORLELIO.Shared.Core.Enums.AccountingModule.PaymentMethods;
 using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.ClickProtocolElements;
 using DORLELIO.Shared.Core.DTOs.AutomaticItemBookingRuleModule;
@@ -173,6 +175,9 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
     {
         var read = await RoundTrip<IPaymentMethodProxy, PaymentMethodDTO>(s => s.AddAccountingProxies(), new PaymentMethodDTO { Name = "Cash", Number = 7 });
         Assert.Equal(7, read.Number);
+
+        var online = await RoundTrip<IPaymentMethodProxy, PaymentMethodDTO>(s => s.AddAccountingProxies(), new PaymentMethodDTO { Name = "Online", Number = 8, PaymentType = PaymentType.ECommerce });
+        Assert.Equal(FiskalisierungPayG.ElZahlungsdienstleister, online.FiskalisierungPayG);
     }
 
     [Fact]

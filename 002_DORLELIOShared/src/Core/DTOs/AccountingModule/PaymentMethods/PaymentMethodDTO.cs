@@ -102,9 +102,7 @@ namespace DORLELIO.Shared.Core.DTOs.AccountingModule.PaymentMethods
                     //Kreditkarte
                     case PaymentType.CreditCard: return FiskalisierungPayG.ElZahlungsdienstleister;
                     //ElektronischesZahlungssystem
-                    case PaymentType.ECommerce:
-                    // ECommerce has no case of its own, so it shares the Gutschein result with
-                    // Voucher.
+                    case PaymentType.ECommerce: return FiskalisierungPayG.ElZahlungsdienstleister;
                     case PaymentType.Voucher: return FiskalisierungPayG.Gutschein;
                     //Gutschein
                     case PaymentType.Debitor: return FiskalisierungPayG.OffenerPosten;
