@@ -60,10 +60,9 @@ public class ContactHistoryDTO : IEquatable<ContactHistoryDTO>, IComparable<Cont
 
     public int CompareTo(ContactHistoryDTO? other)
     {
-        // Compares strings, so ordering is by ContactId text and then by Arrival as formatted in
-        // the current culture. With day-first formats, dates then order by day before month and
-        // year. other must not be null.
-        return (this.ContactId.ToString() + this.Arrival.ToString()).CompareTo(other.ContactId.ToString() + other.Arrival.ToString());
+        // Orders by ContactId text and then by Arrival date. other must not be null.
+        int result = this.ContactId.ToString().CompareTo(other.ContactId.ToString());
+        return result != 0 ? result : this.Arrival.CompareTo(other.Arrival);
     }
 
     public object Clone()
