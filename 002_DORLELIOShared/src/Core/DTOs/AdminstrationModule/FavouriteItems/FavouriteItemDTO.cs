@@ -22,7 +22,7 @@ public class FavouriteItemDTO : EntityDTO, IId, IComparable<FavouriteItemDTO>, I
     /// </summary>
     public int CompareTo(FavouriteItemDTO? other)
     {
-        return Text.CompareTo(other.Text);
+        return string.Compare(Text, other.Text);
     }
 
     public bool Equals(FavouriteItemDTO? other)
