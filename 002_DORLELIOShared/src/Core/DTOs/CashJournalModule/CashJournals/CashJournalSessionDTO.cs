@@ -115,7 +115,7 @@ public class CashJournalSessionDTO : EntityDTO, IEquatable<CashJournalSessionDTO
             CashJournalSessionId = Id,
             RecordDate = recordDate,
             Amount = difference,
-            IsExpenditure = amount < 0,
+            IsExpenditure = difference < 0,
             ActualCashJournalAmount = amount,
             BookingText = string.IsNullOrEmpty(reason) ? "Kassensturz" : "Kassensturz (Differenzgrund: " + reason + ")",
             BookingType = difference < 0 ? BookingType.Expenditure : BookingType.Income,
