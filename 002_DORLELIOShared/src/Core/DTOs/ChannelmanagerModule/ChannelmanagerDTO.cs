@@ -504,8 +504,8 @@ public class ChannelmanagerDTO : EntityDTO, IEquatable<ChannelmanagerDTO>, IComp
             return ExternalHotelId.CompareTo(other.ExternalHotelId);
         }
 
-        // A record without ExternalHotelId always reports itself as smaller. This holds even
-        // against another record without one, so such entries gather at the front when sorted.
-        return -1;
+        // A record without ExternalHotelId reports itself as smaller than one that has it and
+        // equal to another record without one, so such entries gather at the front when sorted.
+        return string.IsNullOrEmpty(other.ExternalHotelId) ? 0 : -1;
     }
 }
