@@ -40,7 +40,8 @@ namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.CancellationPolicies
     
         public override int GetHashCode()
         {
-            return Id.GetHashCode();
+            // Equality matches on Id or on FromDays, so only a constant hash stays consistent with it.
+            return 0;
         }
     
         public override bool Equals(object obj)
