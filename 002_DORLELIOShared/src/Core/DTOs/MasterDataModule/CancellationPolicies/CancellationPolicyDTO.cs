@@ -60,9 +60,9 @@ namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.CancellationPolicies
         {
             var cancellationPolicy = (CancellationPolicyDTO)MemberwiseClone();
             // Levels are rebuilt from each level's Clone. Each cloned level still points to the
-            // original policy through CancellationPolicy. A null CancellationLevels throws here.
+            // original policy through CancellationPolicy. A null CancellationLevels stays null.
             cancellationPolicy.CancellationLevels =
-                CancellationLevels.Select(x => (CancellationLevelDTO)x.Clone()).ToList();
+                CancellationLevels?.Select(x => (CancellationLevelDTO)x.Clone()).ToList();
             return cancellationPolicy;
         }
 
