@@ -11,7 +11,7 @@ namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.CorrespondenceTemplates
         public string Description { get; set; } = "";
 
         /// <summary>
-        /// Contents has no default, so it is null unless set, and Clone would then throw.
+        /// Contents has no default, so it is null unless set, and Clone then leaves it null.
         /// </summary>
         public List<CorrespondenceContentDTO> Contents { get; set; }
 
@@ -44,7 +44,7 @@ namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.CorrespondenceTemplates
             var projectDuplicate = (CorrespondenceTemplateDTO)MemberwiseClone();
             // Contents is rebuilt from cloned entries, so editing the copy's contents leaves the
             // original's untouched.
-            projectDuplicate.Contents = Contents.Select(x => (CorrespondenceContentDTO)x.Clone()).ToList();
+            projectDuplicate.Contents = Contents?.Select(x => (CorrespondenceContentDTO)x.Clone()).ToList();
             return projectDuplicate;
         }
     }
