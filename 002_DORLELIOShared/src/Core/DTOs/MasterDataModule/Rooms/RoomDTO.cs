@@ -36,7 +36,6 @@ namespace DORLELIO.Shared.Core.DTOs.MasterDataModule.Rooms
         [Required(ErrorMessage = "Feld darf nicht leer sein.")]
         public bool HasStatistics { get; set; }
 
-        [MaxLength(53)]
         public float? OwnerCommission { get; set; }
 
         [Required(ErrorMessage = "Feld darf nicht leer sein.")]
