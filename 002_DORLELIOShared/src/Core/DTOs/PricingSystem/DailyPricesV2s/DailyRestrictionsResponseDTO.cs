@@ -30,6 +30,10 @@ public class DailyRestrictionsResponseDTO : EntityDTO,
 
     public override bool Equals(object obj)
     {
+        if (obj is DailyRestrictionsResponseDTO response)
+        {
+            return Id.Equals(response.Id);
+        }
         return Equals(obj as DailyRestrictionsV2DTO);
     }
 
