@@ -111,7 +111,7 @@ namespace DORLELIO.Shared.Core.DTOs.PricingSystem.Packages
         {
             // Sorts by name using the current culture's string comparison, not by trigger moment,
             // day offset or time.
-            return Name.CompareTo(other.Name);
+            return other == null ? 1 : string.Compare(Name, other.Name);
         }
 
         /// <summary>
