@@ -178,11 +178,11 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.BookingRequests
         }
 
         /// <summary>
-        /// Starts from the object's own hash and XORs in each room detail's hash.
+        /// Starts from zero and XORs in the hash of each room detail's Id.
         /// </summary>
         public int GetHashCode([DisallowNull] BookingRequestDTO obj)
         {
-            return obj.RoomDetails.Aggregate(obj.GetHashCode(), (currentHash, nextItem) => currentHash ^ nextItem.GetHashCode());
+            return obj.RoomDetails.Aggregate(0, (currentHash, nextItem) => currentHash ^ HashCode.Combine(nextItem.Id));
         }
     }
 }
