@@ -35,6 +35,10 @@ public class RegistrationFormProcessNationDTO : EntityDTO, IEquatable<Registrati
 
     public override bool Equals(object obj)
     {
+        if (obj is RegistrationFormProcessNationDTO nation)
+        {
+            return Id.Equals(nation.Id);
+        }
         return Equals(obj as RegistrationFormDTO);
     }
 
