@@ -31,6 +31,9 @@ public class ReservationInvoiceDTO : IComparable<ReservationInvoiceDTO>, IEquata
     public override bool Equals(object obj) {
         return Equals(obj as ReservationInvoiceDTO);
     }
+    public override int GetHashCode() {
+        return HashCode.Combine(this.ReservationId, this.InvoiceId);
+    }
     public object Clone() {
         return this.MemberwiseClone();
     }
