@@ -19,7 +19,7 @@ public class ReservationRoomChildLevelDTO : IEquatable<ReservationRoomChildLevel
     public int Rank { get; set; }
 
     public override int GetHashCode() {
-        return base.GetHashCode();
+        return HashCode.Combine(this.ReservationRoomId, this.ChildLevelId);
     }
 
     public bool Equals(ReservationRoomChildLevelDTO other) {
