@@ -29,7 +29,7 @@ public class ReservationRoomContactDTO : IEquatable<ReservationRoomContactDTO>, 
     }
 
     public override int GetHashCode() {
-        return base.GetHashCode();
+        return HashCode.Combine(this.ReservationRoomId, this.ContactId);
     }
 
     /// <summary>
