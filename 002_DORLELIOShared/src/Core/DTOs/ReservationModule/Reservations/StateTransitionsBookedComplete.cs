@@ -38,7 +38,7 @@ public static class StateTransitionsBookedComplete
                 senderRoom.ActualCheckin = DateTime.Now;
             },
             reservationRoom => (reservationRoom.RoomId != null, ReservationModuleErrors.MissingRoomAssignmentBeforeCheckIn.GetDescription()),
-            reservationRoom => (reservationRoom.RoomId.HasValue ? reservationRoom.Room.RoomStatus?.CanCheckin ?? false : false, ReservationModuleErrors.RoomNotReadyForCheckIn.GetDescription()),
+            reservationRoom => (reservationRoom.RoomId.HasValue ? reservationRoom.Room?.RoomStatus?.CanCheckin ?? false : false, ReservationModuleErrors.RoomNotReadyForCheckIn.GetDescription()),
             reservationRoom => (reservationRoom.PlannedArrivalDate <= DateTimeHelper.ToDateOnly(DateTime.Now), ReservationModuleErrors.CheckInOnlyOnArrivalDatePossible.GetDescription())
             ));
 
