@@ -25,7 +25,7 @@ public class TraceDTO : EntityDTO, IEquatable<TraceDTO>, IComparable<TraceDTO>, 
     public bool Equals(TraceDTO? other)
     {
         if (other == null) return false;
-        if (Id == Guid.Empty) return Delete.Equals(other.Delete);
+        if (Id == Guid.Empty) return other.Id == Guid.Empty && Delete.Equals(other.Delete);
         return Id.Equals(other.Id);
     }
 
