@@ -366,5 +366,6 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
 
         await api.PostAsync<List<SettingDTO>>(new List<SettingDTO> { new() { Name = "Logo", Value = "blue" } }, "Settings", "Layout");
         Assert.Equal("blue", Assert.Single(await services.GetRequiredService<ISettingsProxy>().GetAsync("Layout")).Value);
+        Assert.True((await services.GetRequiredService<IDiagnosticsProxy>().GetAliveAsync()).IsFaulty);
     }
 }

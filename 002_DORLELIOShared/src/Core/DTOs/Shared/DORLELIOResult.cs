@@ -46,7 +46,7 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
             get
             {
                 string comma = ". ";
-                object?[] props = new object?[] { FurtherInfos };
+                object?[] props = FurtherInfos?.ToArray() ?? Array.Empty<object?>();
                 return StringExtensions.Join(comma, props);
             }
         }
@@ -188,7 +188,7 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
         {
             DORLELIOResult failResult = new()
             {
-                Errors = errors?.ToList() ?? new() { "Fehler" }
+                Errors = errors != null && errors.Length > 0 ? errors.ToList() : new List<string> { "Fehler" }
             };
             Logging(failResult);
             return failResult;
