@@ -31,6 +31,7 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
         {
             return new DataSourceRequestEnvelope()
             {
+                Skip = args.Request.Skip,
                 Page = args.Request.Page,
                 PageSize = args.Request.PageSize,
                 Filters = args.Request.Filters,
@@ -49,6 +50,7 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
         {
             return new DataSourceRequestEnvelope()
             {
+                Skip = request.Skip,
                 Page = request.Page,
                 PageSize = request.PageSize,
                 Filters = request.Filters,
@@ -61,12 +63,13 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
 
         /// <summary>
         /// Turns an envelope back into a DataSourceRequest for use with the Telerik data source.
-        /// Page, PageSize, the lists and GroupPaging are carried over.
+        /// Skip, Page, PageSize, the lists and GroupPaging are carried over.
         /// </summary>
         public static DataSourceRequest ToDataSourceRequest(this DataSourceRequestEnvelope envelope)
         {
             return new DataSourceRequest()
             {
+                Skip = envelope.Skip,
                 Page = envelope.Page,
                 PageSize = envelope.PageSize,
                 Filters = envelope.Filters,
