@@ -7,13 +7,13 @@ namespace DORLELIO.Shared.Core.Enums.ReportingModule
     public static class KpiExtensions
     {
         /// <summary>
-        /// Returns the English description. Indexing [0] throws when the member has no
-        /// DescriptionEN attribute, so the ToString fallback only covers a null cast.
+        /// Returns the English description, or the enum name when the member has no
+        /// DescriptionEN attribute.
         /// </summary>
         public static string GetDescriptionEN(this Kpi kpi)
         {
             return (kpi.GetType().GetMember(kpi.ToString()).First()
-              .GetCustomAttributes(typeof(DescriptionENAttribute), false)[0] as DescriptionENAttribute)?.Description ?? kpi.ToString();
+              .GetCustomAttributes(typeof(DescriptionENAttribute), false).FirstOrDefault() as DescriptionENAttribute)?.Description ?? kpi.ToString();
         }
     }
 }
