@@ -20,6 +20,10 @@ namespace DORLELIO.Shared.Core.Extensions
             {
                 result = -1;
             }
+            else if (other == DashboardGridSize.Unknown)
+            {
+                result = 1;
+            }
             else
             {
                 // Every value other than Unknown must carry a DashboardGrid attribute, or the next
