@@ -48,6 +48,10 @@ public class FileHelpersTests
         using var png = Image.Load<Rgba32>(FileHelpers.ConvertSvgToPng(scaled));
         Assert.Equal((100, 50), (png.Width, png.Height));
         Assert.Equal(new Rgba32(255, 0, 0), png[50, 25]);
+
+        var sized = Encoding.UTF8.GetBytes("<svg xmlns=\"http://www.w3.org/2000/svg\" width=\"400\" height=\"200\"><rect width=\"400\" height=\"200\" fill=\"red\"/></svg>");
+        using var sizedPng = Image.Load<Rgba32>(FileHelpers.ConvertSvgToPng(FileHelpers.ScaleImage(sized, "uploads/logo.svg", 100, 100).Item1));
+        Assert.Equal((100, 50), (sizedPng.Width, sizedPng.Height));
     }
 
     [Theory]

@@ -682,10 +682,10 @@ namespace DORLELIO.Shared.Core.Helpers
             // UTF-8 text.
             var svgContent = System.Text.Encoding.UTF8.GetString(bytes);
             var svgDocument = SvgDocument.FromSvg<SvgDocument>(svgContent);
-            // The target size is derived from the viewBox, not from the width and height
-            // attributes; fractional viewBox sizes are truncated to int.
-            var originalWidth = (int)svgDocument.ViewBox.Width;
-            var originalHeight = (int)svgDocument.ViewBox.Height;
+            // The target size is derived from the viewBox, or from the width and height
+            // attributes when there is no viewBox; fractional sizes are truncated to int.
+            var originalWidth = (int)(svgDocument.ViewBox.Width > 0 ? svgDocument.ViewBox.Width : svgDocument.GetDimensions().Width);
+            var originalHeight = (int)(svgDocument.ViewBox.Height > 0 ? svgDocument.ViewBox.Height : svgDocument.GetDimensions().Height);
             var (newWidth, newHeight) = GetScaledImageDimensions(width, height, originalWidth, originalHeight);
 
             // Only the outer width and height change; the viewBox is left alone, so the drawing
