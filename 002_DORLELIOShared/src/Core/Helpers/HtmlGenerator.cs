@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Reflection;
 using System.Text;
 using DORLELIO.Shared.Core.Models.Templates;
@@ -53,6 +54,8 @@ namespace DORLELIO.Shared.Core.Helpers
             foreach (PropertyInfo item in properties)
             {
                 HtmlTableColumnAttribute columnOptions = item.GetCustomAttribute<HtmlTableColumnAttribute>();
+                if (columnOptions == null)
+                    continue;
 
                 displayColumns.Add(item.Name, columnOptions);
             }
@@ -77,9 +80,9 @@ namespace DORLELIO.Shared.Core.Helpers
                     PropertyInfo propertyInfo = item.GetType().GetProperty(column.Key);
 
                     htmlBuilder.Append("<td" + tdStyle + ">");
-                    // Values and titles are appended without HTML encoding, so markup inside them
-                    // ends up in the output as is.
-                    htmlBuilder.Append(propertyInfo.GetValue(item, null));
+                    // Values are HTML encoded before they are appended; titles come from the column attributes
+                    // and are appended as they stand.
+                    htmlBuilder.Append(WebUtility.HtmlEncode(Convert.ToString(propertyInfo.GetValue(item, null))));
                     htmlBuilder.Append("</td>");
                 }
                 htmlBuilder.Append("</tr>");
