@@ -26,6 +26,8 @@ public class PermissionsTests
         Assert.StartsWith("14", hex);
         Assert.Equal(new[] { 3, 5 }, rights.Select(r => r.Index));
         Assert.Equal(5, rights[0].SectionPermission);
+        var appointments = Right(FrontOfficePermissions.Permission_FrontOffice_Appointments_Delete);
+        Assert.Equal(new[] { appointments }, converter.ConvertSecurityDescriptorInPermissions(converter.ConvertPermissionsInSecurityDescriptor(new List<IUserPermission> { appointments })));
         Assert.Empty(converter.ConvertSecurityDescriptorInPermissions("1G"));
     }
 

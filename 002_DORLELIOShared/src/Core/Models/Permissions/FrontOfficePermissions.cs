@@ -100,7 +100,10 @@ public class FrontOfficePermissions
         new UserPermission(Permission_FrontOffice_ContactFields_Delete, "Front Office", "Kontaktfelder", Shared.Enums.Shared.Permission.Delete),
         new UserPermission(Permission_FrontOffice_Reporting_View, "Front Office", "Reporting", Shared.Enums.Shared.Permission.View),
         new UserPermission(Permission_FrontOffice_Reporting_CreateEdit, "Front Office", "Reporting", Shared.Enums.Shared.Permission.Edit),
-        new UserPermission(Permission_FrontOffice_Reporting_Delete, "Front Office", "Reporting", Shared.Enums.Shared.Permission.Delete)
+        new UserPermission(Permission_FrontOffice_Reporting_Delete, "Front Office", "Reporting", Shared.Enums.Shared.Permission.Delete),
+        new UserPermission(Permission_FrontOffice_Appointments_View, "Front Office", "Termine", Shared.Enums.Shared.Permission.View),
+        new UserPermission(Permission_FrontOffice_Appointments_CreateEdit, "Front Office", "Termine", Shared.Enums.Shared.Permission.Edit),
+        new UserPermission(Permission_FrontOffice_Appointments_Delete, "Front Office", "Termine", Shared.Enums.Shared.Permission.Delete)
     };
             #endregion
 }
