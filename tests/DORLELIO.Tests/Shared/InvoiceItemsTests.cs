@@ -39,6 +39,18 @@ public class InvoiceItemsTests
         Assert.Equal(days.Select(DateOnly.Parse), items.Select(i => DateOnly.FromDateTime(i.ServiceDate!.Value)));
     }
 
+    [Fact]
+    public void An_article_of_limited_validity_is_billed_only_on_the_days_of_its_periods()
+    {
+        var article = Article(FastBookingInterval.PerRoom, IntervalRhythm.Täglich);
+        article.HasLimitedValidity = true;
+        article.ArticleValidityPeriods = new() { new() { ValidFrom = new(2024, 6, 1), ValidTo = new(2024, 6, 11) } };
+
+        var items = unit.CreateInvoiceItemsForArticleAndDateRange(article, Arrival, Departure, 2, new(), null, null, null);
+
+        Assert.Equal(new DateOnly?[] { Arrival, Arrival.AddDays(1) }, items.Select(i => i.PackageItemDate));
+    }
+
     private static InvoiceItemDTO Item(string name, int day, decimal price) => new()
     {
         ArticleName = name, Price = price, ServiceDate = new DateTime(2024, 6, day, 12, 0, 0), ArticleIntervalRhythm = IntervalRhythm.Anreisetag,

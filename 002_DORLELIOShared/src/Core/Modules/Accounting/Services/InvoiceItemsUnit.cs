@@ -121,7 +121,8 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
                 // When serviceDates is given, only bookable days in that list are billed.
                 if (serviceDates is null || serviceDates.Contains(day))
                 {
-                    var taxRate = article.TaxRate.TaxRateValidityPeriods.FirstOrDefault(x => !x.ValidUntil.HasValue || x.ValidUntil.Value > day).RateInPercent;
+                    var taxRate = article.TaxRate?.TaxRateValidityPeriods.FirstOrDefault(x => !x.ValidUntil.HasValue || x.ValidUntil.Value > day).RateInPercent
+                        ?? decimal.Zero;
                     invoiceItemDTOs.Add(new InvoiceItemDTO
                     {
                         HotelId = hotelId ?? Guid.Empty,
@@ -352,6 +353,7 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
                     foreach (var day in DORLELIO.Shared.Core.Helpers.DateTimeHelper.EachDay(arrivalDay, departureDay))
                     {
                         bool isValidForDay = true;
+                        bool isInAnyPeriod = false;
                         //schleife nach zeitperioden
                         foreach (var period in queriedValidityPeriods)
                         {
@@ -395,6 +397,10 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
                             }
 
                             //ZEITPERIODE TEILWEISE ODER GANZ IM EINKLANG MIT YEAR
+                            if (validFrom <= day && day <= validUntil)
+                            {
+                                isInAnyPeriod = true;
+                            }
 
                             if ((validFrom <= day && day <= validUntil
                                )
@@ -412,7 +418,7 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
                             }
                         }
 
-                        if (isValidForDay)
+                        if (isValidForDay && isInAnyPeriod)
                         {
                             validBookingDays.Add(day);
                             if (validForOtDay)
