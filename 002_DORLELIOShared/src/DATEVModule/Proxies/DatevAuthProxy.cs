@@ -39,13 +39,13 @@ internal class DatevAuthProxy : DORLELIOProxyBase<ClientInfoDTO>, IDatevAuthProx
     return result;
   }
   /// <summary>
-  /// Every value is placed as a path segment without encoding, so a value containing a slash would
-  /// change the route.
+  /// Every value is placed as an escaped path segment, so a value containing a slash keeps the
+  /// route intact.
   /// </summary>
   public async Task<ClientInfoDTO> LoginCallback(string code, string id_token, string state, string session_state)
   {
     // No id is passed; the whole callback is carried in the action path.
-    var result = await apiClient.GetByIdAsync<ClientInfoDTO>(null, Controller, $"login-callback/{code}/{id_token}/{state}/{session_state}");
+    var result = await apiClient.GetByIdAsync<ClientInfoDTO>(null, Controller, $"login-callback/{Uri.EscapeDataString(code ?? string.Empty)}/{Uri.EscapeDataString(id_token ?? string.Empty)}/{Uri.EscapeDataString(state ?? string.Empty)}/{Uri.EscapeDataString(session_state ?? string.Empty)}");
     return result;
   }
 
