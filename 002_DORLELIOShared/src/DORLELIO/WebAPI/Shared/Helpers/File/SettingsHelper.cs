@@ -42,10 +42,6 @@ namespace DORLELIO.WebAPI.Shared.Helpers.File
             }
             foreach (var uploadType in uploadSection)
             {
-                // One instance is created per upload type and added for every entry, so all list
-                // items of that type share the last name and value read.
-                var setting = new SettingDTO();
-                setting.Category = "default";
                 var uploadSettings = uploadType.AsEnumerable().ToList();
                 foreach (var uploadSetting in uploadSettings)
                 {
@@ -53,6 +49,10 @@ namespace DORLELIO.WebAPI.Shared.Helpers.File
                     // a key without a colon throws.
                     var key = uploadSetting.Key.ToString().Split(":")[1];
                     var value = uploadSetting.Value;
+                    // A new instance is created for every entry, so each list item keeps its own
+                    // name and value.
+                    var setting = new SettingDTO();
+                    setting.Category = "default";
                     setting.Name = key;
                     setting.Value = value;
                     settings.Add(setting);
