@@ -1,10 +1,12 @@
 using DORLELIO.Shared.Core.DATEVModule.Validation;
 using DORLELIO.Shared.Core.DTOs.DATEVModule.DatevAuth;
+using DORLELIO.Shared.Core.DTOs.EventmanagerModule.EventPricelists;
 using DORLELIO.Shared.Core.DTOs.EventmanagerModule.Events.EventSearch;
 using DORLELIO.Shared.Core.DTOs.EventmanagerModule.RentalDurations;
 using DORLELIO.Shared.Core.DTOs.EventmanagerModule.Venues;
 using DORLELIO.Shared.Core.Shared.DTOs.DATEVModule.AccountingNumbers;
 using DORLELIO.Shared.EventmanagerModule.Validation;
+using DORLELIO.Shared.EventmanagerModule.Validation.EventPricelist;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
@@ -79,5 +81,22 @@ public class ModuleValidatorTests
             SearchBookingRanges = new() { new() { RequestedBookingRangeStartUTC = start, RequestedBookingRangeEndUTC = start.AddHours(startInDays < 0 ? -1 : 4) } } };
 
         Assert.Equal(errors, new EventSearchRequestValidator().Validate(request).Errors.Count);
+    }
+
+    [Theory]
+    [InlineData(5, true)]
+    [InlineData(3, false)]
+    public void Room_price_tiers_must_not_overlap_within_each_venue(int secondTierFrom, bool valid)
+    {
+        var hall = Guid.NewGuid();
+        var garden = Guid.NewGuid();
+        EventPriceDefinitionDTO Tier(Guid venue, int from, int to) => new()
+        {
+            VenueId = venue, PersonPriceholdThresholdFrom = from, PersonPriceholdThresholdTo = to,
+            IsPersonThresholdPricingEnabled = true, IsIndividualRoomPricingEnabled = true,
+        };
+        var package = new EventPricelistRatePackageDTO { PriceDefinitions = new() { Tier(hall, 1, 5), Tier(hall, 5, 10), Tier(garden, 1, 5), Tier(garden, secondTierFrom, 10) } };
+
+        Assert.Equal(valid, new EventPricelistRatePackageDTOValidator().Validate(package).IsValid);
     }
 }

@@ -81,14 +81,17 @@ public class EventPricelistRatePackageDTOValidator: AbstractValidator<EventPrice
             ?.OrderBy(t => t?.PersonPriceholdThresholdFrom ?? int.MaxValue)
             ?.ThenBy(t => t?.PersonPriceholdThresholdTo ?? int.MaxValue)
             ?.GroupBy(x => x.VenueId)
-            ?.ToSafeDictonary(group => group.Key, value => value.ToList())
-            ?.FirstOrDefault();
+            ?.ToSafeDictonary(group => group.Key, value => value.ToList());
 
-        var list = hasOverlappingPersonThresholdForIndividualRooms?.Value?.ToList()
+        if (hasOverlappingPersonThresholdForIndividualRooms == null) { return true; }
+
+        foreach (var venueGroup in hasOverlappingPersonThresholdForIndividualRooms)
+        {
+        var list = venueGroup.Value?.ToList()
              ?? new List<EventPriceDefinitionDTO>();
 
         // With zero or one definition there is nothing to overlap.
-        if (list.Count <= 1) { return true; }
+        if (list.Count <= 1) { continue; }
 
         for (int i = 1; i < list.Count; i++)
         {
@@ -102,6 +105,7 @@ public class EventPricelistRatePackageDTOValidator: AbstractValidator<EventPrice
             {
                 return false;
             }
+        }
         }
         return true;
     }
