@@ -63,7 +63,7 @@ public class GuestPortalInvoiceItemDTO : IEquatable<GuestPortalInvoiceItemDTO>, 
 
     public override int GetHashCode()
     {
-        return this.Id.GetHashCode();
+        return this.ItemId.GetHashCode();
     }
 
     public int CompareTo(GuestPortalInvoiceItemDTO? other)
