@@ -7,6 +7,7 @@ using DORLELIO.Shared.HeatControlModule.Interfaces.Thermostats;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using System;
+using System.Globalization;
 using DORLELIO.Shared.Core.DTOs.HeatControlModule.HeatingProfiles;
 
 namespace DORLELIO.Shared.HeatControlModule.Proxies.Thermostats
@@ -38,13 +39,12 @@ namespace DORLELIO.Shared.HeatControlModule.Proxies.Thermostats
         }
 
         /// <summary>
-        /// The DateTime is interpolated with the current culture's default format, so the route
-        /// segment differs between machine cultures and may contain characters like '/' or ':' that
-        /// change the path.
+        /// The DateTime is formatted with the invariant sortable format and escaped, so the route
+        /// segment is the same on every machine culture and stays a single path segment.
         /// </summary>
         public async Task<List<ThermostatDTO>> GetByThermostatSwitchTime(DateTime now, string cultureCode = null)
         {
-            return await client.GetAsync<ThermostatDTO>(Controller, $"ThermostatSwitchTime/{now}", cultureCode: cultureCode);
+            return await client.GetAsync<ThermostatDTO>(Controller, $"ThermostatSwitchTime/{Uri.EscapeDataString(now.ToString("s", CultureInfo.InvariantCulture))}", cultureCode: cultureCode);
         }
 
         public async Task<HeatingProfileDTO> GetCurrentHeatingProfile(Guid thermostatId, string cultureCode = null)

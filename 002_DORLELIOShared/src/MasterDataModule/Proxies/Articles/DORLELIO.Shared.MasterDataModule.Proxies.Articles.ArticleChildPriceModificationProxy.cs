@@ -48,6 +48,6 @@ public class ArticleChildPriceModificationProxy : DORLELIOProxyBase<ArticleChild
 
     /// <inheritdoc/>
     public async Task<ArticleChildPriceModificationDTO> GetByDateAsync(Guid articleId, DateTime date, string cultureCode = null) =>
-        await client.GetByIdAsync<ArticleChildPriceModificationDTO>(null, Controller, $"article/{articleId}/{date}");
+        await client.GetByIdAsync<ArticleChildPriceModificationDTO>(null, Controller, $"article/{articleId}/{Uri.EscapeDataString(date.ToString("s", System.Globalization.CultureInfo.InvariantCulture))}");
 
 }

@@ -46,6 +46,6 @@ public class ArticleTimeAndPriceModificationProxy : DORLELIOProxyBase<ArticleTim
 
     /// <inheritdoc/>
     public async Task<ArticleTimeAndPriceModificationDTO> GetByDateAsync(Guid articleId, DateTime date, string cultureCode = null) =>
-        await client.GetByIdAsync<ArticleTimeAndPriceModificationDTO>(null, Controller, $"article/{articleId}/{date}");
+        await client.GetByIdAsync<ArticleTimeAndPriceModificationDTO>(null, Controller, $"article/{articleId}/{Uri.EscapeDataString(date.ToString("s", System.Globalization.CultureInfo.InvariantCulture))}");
 
 }
