@@ -117,9 +117,9 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.ChildLevels
 
 		public async Task PostForPriceListAsync(Guid priceListId, IEnumerable<Guid> categories, string cultureCode = null)
 		{
-			// The price list id goes into an "article" route, and the DTO type only names the
+			// The price list id goes into a "priceList" route, and the DTO type only names the
 			// expected response.
-			await apiClient.PostForAsync<ChildLevelDTO>(categories, Controller, $"article/{priceListId}", cultureCode);
+			await apiClient.PostForAsync<ChildLevelDTO>(categories, Controller, $"priceList/{priceListId}", cultureCode);
 		}
 	}
 }
