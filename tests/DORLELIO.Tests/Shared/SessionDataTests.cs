@@ -1,4 +1,5 @@
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ChildLevels;
+using DORLELIO.Shared.Core.DTOs.MasterDataModule.Nations;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.ReservationSettings;
 using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 using DORLELIO.Shared.Core.Services;
@@ -6,6 +7,7 @@ using DORLELIO.Shared.Core.Interfaces;
 using DORLELIO.Shared.Core.Shared.Interfaces;
 using DORLELIO.Shared.MasterDataModule.Extensions;
 using DORLELIO.Shared.MasterDataModule.Interfaces.ChildLevels;
+using DORLELIO.Shared.MasterDataModule.Interfaces.Nations;
 using DORLELIO.Shared.MasterDataModule.Interfaces.ReservationSettings;
 using DORLELIO.Tests.Support;
 using Microsoft.Extensions.DependencyInjection;
@@ -51,6 +53,23 @@ public class SessionDataTests : IClassFixture<BackOfficeFixture>
         var posted = await proxy.PostAsync(new ChildLevelDTO { Name = "Baby" });
 
         Assert.Equal(posted.Id, Assert.Single(provider.GetRequiredService<ISessionDataService>().GetChildLevels()).Id);
+    }
+
+    [Theory]
+    [InlineData(false, false, "A,B,C")]
+    [InlineData(true, false, "A,B")]
+    [InlineData(true, true, "A")]
+    public async Task Cached_nations_are_narrowed_by_each_filter_set(bool onlyEnabled, bool onlyLanguageEnabled, string expected)
+    {
+        var services = new ServiceCollection().AddLogging();
+        services.AddHttpClient<IPMSApiClient, PMSApiClient>(c => c.BaseAddress = backOffice.BaseAddress);
+        services.AddSingleton<ISessionDataService, SessionDataService>();
+        var provider = services.AddMasterDataProxies().BuildServiceProvider();
+        provider.GetRequiredService<ISessionDataService>().SetNations(new() { new() { Name = "A", Enabled = true, LanguageEnabled = true }, new() { Name = "B", Enabled = true }, new() { Name = "C", LanguageEnabled = true } });
+
+        var nations = await provider.CreateScope().ServiceProvider.GetRequiredService<INationProxy>().GetFilteredAsync(onlyEnabledEntries: onlyEnabled, onlyLanguageEnabledEntries: onlyLanguageEnabled);
+
+        Assert.Equal(expected, string.Join(",", nations.Select(n => n.Name)));
     }
 
     [Fact]

@@ -87,16 +87,14 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.Nations
 
             }
 
-            List<NationDTO> result = new List<NationDTO>();
-            // Both flags set, or both unset, yield an empty list, because only one filter branch
-            // applies.
-            if (onlyEnabledEntries && !onlyLanguageEnabledEntries)
-                result = dto.Where(x => x.Enabled).ToList();
+            List<NationDTO> result = dto.ToList();
+            // Each flag that is set narrows the list; with neither set, all nations are returned.
+            if (onlyEnabledEntries)
+                result = result.Where(x => x.Enabled).ToList();
 
-            if (onlyEnabledEntries == false)
+            if (onlyLanguageEnabledEntries)
             {
-                if (onlyLanguageEnabledEntries)
-                    result = dto.Where(x => x.LanguageEnabled).ToList();
+                result = result.Where(x => x.LanguageEnabled).ToList();
             }
             return result;
         }
