@@ -6,6 +6,7 @@ using DORLELIO.Shared.MasterDataModule.Interfaces.ProductGroups;
 using Microsoft.Extensions.Logging;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace DORLELIO.Shared.MasterDataModule.Proxies.ProductGroups
@@ -50,6 +51,11 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.ProductGroups
         {
             var data = sessionDataService.GetProductGroups();
 
+            if (data != null && data.Count > 0 && (skip != null || take != null))
+            {
+                return data.Skip(skip ?? 0).Take(take ?? int.MaxValue).ToList();
+            }
+
             if (data == null || data.Count == 0)
             {
                 data = await client.GetAsync<ProductGroupDTO>(Controller, null, skip, take, loadReferences, cultureCode);
@@ -70,10 +76,10 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.ProductGroups
                         sessionDataService.SetProductGroups(loadedDto);
                     });
                 }
-                else
+                else if (skip == null && take == null)
                 {
-                    // Only reached with references loaded; note that a paged result is cached as
-                    // if it were the whole list.
+                    // Only reached with references loaded and no paging, so the result is the
+                    // whole list.
                     sessionDataService.SetProductGroups(data);
                 }
             }
