@@ -38,6 +38,13 @@ public class SessionDataTests : IClassFixture<BackOfficeFixture>
         Assert.Equal("16:00", Assert.Single(loaded).Value);
         Assert.Equal("16:00", Assert.Single(again).Value);
         Assert.Equal("16:00", provider.GetRequiredService<ISessionDataService>().GetReservationSetting(stored.Id).Value);
+
+        // A first read of one page is not kept as the whole list.
+        await client.PostAsync<ReservationSettingsDTO>(new ReservationSettingsDTO { Identifier = "CheckOutTime", Value = "11:00" }, "masterdata/ReservationSettings");
+        provider.GetRequiredService<ISessionDataService>().TruncateReservationSettings();
+        var proxy = provider.CreateScope().ServiceProvider.GetRequiredService<IReservationSettingsProxy>();
+        Assert.Single(await proxy.GetAsync(take: 1, loadReferences: true));
+        Assert.Equal(2, (await proxy.GetAsync(loadReferences: true)).Count);
     }
 
     [Fact]

@@ -35,7 +35,7 @@ public class ReservationSettingsProxy : DORLELIOProxyBase<ReservationSettingsDTO
         {
             reservationSettings = await client.GetAsync<ReservationSettingsDTO>(Controller, null, skip, take, loadReferences, cultureCode);
 
-            if (loadReferences == false)
+            if (loadReferences == false || skip is not null || take is not null)
             {
                 // Fire-and-forget: the session is filled later with the unpaged list loaded with
                 // references; errors in this task are not observed.
