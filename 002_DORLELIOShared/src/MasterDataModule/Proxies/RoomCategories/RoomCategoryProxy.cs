@@ -46,7 +46,7 @@ public class RoomCategoryProxy : DORLELIOProxyBase<RoomCategoryDTO>, IRoomCatego
                     sessionDataService.SetRoomCategories(roomCategoriesLoadedWithReferences);
                 });
             }
-            else
+            else if (skip is null && take is null)
             { sessionDataService.SetRoomCategories(roomCategories); }
         }
 
