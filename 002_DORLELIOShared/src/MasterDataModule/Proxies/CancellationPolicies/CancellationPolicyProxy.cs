@@ -50,7 +50,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.CancellationPolicies
 						this.sessionDataService.SetCancellationPolicies(cancellationPolicies);
 					});
 				}
-				else
+				else if (skip == null && take == null)
 				{
 					this.sessionDataService.SetCancellationPolicies(data);
 				}

@@ -52,7 +52,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.ChildLevels
 						this.sessionDataService.SetChildLevels(childLevels);
 					});
 				}
-				else
+				else if (skip == null && take == null)
 				{
 					this.sessionDataService.SetChildLevels(data);
 				}

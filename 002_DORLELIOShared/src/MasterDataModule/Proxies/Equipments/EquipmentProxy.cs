@@ -77,7 +77,7 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.Equipments
 						this.sessionDataService.SetEquipments(equipments);
 					});
 				}
-				else
+				else if (skip == null && take == null)
 				{
 					this.sessionDataService.SetEquipments(data);
 				}

@@ -75,9 +75,10 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.HotelInformations
                         sessionDataService.SetHotelInformations(fullLoadDtos);
                     });
                 }
-                else
+                else if (skip == null && take == null)
                 {
-                    // This result was loaded with references, so it can be cached directly.
+                    // This result was loaded with references and is not paged, so it can be
+                    // cached directly.
                     sessionDataService.SetHotelInformations(dtos);
                 }
             }

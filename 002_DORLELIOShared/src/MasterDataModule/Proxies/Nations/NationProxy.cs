@@ -36,8 +36,11 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.Nations
             if (dto == null || dto.Count == 0)
             {
                 dto = await apiClient.GetAsync<NationDTO>(Controller, null, skip, take, loadReferences, cultureCode);
-                // The fetched page, whatever skip and take were, is cached as the nation list.
-                sessionDataService.SetNations(dto);
+                // Only an unpaged result is the whole nation list, so only that is cached.
+                if (skip == null && take == null)
+                {
+                    sessionDataService.SetNations(dto);
+                }
             }
 
             // Ranked nations come first by rank, then unranked ones, rank zero or less, by name;

@@ -49,7 +49,7 @@ public class RoomProxy : DORLELIOProxyBase<RoomDTO>, IRoomProxy
                     sessionDataService.SetRooms(roomsLoadedWithReferences);
                 });
             }
-            else
+            else if (skip is null && take is null)
             { sessionDataService.SetRooms(rooms); }
         }
 
