@@ -47,7 +47,7 @@ public class PackageProxy : DORLELIOProxyBase<PackageDTO>, IPackageProxy
 					sessionDataService.SetPackages(lstFullDetails);
 				});
 			}
-			else
+			else if (skip == null && take == null)
 			{
 				sessionDataService.SetPackages(lst);
 			}
