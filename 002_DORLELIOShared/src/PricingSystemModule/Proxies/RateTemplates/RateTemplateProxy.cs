@@ -39,7 +39,7 @@ public class RateTemplateProxy : DORLELIOProxyBase<RateTemplateDTO>, IRateTempla
             // skip and take go only to this first request. The session cache is filled from an
             // unpaged request, so later calls may return more items than the first one did.
             lst = await apiClient.GetAsync<RateTemplateDTO>(Controller, null, skip, take, loadReferences, cultureCode);
-            if (!loadReferences)
+            if (!loadReferences || skip != null || take != null)
             {
                 // The task is not awaited. The caller gets the light list at once while the full
                 // list loads and fills the session later. Any failure in this task is not seen by
