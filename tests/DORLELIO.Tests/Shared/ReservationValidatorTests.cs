@@ -37,6 +37,7 @@ public class ReservationValidatorTests
     [InlineData(ReservationRoomStatus.Option, false, 0)]
     [InlineData(ReservationRoomStatus.Option, true, 1)]
     [InlineData(ReservationRoomStatus.Checked_In, false, 1)]
+    [InlineData(ReservationRoomStatus.Cancelled, true, 1)]
     public void Room_numbers_are_needed_from_booked_on_or_for_the_room_asked_about(ReservationRoomStatus status, bool askForRoom, int errors)
     {
         var reservation = Reservation(status);

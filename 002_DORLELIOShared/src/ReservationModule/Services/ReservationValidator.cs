@@ -96,9 +96,9 @@ public class ReservationValidator : Interfaces.IReservationValidator
                         continue;
                     }
                     // SingleOrDefault throws if two rooms share the id, and gives null when none
-                    // matches, which the next line dereferences.
+                    // matches, which counts as a missing room number.
                     var reservationRoom = reservation.ActiveReservationRooms.SingleOrDefault(x => x.Id == reservationRoomId);
-                    if (string.IsNullOrEmpty(reservationRoom.RoomNumber))
+                    if (string.IsNullOrEmpty(reservationRoom?.RoomNumber))
                     {
                         errors.Add(MandatoryReservationField.Room);
                     }
