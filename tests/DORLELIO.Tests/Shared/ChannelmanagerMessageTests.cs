@@ -3,6 +3,7 @@ using System.Collections.Immutable;
 using System.Reflection;
 using System.Xml.Serialization;
 using DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Lux;
+using Cm = DORLELIO.Shared.ChannelmanagerModule.Models.Systems;
 using Xunit;
 
 namespace DORLELIO.Tests.Shared;
@@ -85,5 +86,35 @@ public class ChannelmanagerMessageTests
             Assert.Contains("S", xml);
             Assert.True(xml == Write(serializer, readBack), type.FullName);
         }
+    }
+
+    private static T Read<T>(string xml) => (T)new XmlSerializer(typeof(T)).Deserialize(new StringReader(xml));
+
+    [Fact]
+    public void Messages_use_the_counterparts_names_and_forms()
+    {
+        const string Ota = "xmlns=\"http://www.opentravel.org/OTA/2003/05\"";
+
+        var booking = Read<Cm.Booking.BookingsNewDTO.OTA_HotelResNotifRQ>($"<OTA_HotelResNotifRQ {Ota}><HotelReservations><HotelReservation><RoomStays><RoomStay><RatePlans><RatePlan><Commission><CommissionPayableAmount Amount=\"1500\" DecimalPlaces=\"2\" CurrencyCode=\"EUR\"/></Commission></RatePlan></RatePlans></RoomStay></RoomStays></HotelReservation></HotelReservations></OTA_HotelResNotifRQ>");
+        Assert.Equal("1500", Assert.Single(booking.HotelReservations[0].RoomStays[0].RatePlans).Commission.CommissionPayableAmount.Amount);
+
+        var day = new DateOnly(2024, 5, 1);
+        var hrs = new Cm.HrsDestinations.PricesDTO.Request("c", "u", "p") { Periods = { new("4v0j", "StandardPreis", day, day, 90m, null, "standard") } };
+        Assert.DoesNotContain("room_quantity", Write(new XmlSerializer(hrs.GetType()), hrs));
+
+        const string Deadline = "<CancelPenalties><CancelPenalty><Deadline OffsetTimeUnit=\"Day\" OffsetUnitMultiplier=\"3\"/></CancelPenalty></CancelPenalties>";
+        var kognitiv = Read<Cm.Kognitiv.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS><ReservationsList><HotelReservation><RoomStays><RoomStay>{Deadline}</RoomStay></RoomStays></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
+        var kognitivDeadline = kognitiv.ReservationsList[0].RoomStays.RoomStay[0].CancelPenalties.CancelPenalty[0].Deadline;
+        Assert.Equal(("Day", "3"), (kognitivDeadline.OffsetTimeUnit, kognitivDeadline.OffsetUnitMulitplier));
+
+        var kurzurlaub = Write(new XmlSerializer(typeof(Cm.Kurzurlaub.PricesDTO.OTA_HotelRateAmountNotifRQ)), new Cm.Kurzurlaub.PricesDTO.OTA_HotelRateAmountNotifRQ("duty", "H-17"));
+        Assert.Contains("<RateAmountMessages HotelCode=\"H-17\"", kurzurlaub);
+
+        var lux = Read<Cm.Lux.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS {Ota}><ReservationsList><HotelReservation><RoomStays><RoomStay>{Deadline}</RoomStay></RoomStays></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
+        var luxDeadline = lux.ReservationsList[0].RoomStays[0].CancelPenalties.CancelPenalty[0].Deadline;
+        Assert.Equal(("Day", "3"), (luxDeadline.OffsetTimeUni, luxDeadline.OffsetUnitMultiplier));
+
+        var vioma = Read<Cm.Vioma.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS {Ota}><ReservationsList><HotelReservation><ResGlobalInfo><Guarantee><GuaranteesAccepted><GuaranteeAccepted><PaymentCard ExpireDate=\"1226\"><CardType>VI</CardType></PaymentCard></GuaranteeAccepted></GuaranteesAccepted></Guarantee></ResGlobalInfo></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
+        Assert.Equal(new DateTime(2026, 12, 1), vioma.ReservationsList[0].ResGlobalInfo.Guarantee.GuaranteesAccepted[0].PaymentCard.ExpireDate);
     }
 }

@@ -39,6 +39,18 @@ public class InvoiceItemsTests
         Assert.Equal(days.Select(DateOnly.Parse), items.Select(i => DateOnly.FromDateTime(i.ServiceDate!.Value)));
     }
 
+    [Fact]
+    public void An_article_of_limited_validity_is_billed_only_on_the_days_of_its_periods()
+    {
+        var article = Article(FastBookingInterval.PerRoom, IntervalRhythm.Täglich);
+        article.HasLimitedValidity = true;
+        article.ArticleValidityPeriods = new() { new() { ValidFrom = new(2024, 6, 1), ValidTo = new(2024, 6, 11) } };
+
+        var items = unit.CreateInvoiceItemsForArticleAndDateRange(article, Arrival, Departure, 2, new(), null, null, null);
+
+        Assert.Equal(new DateOnly?[] { Arrival, Arrival.AddDays(1) }, items.Select(i => i.PackageItemDate));
+    }
+
     private static InvoiceItemDTO Item(string name, int day, decimal price) => new()
     {
         ArticleName = name, Price = price, ServiceDate = new DateTime(2024, 6, day, 12, 0, 0), ArticleIntervalRhythm = IntervalRhythm.Anreisetag,
@@ -55,5 +67,16 @@ public class InvoiceItemsTests
         items.AdjustLogisForNight(new DateOnly(2024, 6, 11), 150m);
         Assert.Equal(130m, items[1].Price);
         Assert.Equal(150m, items.GetPriceForNight(new DateOnly(2024, 6, 11)));
+    }
+
+    [Fact]
+    public void A_modification_invoice_reverses_the_items_and_adds_the_new_ones()
+    {
+        var invoice = new InvoiceDTO { InvoiceItems = new() { Item("Logis", 10, 100m), Item("Parken", 10, 20m) } };
+        invoice.InvoiceItems[0].Quantity = 2;
+
+        var modification = invoice.CreateModificationInvoiceDTO(new() { Item("Logis", 10, 90m) }, new(), new DateTime(2024, 6, 12));
+
+        Assert.Equal(new[] { (-2d, 100m), (-1d, 20m), (1d, 90m) }, modification.InvoiceItems.Select(i => (i.Quantity, i.Price)));
     }
 }

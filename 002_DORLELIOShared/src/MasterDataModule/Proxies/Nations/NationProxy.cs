@@ -36,8 +36,11 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.Nations
             if (dto == null || dto.Count == 0)
             {
                 dto = await apiClient.GetAsync<NationDTO>(Controller, null, skip, take, loadReferences, cultureCode);
-                // The fetched page, whatever skip and take were, is cached as the nation list.
-                sessionDataService.SetNations(dto);
+                // Only an unpaged result is the whole nation list, so only that is cached.
+                if (skip == null && take == null)
+                {
+                    sessionDataService.SetNations(dto);
+                }
             }
 
             // Ranked nations come first by rank, then unranked ones, rank zero or less, by name;
@@ -87,16 +90,14 @@ namespace DORLELIO.Shared.MasterDataModule.Proxies.Nations
 
             }
 
-            List<NationDTO> result = new List<NationDTO>();
-            // Both flags set, or both unset, yield an empty list, because only one filter branch
-            // applies.
-            if (onlyEnabledEntries && !onlyLanguageEnabledEntries)
-                result = dto.Where(x => x.Enabled).ToList();
+            List<NationDTO> result = dto.ToList();
+            // Each flag that is set narrows the list; with neither set, all nations are returned.
+            if (onlyEnabledEntries)
+                result = result.Where(x => x.Enabled).ToList();
 
-            if (onlyEnabledEntries == false)
+            if (onlyLanguageEnabledEntries)
             {
-                if (onlyLanguageEnabledEntries)
-                    result = dto.Where(x => x.LanguageEnabled).ToList();
+                result = result.Where(x => x.LanguageEnabled).ToList();
             }
             return result;
         }
