@@ -16,7 +16,7 @@ using Microsoft.AspNetCore.Components.Web;
 
 namespace DORLELIO.Tests.Blazor;
 
-/// <summary>Job 18: the basic components render their parameters and react to input.</summary>
+/// <summary>The basic components render their parameters and react to input.</summary>
 [Collection("Blazor")]
 public class BasicComponentTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace DORLELIO.Tests.Blazor;
 
-/// <summary>Job 22: the calendar view and the invoice-items dropdown tooltip.</summary>
+/// <summary>The calendar view and the invoice-items dropdown tooltip.</summary>
 [Collection("Blazor")]
 public class CalendarAndTooltipTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {

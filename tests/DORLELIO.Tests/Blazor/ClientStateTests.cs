@@ -19,7 +19,7 @@ using Xunit;
 
 namespace DORLELIO.Tests.Blazor;
 
-/// <summary>Job 23: the client state services as a front end resolves them from AddSharedDataServices.</summary>
+/// <summary>The client state services as a front end resolves them from AddSharedDataServices.</summary>
 [Collection("Blazor")]
 public class ClientStateTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {

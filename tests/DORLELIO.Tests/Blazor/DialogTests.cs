@@ -31,7 +31,7 @@ using System.Text.Json;
 
 namespace DORLELIO.Tests.Blazor;
 
-/// <summary>Job 17: DialogService opens each modal inside CascadingBlazoredModal and hands back its result.</summary>
+/// <summary>DialogService opens each modal inside CascadingBlazoredModal and hands back its result.</summary>
 [Collection("Blazor")]
 public class DialogTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {

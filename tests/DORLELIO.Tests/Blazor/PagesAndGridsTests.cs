@@ -110,7 +110,7 @@ public abstract class PagesHost(BackOfficeFixture backOffice) : BlazorHost(backO
     }
 }
 
-/// <summary>Job 20: the list page base, on its own stand-in back office since it signs in with other permissions.</summary>
+/// <summary>The list page base, on its own stand-in back office since it signs in with other permissions.</summary>
 [Collection("Blazor")]
 public class MasterPageTests(BackOfficeFixture backOffice) : PagesHost(backOffice)
 {
@@ -143,7 +143,7 @@ public class MasterPageTests(BackOfficeFixture backOffice) : PagesHost(backOffic
     }
 }
 
-/// <summary>Job 20: the detail page base, the grid base with the grid service, and the top row.</summary>
+/// <summary>The detail page base, the grid base with the grid service, and the top row.</summary>
 [Collection("Blazor")]
 public class PagesAndGridsTests(BackOfficeFixture backOffice) : PagesHost(backOffice)
 {

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace DORLELIO.Tests.Blazor;
 
-/// <summary>Job 21: the reservation schedule's organizer services.</summary>
+/// <summary>The reservation schedule's organizer services.</summary>
 public class ScheduleTests : BlazorHost
 {
     public ScheduleTests(BackOfficeFixture backOffice) : base(backOffice)

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace DORLELIO.Tests.Blazor;
 
-/// <summary>Job 19: uploads choose files, post them and take the upload endpoint's answer.</summary>
+/// <summary>Uploads choose files, post them and take the upload endpoint's answer.</summary>
 public class UploadTests(BackOfficeFixture backOffice) : BlazorHost(backOffice)
 {
     [Fact]
