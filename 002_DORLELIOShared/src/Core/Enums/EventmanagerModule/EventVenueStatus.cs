@@ -1,110 +1,74 @@
-using System;
-using System.Reflection;
+using System.ComponentModel;
 
-namespace DORLELIO.Shared.Core.Enums.EventmanagerModule
+namespace DORLELIO.Shared.Core.Enums.EventmanagerModule;
+
+/// <summary>
+/// Values are spaced apart so new states can be slotted between them, and ascending order follows
+/// the lifecycle.
+/// </summary>
+public enum EventVenueStatus
 {
     /// <summary>
-    /// Each query reads an attribute placed on the enum field, so a status without the attribute
-    /// counts as false for every check.
+    /// Each status carries three attribute flags: availability reduction, plannability and final
+    /// state.
     /// </summary>
-    public static class EventVenueStatusExtensions
-    {
-        /// <summary>
-        /// Reflection finds the field by the value's name; a value that matches no declared member,
-        /// such as a cast number, gives a null field and this call throws.
-        /// </summary>
-        public static bool ReducesAvailability(this EventVenueStatus eventVenueStatus)
-        {
-            // Get the field info for the current enum value
-            var field = eventVenueStatus.GetType().GetField(eventVenueStatus.ToString());
-            // Get the attribute
-            var attribute = field.GetCustomAttribute<ReducesAvailabilityAttribute>();
-            // Return the IsBlocking property or false if the attribute is not applied
-            return attribute?.IsBlocking == true;
-        }
+    [Description("Ohne Status")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(false)]
+    None = 0,
 
-        /// <summary>
-        /// Also true for statuses that carry no ReducesAvailability attribute at all.
-        /// </summary>
-        public static bool DoesNotReduceAvailability(this EventVenueStatus eventVenueStatus)
-        {
-            return !eventVenueStatus.ReducesAvailability();
-        }
+    [Description("Angebot")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(false)]
+    Offer = 100,
 
+    [Description("Optional")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    Option = 200,
 
-        /// <summary>
-        /// Same lookup as ReducesAvailability, with the same failure for undeclared values.
-        /// </summary>
-        public static bool IsPlannable(this EventVenueStatus eventVenueStatus)
-        {
-            // Get the field info for the current enum value
-            var field = eventVenueStatus.GetType().GetField(eventVenueStatus.ToString());
-            // Get the attribute
-            var attribute = field.GetCustomAttribute<IsPlannableAttribute>();
-            // Return the IsPlannable property or false if the attribute is not applied
-            return attribute?.IsPlannable == true;
-        }
-
-        public static bool IsFinalState(this EventVenueStatus eventVenueStatus)
-        {
-            // Get the field info for the current enum value
-            var field = eventVenueStatus.GetType().GetField(eventVenueStatus.ToString());
-            // Get the attribute
-            var attribute = field.GetCustomAttribute<IsFinalStateAttribute>();
-            // Return the IsFinalState property or false if the attribute is not applied
-            return attribute?.IsFinalState == true;
-        }
-
-        /// <summary>
-        /// Also true for statuses that carry no IsFinalState attribute.
-        /// </summary>
-        public static bool IsNotFinalState(this EventVenueStatus eventVenueStatus)
-        {
-            return !eventVenueStatus.IsFinalState();
-        }
-    }
-
+    [Description("Gebucht (unvollständig)")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    Booked = 400,
 
     /// <summary>
-    /// Custom attribute to specify whether a status reduces availability.
+    /// BookedComplete is 401, directly after Booked (400).
     /// </summary>
-    public class ReducesAvailabilityAttribute : Attribute
-    {
-        /// <summary>
-        /// Read by ReducesAvailability; an attribute given false here behaves the same as no
-        /// attribute.
-        /// </summary>
-        public bool IsBlocking { get; }
+    [Description("Gebucht")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    BookedComplete = 401,
 
-        public ReducesAvailabilityAttribute(bool isBlocking)
-        {
-            IsBlocking = isBlocking;
-        }
-    }
+    [Description("In Durchführung")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    InProgress = 500,
 
     /// <summary>
-    /// Custom attribute to specify whether a status is plannable.
+    /// Finished is final and still plannable, but no longer reduces availability.
     /// </summary>
-    public class IsPlannableAttribute : Attribute
-    {
-        public bool IsPlannable { get; }
+    [Description("Beendet")]
+    [ReducesAvailability(false)]
+    [IsPlannable(true)]
+    [IsFinalState(true)]
+    Finished = 600,
 
-        public IsPlannableAttribute(bool isPlannable)
-        {
-            IsPlannable = isPlannable;
-        }
-    }
+    [Description("Storniert")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(true)]
+    Cancelled = 1000,
 
-    /// <summary>
-    /// Custom attribute to specify whether a status is a final state.
-    /// </summary>
-    public class IsFinalStateAttribute : Attribute
-    {
-        public bool IsFinalState { get; }
-
-        public IsFinalStateAttribute(bool isFinalState)
-        {
-            IsFinalState = isFinalState;
-        }
-    }
+    [Description("Gelöscht")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(true)]
+    Deleted = 1100
 }

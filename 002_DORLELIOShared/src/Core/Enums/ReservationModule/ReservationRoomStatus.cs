@@ -1,84 +1,83 @@
-using System;
-using System.Reflection;
+using System.ComponentModel;
 
-namespace DORLELIO.Shared.Core.Enums.ReservationModule
+namespace DORLELIO.Shared.Core.Enums.ReservationModule;
+
+/// <summary>
+/// Values rise with the stay's progress in steps of 100, with sub-states such as 401 and 501 beside
+/// their base. Only Option through RoomChange reduce availability. Checked_Out stays plannable but
+/// is final. NoShow, Cancelled and Deleted are final, not plannable and do not reduce availability.
+/// </summary>
+public enum ReservationRoomStatus
 {
-    public static class ReservationRoomStatusExtensions
-    {
-        /// <summary>
-        /// Reads the ReducesAvailability attribute on the status member. When the attribute is
-        /// missing, the status counts as not reducing availability.
-        /// </summary>
-        public static bool ReducesAvailability(this ReservationRoomStatus reservationRoomStatus)
-        {
-            var attribute = reservationRoomStatus.GetType().GetField(reservationRoomStatus.ToString())
-                  .GetCustomAttribute<ReducesAvailabilityAttribute>();
-            return attribute?.IsBlocking == true;
-        }
+    [Description("Ohne Status")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(false)]
+    None = 0,
 
-        public static bool DoesNotReduceAvailability(this ReservationRoomStatus reservationRoomStatus)
-        {
-            return !reservationRoomStatus.ReducesAvailability();
-        }
+    [Description("Angebot")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(false)]
+    Offer = 100,
 
-        /// <summary>
-        /// Returns false when the member has no IsPlannable attribute.
-        /// </summary>
-        public static bool IsPlannable(this ReservationRoomStatus reservationRoomStatus)
-        {
-            var attribute = reservationRoomStatus.GetType().GetField(reservationRoomStatus.ToString())
-                  .GetCustomAttribute<IsPlannableAttribute>();
-            return attribute?.IsPlannable == true;
-        }
+    [Description("Optional")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    Option = 200,
 
-        /// <summary>
-        /// Returns false when the member has no IsFinalState attribute, so a status without it is
-        /// treated as not final.
-        /// </summary>
-        public static bool IsFinalState(this ReservationRoomStatus reservationRoomStatus)
-        {
-            var attribute = reservationRoomStatus.GetType().GetField(reservationRoomStatus.ToString())
-                  .GetCustomAttribute<IsFinalStateAttribute>();
-            return attribute?.IsFinalState == true;
-        }
+    [Description("Warteliste")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(false)]
+    Waiting_List = 300,
 
-        /// <summary>
-        /// Also true for statuses that have no IsFinalState attribute.
-        /// </summary>
-        public static bool IsNotFinalState(this ReservationRoomStatus reservationRoomStatus)
-        {
-            return !reservationRoomStatus.IsFinalState();
-        }
-    }
+    [Description("Gebucht (unvollständig)")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    Booked = 400,
 
-    /// <summary>
-    /// Marks ReservationRoomStatus members. The BedType namespace declares its own class with the
-    /// same name.
-    /// </summary>
-    public class ReducesAvailabilityAttribute : Attribute
-    {
-        public bool IsBlocking { get; }
-        public ReducesAvailabilityAttribute(bool isBlocking)
-        {
-            IsBlocking = isBlocking;
-        }
-    }
+    [Description("Gebucht")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    BookedComplete = 401,
 
-    public class IsPlannableAttribute : Attribute
-    {
-        public bool IsPlannable { get; }
-        public IsPlannableAttribute(bool isPlannable)
-        {
-            IsPlannable = isPlannable;
-        }
-    }
+    [Description("Eingecheckt")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    Checked_In = 500,
 
-    public class IsFinalStateAttribute : Attribute
-    {
-        public bool IsFinalState { get; }
-        public IsFinalStateAttribute(bool isFinalState)
-        {
-            IsFinalState = isFinalState;
-        }
-    }
+    [Description("Zimmerwechsel")]
+    [ReducesAvailability(true)]
+    [IsPlannable(true)]
+    [IsFinalState(false)]
+    RoomChange = 501,
+
+    [Description("Ausgecheckt")]
+    [ReducesAvailability(false)]
+    [IsPlannable(true)]
+    [IsFinalState(true)]
+    Checked_Out = 600,
+
+    [Description("No Show")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(true)]
+    NoShow = 800,
+
+    [Description("Storniert")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(true)]
+    Cancelled = 1000,
+
+    [Description("Gelöscht")]
+    [ReducesAvailability(false)]
+    [IsPlannable(false)]
+    [IsFinalState(true)]
+    Deleted = 1100,
 }

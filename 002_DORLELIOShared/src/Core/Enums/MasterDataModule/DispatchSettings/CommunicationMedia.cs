@@ -1,63 +1,20 @@
-using DORLELIO.Shared.Core.DTOs.MessageModule;
-using DORLELIO.Shared.Core.Enums.MasterDataModule.CorrespondenceTemplates;
-using System;
-using System.Reflection;
+using System.ComponentModel;
 
-namespace DORLELIO.Shared.Core.Enums.MasterDataModule.DispatchSettings
+namespace DORLELIO.Shared.Core.Enums.MasterDataModule.DispatchSettings;
+/// <summary>
+/// UseForSettings marks which media appear in settings; Printed is excluded.
+/// </summary>
+public enum CommunicationMedia
 {
-    public static class CommunicationMediaExtension
-    {
-        /// <summary>
-        /// Email maps to HotelMail. Media with no message type return null, and callers must handle
-        /// that.
-        /// </summary>
-        public static MessageType? MapToMessageType(this CommunicationMedia communicationMedia)
-        {
-            switch (communicationMedia)
-            {
-                case CommunicationMedia.Email:
-                    return MessageType.HotelMail;
-                case CommunicationMedia.SMS:
-                    return MessageType.SMS;
-                default:
-                    return null;
-            }
-        }
+    [Description("E-Mail")]
+    [UseForSettings(true)]
+    Email,
 
-        /// <summary>
-        /// Returns null for media that have no matching document type.
-        /// </summary>
-        public static DocumentType? MapToDocumentType(this CommunicationMedia communicationMedia)
-        {
-            switch (communicationMedia)
-            {
-                case CommunicationMedia.Email:
-                    return DocumentType.Email;
-                case CommunicationMedia.SMS:
-                    return DocumentType.SMS;
-                default:
-                    return null;
-            }
-        }
+    [Description("Gedruckt")]
+    [UseForSettings(false)]
+    Printed,
 
-        /// <summary>
-        /// Returns false when the member has no UseForSettings attribute.
-        /// </summary>
-        public static bool UseForSettings(this CommunicationMedia communicationMedia)
-        {
-            var attribute = communicationMedia.GetType().GetField(communicationMedia.ToString())
-                  .GetCustomAttribute<UseForSettingsAttribute>();
-            return attribute?.UseForSettings == true;
-        }
-
-    }
-
-    public class UseForSettingsAttribute : Attribute
-    {
-        public bool UseForSettings { get; }
-        public UseForSettingsAttribute(bool useForSettings)
-        {
-            UseForSettings = useForSettings;
-        }
-    }
+    [Description("SMS")]
+    [UseForSettings(true)]
+    SMS
 }

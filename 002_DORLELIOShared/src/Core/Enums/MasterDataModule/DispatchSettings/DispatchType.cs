@@ -1,85 +1,39 @@
-using DORLELIO.Shared.Core.Enums.MasterDataModule.CorrespondenceTemplates;
-using System;
-using System.Reflection;
+using System.ComponentModel;
 
-namespace DORLELIO.Shared.Core.Enums.MasterDataModule.DispatchSettings
+namespace DORLELIO.Shared.Core.Enums.MasterDataModule.DispatchSettings;
+/// <summary>
+/// Values start at 20. Each type names its source and its evaluation context through attributes.
+/// </summary>
+public enum DispatchType
 {
-    public static class DispatchTypeExtensions
-    {
-        /// <summary>
-        /// A null dispatch type is never attached to any source.
-        /// </summary>
-        public static bool IsAttachedTo(this DispatchType? dispatchType, DispatchSource source)
-        {
-            if (dispatchType == null)
-            {
-                return false;
-            }
+    /// <summary>
+    /// Only Booking reads from Reservation, and it evaluates once per reference group.
+    /// </summary>
+    [Description("Reservierungsanlage")]
+    [DispatchTypeSource(DispatchSource.Reservation)]
+    [Evaluates(DispatchEvaluationContext.OncePerReferenceGroup)]
+    Booking = 20,
 
-            // GetType on a boxed nullable returns the underlying enum type, so the field lookup
-            // works.
-            var attribute = dispatchType.GetType().GetField(dispatchType.ToString()).GetCustomAttribute<DispatchTypeSourceAttribute>();
+    /// <summary>
+    /// The room-level types (Arrival, Stay, Departure) evaluate once per reference.
+    /// </summary>
+    [Description("Anreise")]
+    [DispatchTypeSource(DispatchSource.ReservationRoom)]
+    [Evaluates(DispatchEvaluationContext.OncePerReference)]
+    Arrival = 30,
 
-            return attribute?.Source == source;
-        }
+    [Description("Aufenthalt")]
+    [DispatchTypeSource(DispatchSource.ReservationRoom)]
+    [Evaluates(DispatchEvaluationContext.OncePerReference)]
+    Stay = 40,
 
-        public static bool IsAttachedTo(this DispatchType dispatchType, DispatchSource source)
-        {
-            // Wraps the value so both overloads share one lookup.
-            return new DispatchType?(dispatchType).IsAttachedTo(source);
-        }
+    [Description("Abreise")]
+    [DispatchTypeSource(DispatchSource.ReservationRoom)]
+    [Evaluates(DispatchEvaluationContext.OncePerReference)]
+    Departure = 50,
 
-        /// <summary>
-        /// Returns false for null or when the EvaluatesAttribute is missing.
-        /// </summary>
-        public static bool Evaluates(this DispatchType? dispatchType, DispatchEvaluationContext dispatchEvaluationContext)
-        {
-            if (dispatchType == null)
-            {
-                return false;
-            }
-
-            var attribute = dispatchType.GetType().GetField(dispatchType.ToString()).GetCustomAttribute<EvaluatesAttribute>();
-
-            return attribute?.EvaluationContext == dispatchEvaluationContext;
-        }
-    }
-
-    public class DispatchTypeSourceAttribute : Attribute
-    {
-        public DispatchSource Source { get; }
-        public DispatchTypeSourceAttribute(DispatchSource source)
-        {
-            Source = source;
-        }
-    }
-
-    public class EvaluatesAttribute : Attribute
-    {
-        public DispatchEvaluationContext EvaluationContext { get; }
-        public EvaluatesAttribute(DispatchEvaluationContext evaluationContext)
-        {
-            EvaluationContext = evaluationContext;
-        }
-    }
-
-
-    public static class QueryComparerExtensions
-    {
-        /// <summary>
-        /// Compares val1 to val2: gt means val1 &gt; val2, for example gt(5, 3) is true. Comparers
-        /// not listed here always return false.
-        /// </summary>
-        public static bool Evaluate(this QueryComparer queryComparer, decimal val1, decimal val2)
-        {
-            switch (queryComparer)
-            {
-                case QueryComparer.eq: return val1 == val2;
-                case QueryComparer.gt: return val1 > val2;
-                case QueryComparer.lt: return val1 < val2;
-                default: return false;
-            }
-        }
-    }
-
+    [Description("Rechnung")]
+    [DispatchTypeSource(DispatchSource.Invoice)]
+    [Evaluates(DispatchEvaluationContext.OncePerReference)]
+    Invoice = 60
 }
