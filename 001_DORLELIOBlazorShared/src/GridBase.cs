@@ -198,7 +198,7 @@ namespace DORLELIO.Blazor.Shared
 
                     }
                     int value = fd.Value is JsonElement json ? json.GetInt16() : Convert.ToInt16(fd.Value);
-                    result = new FilterDescriptor(fd.Member, fd.Operator, (int)value);
+                    result = new FilterDescriptor(fd.Member, fd.Operator, value);
                 }
                 else {
                     result = fd;
