@@ -178,8 +178,7 @@ public class DialogService : IDialogService
 
         // The picker's returned Data is mapped to view models with Mapster; a cancelled picker
         // gives whatever Mapster makes of its Data.
-        var mapped = mapper.Map<List<TViewModel>>(selectedModels);
-        return mapped;
+        return mapper.Map<List<TViewModel>>(selectedModels);
     }
 
     public async Task<List<TViewModel>> ShowDataPickerOnDemandLoaderAsync<TViewModel, TDTO>(string title,
@@ -202,8 +201,7 @@ public class DialogService : IDialogService
             modalOptions);
         var selectedModels = modalresult.Data;
 
-        var mapped = mapper.Map<List<TViewModel>>(selectedModels);
-        return mapped;
+        return mapper.Map<List<TViewModel>>(selectedModels);
     }
 
     public async Task<object?> ShowDialogAsync(Type component, (string propertyName, object value)[]? parameters,

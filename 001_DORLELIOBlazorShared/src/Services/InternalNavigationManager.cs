@@ -84,8 +84,7 @@ public class InternalNavigationManager : IInternalNavigationManager
 
     public async Task<bool> SessionStorageContainsSavedUrlAsync()
     {
-        var containsKey = await sessionStorageService.ContainKeyAsync("RedirectUrl");
-        return containsKey;
+        return await sessionStorageService.ContainKeyAsync("RedirectUrl");
     }
     public async Task NavigateToSavedUrlAsync()
     {

@@ -575,8 +575,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
             }
 
             secondLineUpperBold = secondLineUpperBold.Distinct().ToList();
-            var values = string.Join(", ", secondLineUpperBold);
-            seconndLineReservationSettings = values;
+            seconndLineReservationSettings = string.Join(", ", secondLineUpperBold);
         }
         #endregion ReservationSettings
 
