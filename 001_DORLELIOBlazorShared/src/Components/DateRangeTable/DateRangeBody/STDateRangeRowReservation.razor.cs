@@ -13,6 +13,7 @@ using DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations;
 using DORLELIO.Shared.Core.Enums.MasterDataModule.ReservationSettings;
 using DORLELIO.Shared.Core.Enums.ReservationModule;
 using DORLELIO.Shared.Core.Extensions;
+using DORLELIO.Shared.Core.Models.Permissions;
 using Galbelix.Blazor.Components.GalbelixComponents.Tooltip;
 using Galbelix.Blazor.Enums;
 using System;
@@ -475,7 +476,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
 
         private void NavigateToReservation()
         {
-            if (dorlelioClientStateService.CheckPermission(186))
+            if (dorlelioClientStateService.CheckPermission(FunctionPermissions.Permission_Function_Change_Of_Reservations_View))
             {
                 internalNavigationManager.NavigateTo("/Reservations/Edit/" + ReservationRoom.ReservationId.ToString());
             }
@@ -483,7 +484,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
 
         private void NavigateToInvoice()
         {
-            if (dorlelioClientStateService.CheckPermission(189))
+            if (dorlelioClientStateService.CheckPermission(FunctionPermissions.Permission_Function_Create_Invoice_View))
             {
                 internalNavigationManager.NavigateTo("/Accounting/Invoices/Edit/Reservation/" + ReservationRoom.ReservationId.ToString());
             }
@@ -491,7 +492,7 @@ namespace DORLELIO.Blazor.Shared.Components.DateRangeTable.DateRangeBody
 
         private void NavigateToStorno()
         {
-            if (dorlelioClientStateService.CheckPermission(180))
+            if (dorlelioClientStateService.CheckPermission(FunctionPermissions.Permission_Function_Storno_Of_Reservations_View))
             {
                 internalNavigationManager.NavigateTo($"Reservations/Edit/{reservationRoom.ReservationId}/true/false/{ReservationRoom.Id}");
             }
