@@ -2,8 +2,7 @@ namespace DORLELIO.Shared.Core.Models.Permissions
 {
     /// <summary>
     /// Master data rights take numbers 39 to 62, three per section in the order view, create/edit,
-    /// delete. Each constant must equal the index of its entry in MasterDataPermissionSet, because
-    /// the list repeats the numbers as literals instead of using the constants.
+    /// delete.
     /// </summary>
     public class MasterDataPermissions
     {
@@ -67,37 +66,37 @@ namespace DORLELIO.Shared.Core.Models.Permissions
         /// </summary>
         public static List<IUserPermission> MasterDataPermissionSet = new List<IUserPermission>()
             {
-                new UserPermission(39, "Stammdaten", "Hoteldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(40, "Stammdaten", "Hoteldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(41, "Stammdaten", "Hoteldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Masterdata_HotelInformation_View, "Stammdaten", "Hoteldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Masterdata_HotelInformation_CreateEdit, "Stammdaten", "Hoteldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Masterdata_HotelInformation_Delete, "Stammdaten", "Hoteldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(42, "Stammdaten", "Hotelabteilungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(43, "Stammdaten", "Hotelabteilungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(44, "Stammdaten", "Hotelabteilungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Masterdata_HotelDepartments_View, "Stammdaten", "Hotelabteilungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Masterdata_HotelDepartments_CreateEdit, "Stammdaten", "Hotelabteilungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Masterdata_HotelDepartments_Delete, "Stammdaten", "Hotelabteilungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(45, "Stammdaten", "Rollen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(46, "Stammdaten", "Rollen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(47, "Stammdaten", "Rollen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Masterdata_UserGroups_View, "Stammdaten", "Rollen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Masterdata_UserGroups_CreateEdit, "Stammdaten", "Rollen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Masterdata_UserGroups_Delete, "Stammdaten", "Rollen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(48, "Stammdaten", "Personaldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(49, "Stammdaten", "Personaldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(50, "Stammdaten", "Personaldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Masterdata_Employees_View, "Stammdaten", "Personaldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Masterdata_Employees_CreateEdit, "Stammdaten", "Personaldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Masterdata_Employees_Delete, "Stammdaten", "Personaldaten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(51, "Stammdaten", "Ausstattungsmerkmale", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(52, "Stammdaten", "Ausstattungsmerkmale", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(53, "Stammdaten", "Ausstattungsmerkmale", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Masterdata_Equipments_View, "Stammdaten", "Ausstattungsmerkmale", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Masterdata_Equipments_CreateEdit, "Stammdaten", "Ausstattungsmerkmale", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Masterdata_Equipments_Delete, "Stammdaten", "Ausstattungsmerkmale", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(54, "Stammdaten", "Zimmerkategorien", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(55, "Stammdaten", "Zimmerkategorien", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(56, "Stammdaten", "Zimmerkategorien", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Masterdata_RoomCategories_View, "Stammdaten", "Zimmerkategorien", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Masterdata_RoomCategories_CreateEdit, "Stammdaten", "Zimmerkategorien", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Masterdata_RoomCategories_Delete, "Stammdaten", "Zimmerkategorien", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(57, "Stammdaten", "Zimmer", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(58, "Stammdaten", "Zimmer", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(59, "Stammdaten", "Zimmer", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Masterdata_Rooms_View, "Stammdaten", "Zimmer", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Masterdata_Rooms_CreateEdit, "Stammdaten", "Zimmer", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Masterdata_Rooms_Delete, "Stammdaten", "Zimmer", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(60, "Stammdaten", "Zimmerstatus", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(61, "Stammdaten", "Zimmerstatus", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(62, "Stammdaten", "Zimmerstatus", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Masterdata_Roomstatus_View, "Stammdaten", "Zimmerstatus", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Masterdata_Roomstatus_CreateEdit, "Stammdaten", "Zimmerstatus", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Masterdata_Roomstatus_Delete, "Stammdaten", "Zimmerstatus", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
             };
 

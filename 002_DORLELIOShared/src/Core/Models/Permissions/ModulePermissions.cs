@@ -112,45 +112,45 @@ namespace DORLELIO.Shared.Core.Models.Permissions
         /// </summary>
         public static List<IUserPermission> ModulePermissionSet = new List<IUserPermission>()
             {
-                new UserPermission(226, "Module", "Meldeschein Einstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
-                new UserPermission(225, "Module", "Meldeschein Einstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(224, "Module", "Meldeschein Einstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Module_RegistrationFormSettings_Delete, "Module", "Meldeschein Einstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Module_RegistrationFormSettings_CreateEdit, "Module", "Meldeschein Einstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Module_RegistrationFormSettings_View, "Module", "Meldeschein Einstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
 
-                new UserPermission(150, "Module", "Paymenteinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(151, "Module", "Paymenteinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(152, "Module", "Paymenteinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_PaymentSettings_View, "Module", "Paymenteinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_PaymentSettings_CreateEdit, "Module", "Paymenteinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_PaymentSettings_Delete, "Module", "Paymenteinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(153, "Module", "Kiosk", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(154, "Module", "Kiosk", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(155, "Module", "Kiosk", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_KioskSettings_View, "Module", "Kiosk", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_KioskSettings_CreateEdit, "Module", "Kiosk", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_KioskSettings_Delete, "Module", "Kiosk", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(156, "Module", "Gäste-Account", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(157, "Module", "Gäste-Account", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(158, "Module", "Gäste-Account", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_GuestAccountSettings_View, "Module", "Gäste-Account", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_GuestAccountSettings_CreateEdit, "Module", "Gäste-Account", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_GuestAccountSettings_Delete, "Module", "Gäste-Account", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(159, "Module", "Channelmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(160, "Module", "Channelmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(161, "Module", "Channelmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_Channelmanager_View, "Module", "Channelmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_Channelmanager_CreateEdit, "Module", "Channelmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_Channelmanager_Delete, "Module", "Channelmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(162, "Module", "IBE", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(163, "Module", "IBE", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(164, "Module", "IBE", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_IBESettings_View, "Module", "IBE", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_IBESettings_CreateEdit, "Module", "IBE", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_IBESettings_Delete, "Module", "IBE", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(165, "Module", "Meldeschein", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(166, "Module", "Meldeschein", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(167, "Module", "Meldeschein", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_RegistrationForm_View, "Module", "Meldeschein", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_RegistrationForm_CreateEdit, "Module", "Meldeschein", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_RegistrationForm_Delete, "Module", "Meldeschein", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(168, "Module", "Hotelinformationen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(169, "Module", "Hotelinformationen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(170, "Module", "Hotelinformationen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_HotelInformation_View, "Module", "Hotelinformationen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_HotelInformation_CreateEdit, "Module", "Hotelinformationen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_HotelInformation_Delete, "Module", "Hotelinformationen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(171, "Module", "Heizungssteuerung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(172, "Module", "Heizungssteuerung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(173, "Module", "Heizungssteuerung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_HeatControl_View, "Module", "Heizungssteuerung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_HeatControl_CreateEdit, "Module", "Heizungssteuerung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_HeatControl_Delete, "Module", "Heizungssteuerung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(198, "Module", "Angebotsmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(199, "Module", "Angebotsmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(200, "Module", "Angebotsmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Modules_OfferManagerSettings_View, "Module", "Angebotsmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Modules_OfferManagerSettings_CreateEdit, "Module", "Angebotsmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Modules_OfferManagerSettings_Delete, "Module", "Angebotsmanager", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
             };
     }
 }

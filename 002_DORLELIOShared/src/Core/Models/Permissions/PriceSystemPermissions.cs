@@ -108,55 +108,54 @@ namespace DORLELIO.Shared.Core.Models.Permissions
         #endregion
 
         /// <summary>
-        /// The list entries use number literals, not the constants; each constant must match the
-        /// index of its entry. Entries run from 63 to 95.
+        /// Entries run from 63 to 95.
         /// </summary>
         public static List<IUserPermission> PriceSystemPermissionSet = new List<IUserPermission>()
             {
 
-                new UserPermission(63, "Preissystem", "Kinderstufen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(64, "Preissystem", "Kinderstufen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(65, "Preissystem", "Kinderstufen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_ChildLevels_View, "Preissystem", "Kinderstufen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_ChildLevels_CreateEdit, "Preissystem", "Kinderstufen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_ChildLevels_Delete, "Preissystem", "Kinderstufen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(66, "Preissystem", "Warengruppen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(67, "Preissystem", "Warengruppen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(68, "Preissystem", "Warengruppen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_ProductGroups_View, "Preissystem", "Warengruppen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_ProductGroups_CreateEdit, "Preissystem", "Warengruppen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_ProductGroups_Delete, "Preissystem", "Warengruppen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(69, "Preissystem", "Rechnungsgruppierung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(70, "Preissystem", "Rechnungsgruppierung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(71, "Preissystem", "Rechnungsgruppierung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_InvoiceGroups_View, "Preissystem", "Rechnungsgruppierung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_InvoiceGroups_CreateEdit, "Preissystem", "Rechnungsgruppierung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_InvoiceGroups_Delete, "Preissystem", "Rechnungsgruppierung", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(72, "Preissystem", "Artikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(73, "Preissystem", "Artikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(74, "Preissystem", "Artikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_Articles_View, "Preissystem", "Artikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_Articles_CreateEdit, "Preissystem", "Artikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_Articles_Delete, "Preissystem", "Artikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(75, "Preissystem", "Ausgabenartikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(76, "Preissystem", "Ausgabenartikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(77, "Preissystem", "Ausgabenartikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_ExpenditureArticles_View, "Preissystem", "Ausgabenartikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_ExpenditureArticles_CreateEdit, "Preissystem", "Ausgabenartikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_ExpenditureArticles_Delete, "Preissystem", "Ausgabenartikel", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(78, "Preissystem", "Zahlarten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(79, "Preissystem", "Zahlarten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(80, "Preissystem", "Zahlarten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_PaymentMethod_View, "Preissystem", "Zahlarten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_PaymentMethod_CreateEdit, "Preissystem", "Zahlarten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_PaymentMethod_Delete, "Preissystem", "Zahlarten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(81, "Preissystem", "Stornobedingungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(82, "Preissystem", "Stornobedingungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(83, "Preissystem", "Stornobedingungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_CancellationPolicies_View, "Preissystem", "Stornobedingungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_CancellationPolicies_CreateEdit, "Preissystem", "Stornobedingungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_CancellationPolicies_Delete, "Preissystem", "Stornobedingungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(84, "Preissystem", "Raten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(85, "Preissystem", "Raten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(86, "Preissystem", "Raten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_RateTemplates_View, "Preissystem", "Raten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_RateTemplates_CreateEdit, "Preissystem", "Raten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_RateTemplates_Delete, "Preissystem", "Raten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(87, "Preissystem", "Pakete", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(88, "Preissystem", "Pakete", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(89, "Preissystem", "Pakete", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_Packages_View, "Preissystem", "Pakete", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_Packages_CreateEdit, "Preissystem", "Pakete", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_Packages_Delete, "Preissystem", "Pakete", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(90, "Preissystem", "Restriktionen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(91, "Preissystem", "Restriktionen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(92, "Preissystem", "Restriktionen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_Restrictions_View, "Preissystem", "Restriktionen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_Restrictions_CreateEdit, "Preissystem", "Restriktionen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_Restrictions_Delete, "Preissystem", "Restriktionen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(93, "Preissystem", "Preislisten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(94, "Preissystem", "Preislisten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(95, "Preissystem", "Preislisten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_PriceSystem_PriceLists_View, "Preissystem", "Preislisten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_PriceSystem_PriceLists_CreateEdit, "Preissystem", "Preislisten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_PriceSystem_PriceLists_Delete, "Preissystem", "Preislisten", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
             };
     }
 }

@@ -39,30 +39,29 @@ namespace DORLELIO.Shared.Core.Models.Permissions
         #endregion
 
         /// <summary>
-        /// Entries cover only 99 to 113; the list repeats the numbers as literals, not as the
-        /// constants.
+        /// Entries cover only 99 to 113.
         /// </summary>
         public static List<IUserPermission> ReservationPermissionsSet = new List<IUserPermission>()
             {
-                new UserPermission(99, "Reservierungen", "Reservierungseinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(100, "Reservierungen", "Reservierungseinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(101, "Reservierungen", "Reservierungseinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Reservation_ReservationSettings_View, "Reservierungen", "Reservierungseinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Reservation_ReservationSettings_CreateEdit, "Reservierungen", "Reservierungseinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Reservation_ReservationSettings_Delete, "Reservierungen", "Reservierungseinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(102, "Reservierungen", "Kontaktfelder", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(103, "Reservierungen", "Kontaktfelder", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(104, "Reservierungen", "Kontaktfelder", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Reservation_ContactFields_View, "Reservierungen", "Kontaktfelder", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Reservation_ContactFields_CreateEdit, "Reservierungen", "Kontaktfelder", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Reservation_ContactFields_Delete, "Reservierungen", "Kontaktfelder", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(105, "Reservierungen", "Marketcodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(106, "Reservierungen", "Marketcodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(107, "Reservierungen", "Marketcodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Reservation_Marketcodes_View, "Reservierungen", "Marketcodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Reservation_Marketcodes_CreateEdit, "Reservierungen", "Marketcodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Reservation_Marketcodes_Delete, "Reservierungen", "Marketcodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(108, "Reservierungen", "Sourcecodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(109, "Reservierungen", "Sourcecodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(110, "Reservierungen", "Sourcecodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Reservation_Sourcecodes_View, "Reservierungen", "Sourcecodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Reservation_Sourcecodes_CreateEdit, "Reservierungen", "Sourcecodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Reservation_Sourcecodes_Delete, "Reservierungen", "Sourcecodes", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
 
-                new UserPermission(111, "Reservierungen", "Überbuchungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(112, "Reservierungen", "Überbuchungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(113, "Reservierungen", "Überbuchungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Reservation_Overbookings_View, "Reservierungen", "Überbuchungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Reservation_Overbookings_CreateEdit, "Reservierungen", "Überbuchungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Reservation_Overbookings_Delete, "Reservierungen", "Überbuchungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
             };
     }
 }

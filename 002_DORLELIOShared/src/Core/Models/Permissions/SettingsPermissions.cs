@@ -23,9 +23,9 @@ namespace DORLELIO.Shared.Core.Models.Permissions
         /// </summary>
         public static List<IUserPermission> SettingsPermissionSet = new List<IUserPermission>()
             {
-                new UserPermission(36, "Einstellungen", "Grundeinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
-                new UserPermission(37, "Einstellungen", "Grundeinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
-                new UserPermission(38, "Einstellungen", "Grundeinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
+                new UserPermission(Permission_Settings_GeneralSettings_View, "Einstellungen", "Grundeinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.View),
+                new UserPermission(Permission_Settings_GeneralSettings_CreateEdit, "Einstellungen", "Grundeinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Edit),
+                new UserPermission(Permission_Settings_GeneralSettings_Delete, "Einstellungen", "Grundeinstellungen", DORLELIO.Shared.Core.Shared.Enums.Shared.Permission.Delete),
             };
     }
 }
