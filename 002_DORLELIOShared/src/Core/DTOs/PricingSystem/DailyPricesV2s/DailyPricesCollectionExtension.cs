@@ -13,14 +13,14 @@ public static class DailyPricesCollectionExtension
     public static decimal GetTotalPrice(this IEnumerable<DailyPricesV2DTO> dailyPrices, DateOnly start, DateOnly end, Guid categoryId, Guid packageId, Guid rateTemplateId,
         int adultsCount, IEnumerable<ReservationRoomChildLevelDTO> childLevels)
     {
-        var tmp = dailyPrices.GetTotalPriceInDateRangeForAdult(start, end, categoryId, packageId, rateTemplateId, adultsCount);
+        var adultTotal = dailyPrices.GetTotalPriceInDateRangeForAdult(start, end, categoryId, packageId, rateTemplateId, adultsCount);
 
-        var childTmp = 0m;
+        var childTotal = 0m;
 
         foreach (var childLevel in childLevels)
-            childTmp += dailyPrices.GetTotalPriceInDateRangeForChild(start, end, categoryId, packageId, rateTemplateId, childLevel);
+            childTotal += dailyPrices.GetTotalPriceInDateRangeForChild(start, end, categoryId, packageId, rateTemplateId, childLevel);
 
-        return tmp + childTmp;
+        return adultTotal + childTotal;
     }
 
     /// <summary>
@@ -30,20 +30,20 @@ public static class DailyPricesCollectionExtension
     public static IEnumerable<(DateOnly Day, decimal Price)> GetLogisPerDay(this IEnumerable<DailyPricesV2DTO> dailyPrices, DateOnly start, DateOnly end, Guid categoryId, Guid packageId,
         Guid rateTemplateId, int adultsCount, IEnumerable<ReservationRoomChildLevelDTO> childLevels)
     {
-        var tmp = new List<(DateOnly Day, decimal Price)>();
+        var prices = new List<(DateOnly Day, decimal Price)>();
 
         var adults = dailyPrices.GetLogisPerDayForAdults(start, end, categoryId, packageId, rateTemplateId, adultsCount);
 
-        tmp.AddRange(adults);
+        prices.AddRange(adults);
 
         foreach (var childLevel in childLevels)
         {
             var children = dailyPrices.GetLogisPerDayForChildren(start, end, categoryId, packageId, rateTemplateId, childLevel);
 
-            tmp.AddRange(children);
+            prices.AddRange(children);
         }
 
-        var days = tmp.GroupBy(x => x.Day);
+        var days = prices.GroupBy(x => x.Day);
 
         foreach (var day in days)
             yield return new(day.Key, day.Sum(x => x.Price));
@@ -61,10 +61,10 @@ public static class DailyPricesCollectionExtension
         // day and not a night.
         foreach (var day in start.EachDay(end))
         {
-            decimal tmp;
+            decimal price;
 
             if (day == end)
-                tmp = 0m;
+                price = 0m;
             else
             {
                 // Only the first row for the day's year is used, so a stay crossing New Year may
@@ -79,9 +79,9 @@ public static class DailyPricesCollectionExtension
                 // Reads the property named "Day" plus day and month, e.g. 5 March gives "Day0503";
                 // a null value counts as zero. A date with no such property makes GetProperty
                 // return null and the call throw.
-                tmp = ((decimal?)dailyPrice.GetType().GetProperty("Day" + day.ToString("ddMM")).GetValue(dailyPrice)).GetValueOrDefault();
+                price = ((decimal?)dailyPrice.GetType().GetProperty("Day" + day.ToString("ddMM")).GetValue(dailyPrice)).GetValueOrDefault();
             }
-            yield return new(day, tmp);
+            yield return new(day, price);
         }
     }
 
@@ -97,10 +97,10 @@ public static class DailyPricesCollectionExtension
         foreach (var day in start.EachDay(end))
         {
 
-            decimal tmp;
+            decimal price;
 
             if (day == end)
-                tmp = 0m;
+                price = 0m;
             else
             {
                 var dailyPrice = filtered.FirstOrDefault(x => x.Year == day.Year);
@@ -108,11 +108,11 @@ public static class DailyPricesCollectionExtension
                 if (dailyPrice == null)
                     continue;
 
-                tmp = ((decimal?)dailyPrice.GetType().GetProperty("Day" + day.ToString("ddMM")).GetValue(dailyPrice)).GetValueOrDefault();
+                price = ((decimal?)dailyPrice.GetType().GetProperty("Day" + day.ToString("ddMM")).GetValue(dailyPrice)).GetValueOrDefault();
             }
 
             // The nightly price is multiplied by the number of children at this level.
-            yield return new(day, tmp * childLevel.Amount);
+            yield return new(day, price * childLevel.Amount);
         }
     }
 
@@ -123,7 +123,7 @@ public static class DailyPricesCollectionExtension
     /// </summary>
     public static decimal GetTotalPriceInDateRangeForAdult(this IEnumerable<DailyPricesV2DTO> dailyPrices, DateOnly start, DateOnly end, Guid categoryId, Guid packageId, Guid rateTemplateId, int adultsCount)
     {
-        var tmp = 0m;
+        var total = 0m;
 
         var filtered = dailyPrices.Where(x => x.RoomCategoryId == categoryId
                                            && x.PackageId == packageId
@@ -143,14 +143,14 @@ public static class DailyPricesCollectionExtension
                 if (day != end)
                 {
                     if (day == start)
-                        tmp += packagePriceForDay.GetValueOrDefault() + dailyPrice.FirstNightPackagePrice;
+                        total += packagePriceForDay.GetValueOrDefault() + dailyPrice.FirstNightPackagePrice;
                     else
-                        tmp += packagePriceForDay.GetValueOrDefault() + dailyPrice.FollowingNightPackagePrice;
+                        total += packagePriceForDay.GetValueOrDefault() + dailyPrice.FollowingNightPackagePrice;
                 }
             }
         }
 
-        return tmp;
+        return total;
     }
 
     /// <summary>
@@ -160,7 +160,7 @@ public static class DailyPricesCollectionExtension
     public static decimal GetTotalPriceInDateRangeForChild(this IEnumerable<DailyPricesV2DTO> dailyPrices, DateOnly start, DateOnly end, Guid categoryId, Guid packageId, Guid rateTemplateId,
         ReservationRoomChildLevelDTO childLevel)
     {
-        var tmp = 0m;
+        var total = 0m;
 
         var filtered = dailyPrices.Where(x => x.RoomCategoryId == categoryId
                                            && x.PackageId == packageId
@@ -179,10 +179,10 @@ public static class DailyPricesCollectionExtension
 
             if (day != end)
             {
-                tmp += packagePriceForDay.GetValueOrDefault() * childLevel.Amount;
+                total += packagePriceForDay.GetValueOrDefault() * childLevel.Amount;
             }
         }
 
-        return tmp;
+        return total;
     }
 }
