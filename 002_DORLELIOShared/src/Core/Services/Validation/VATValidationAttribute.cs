@@ -30,10 +30,10 @@ namespace DORLELIO.Shared.Core.Services.Validation
                 return null;
             }
             // Spaces are removed before matching, so "DE 123 456 789" is tested as "DE123456789".
-            string value2 = value.ToString().Replace(" ", string.Empty);
+            string vatId = value.ToString().Replace(" ", string.Empty);
             IGlobalDataService service = validationContext.GetRequiredService<IGlobalDataService>();
             service.ReadByKey("IsoNation");
-            List<GlobalDataDTO> value3 = service.ReadNations();
+            List<GlobalDataDTO> nationList = service.ReadNations();
             PropertyInfo property = validationContext.ObjectType.GetProperty(NationProperty);
             Guid otherPropertyValue;
             try
@@ -46,7 +46,7 @@ namespace DORLELIO.Shared.Core.Services.Validation
             }
             // No nation with the selected Guid gives null; Guid.Parse throws on any Value that is
             // not a Guid.
-            string nation = value3.Where(x => Guid.Parse(x.Value) == otherPropertyValue).FirstOrDefault()?.Name;
+            string nation = nationList.Where(x => Guid.Parse(x.Value) == otherPropertyValue).FirstOrDefault()?.Name;
             if (nation == null)
             {
                 return new ValidationResult("No Country selected for validation of Vat ID");
@@ -58,12 +58,12 @@ namespace DORLELIO.Shared.Core.Services.Validation
             {
                 return new ValidationResult("Vat ID is not valid (ErrNo 1)");
             }
-            if (!Regex.IsMatch(value2, regex, RegexOptions.IgnoreCase))
+            if (!Regex.IsMatch(vatId, regex, RegexOptions.IgnoreCase))
             {
                 return new ValidationResult("Invalid Vat ID");
             }
             // The checksum step is skipped when the nation name is "CHE".
-            if (nation != "CHE" && !ValidationHelpers.IsValidVatId(nation, value2))
+            if (nation != "CHE" && !ValidationHelpers.IsValidVatId(nation, vatId))
             {
                 return new ValidationResult("Invalid Vat ID (Checknumber failed)");
             }

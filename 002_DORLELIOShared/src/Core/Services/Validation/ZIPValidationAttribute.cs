@@ -25,7 +25,7 @@ namespace DORLELIO.Shared.Core.Services.Validation
             }
             IGlobalDataService service = validationContext.GetRequiredService<IGlobalDataService>();
             service.ReadByKey("IsoNation");
-            List<GlobalDataDTO> value2 = service.ReadNations();
+            List<GlobalDataDTO> nationList = service.ReadNations();
             // A missing or non-Guid nation property ends in the "No Country selected" result.
             PropertyInfo property = validationContext.ObjectType.GetProperty(NationProperty);
             Guid otherPropertyValue;
@@ -38,7 +38,7 @@ namespace DORLELIO.Shared.Core.Services.Validation
                 return new ValidationResult("No Country selected for validation of Zip Code");
             }
             // No nation with the selected Guid gives null.
-            string nation = value2.Where(x => Guid.Parse(x.Value) == otherPropertyValue).FirstOrDefault()?.Name;
+            string nation = nationList.Where(x => Guid.Parse(x.Value) == otherPropertyValue).FirstOrDefault()?.Name;
             if (nation == null)
             {
                 return new ValidationResult("No Country selected for validation of Zip Code");
