@@ -13,8 +13,7 @@ namespace DORLELIO.Shared.Core.Helpers
             // Removes every "Bearer " in the string, with that exact casing. A null token throws.
             token = token.Replace("Bearer ", "");
             JwtSecurityTokenHandler handler = new JwtSecurityTokenHandler();
-            var tokenS = handler.ReadJwtToken(token);
-            return tokenS;
+            return handler.ReadJwtToken(token);
         }
     }
 }
