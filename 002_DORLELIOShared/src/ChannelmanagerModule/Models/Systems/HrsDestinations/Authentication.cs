@@ -35,8 +35,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
             get
             {
                 XmlDocument xmlDoc = new XmlDocument();
-                var nn = xmlDoc.CreateCDataSection(Company);
-                return nn;
+                return xmlDoc.CreateCDataSection(Company);
             }
             set
             {
@@ -53,8 +52,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
             get
             {
                 XmlDocument xmlDoc = new XmlDocument();
-                var nn = xmlDoc.CreateCDataSection(User);
-                return nn;
+                return xmlDoc.CreateCDataSection(User);
             }
             set
             {
@@ -71,8 +69,7 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.HrsDestinations
             get
             {
                 XmlDocument xmlDoc = new XmlDocument();
-                var nn = xmlDoc.CreateCDataSection(Password);
-                return nn;
+                return xmlDoc.CreateCDataSection(Password);
             }
             set
             {
