@@ -76,7 +76,7 @@ public class EventPricelistRatePackageDTOValidator: AbstractValidator<EventPrice
            priceDefs
             ?.Where(x =>
                 x != null &&
-                x.PersonAgeGroup == 0
+                x.PersonAgeGroup == PersonAgeGroup.Adult
                 && x.VenueId != null)
             ?.OrderBy(t => t?.PersonPriceholdThresholdFrom ?? int.MaxValue)
             ?.ThenBy(t => t?.PersonPriceholdThresholdTo ?? int.MaxValue)
