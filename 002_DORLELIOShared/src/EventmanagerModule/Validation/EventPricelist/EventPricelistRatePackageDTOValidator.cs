@@ -72,7 +72,7 @@ public class EventPricelistRatePackageDTOValidator: AbstractValidator<EventPrice
 
     public bool HasNoOverlapingPersonThresholdForIndiviualRooms(ICollection<EventPriceDefinitionDTO>? priceDefs)
     { 
-        var hasOverlappingPersonThresholdForIndividualRooms =
+        var priceDefsByVenue =
            priceDefs
             ?.Where(x =>
                 x != null &&
@@ -83,9 +83,9 @@ public class EventPricelistRatePackageDTOValidator: AbstractValidator<EventPrice
             ?.GroupBy(x => x.VenueId)
             ?.ToSafeDictonary(group => group.Key, value => value.ToList());
 
-        if (hasOverlappingPersonThresholdForIndividualRooms == null) { return true; }
+        if (priceDefsByVenue == null) { return true; }
 
-        foreach (var venueGroup in hasOverlappingPersonThresholdForIndividualRooms)
+        foreach (var venueGroup in priceDefsByVenue)
         {
         var list = venueGroup.Value?.ToList()
              ?? new List<EventPriceDefinitionDTO>();
