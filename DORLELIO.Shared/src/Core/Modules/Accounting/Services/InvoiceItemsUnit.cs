@@ -397,13 +397,10 @@ public class InvoiceItemsUnit : IInvoiceItemsUnit
                             }
 
                             //ZEITPERIODE TEILWEISE ODER GANZ IM EINKLANG MIT YEAR
-                            if (validFrom <= day && day <= validUntil)
-                            {
-                                isInAnyPeriod = true;
-                            }
+                            bool dayInPeriod = validFrom <= day && day <= validUntil;
+                            isInAnyPeriod |= dayInPeriod;
 
-                            if ((validFrom <= day && day <= validUntil
-                               )
+                            if (dayInPeriod
                                && !IsValidWeekDayForPeriod(period, day))
                             {
                                 isValidForDay = false;
