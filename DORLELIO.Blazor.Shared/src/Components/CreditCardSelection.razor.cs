@@ -139,6 +139,8 @@ public partial class CreditCardSelection
 
     private async Task DeleteCreditCard(Guid creditCardId, Guid deleteId)
     {
+        var selectedCc = creditCards.FirstOrDefault(x => x.Id == creditCardId);
+
         if (!AllowMultipleCards)
         {
             creditCards = new List<CreditCardDTO>();
@@ -158,7 +160,6 @@ public partial class CreditCardSelection
             return;
         }
 
-        var selectedCc = creditCards.FirstOrDefault(x => x.Id == creditCardId);
         // One-time payment cards are never deleted on the server. The markup also hides their
         // trash icon.
         if (selectedCc == null || selectedCc.IsOneTimePaymentCard == true)

@@ -226,8 +226,10 @@ public class BasicComponentTests(BackOfficeFixture backOffice) : BlazorHost(back
         Assert.Equal("background-color:#ff0000", host.Find(".st-themePicker").GetAttribute("style"));
     }
 
-    [Fact]
-    public async Task CreditCardSelection_ListsTheContactsCards_SelectsAndDeletesThroughTheProxy()
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public async Task CreditCardSelection_ListsTheContactsCards_SelectsAndDeletesThroughTheProxy(bool allowMultipleCards)
     {
         Services.AddAddressProxies();
         var proxy = Get<ICreditCardProxy>();
@@ -237,11 +239,11 @@ public class BasicComponentTests(BackOfficeFixture backOffice) : BlazorHost(back
         CreditCardDTO selected = null;
         var deleted = new List<Guid>();
         var selection = Render<CreditCardSelection>(p => p.Add(c => c.ContactId, contact).Add(c => c.ValueChanged, v => selected = v)
-            .Add(c => c.CreditCardDeleted, id => deleted.Add(id)));
+            .Add(c => c.CreditCardDeleted, id => deleted.Add(id)).Add(c => c.AllowMultipleCards, allowMultipleCards));
         selection.WaitForAssertion(() => Assert.Equal("1234", selection.Find(".credit-card-last4").TextContent));
         Assert.EndsWith("/VIS.svg", selection.Find(".card_brand_icon").GetAttribute("src"));
         selection.Find(".padding-top-10").Click();
-        Assert.Equal(card.Id, selected.Id);
+        selection.WaitForAssertion(() => Assert.Equal(card.Id, selected?.Id));
 
         selection.Find(".fa-trash-can").Click();
         selection.WaitForAssertion(() => Assert.Equal(new[] { card.DeleteId }, deleted));
