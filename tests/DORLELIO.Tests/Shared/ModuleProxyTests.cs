@@ -8,6 +8,7 @@ using DORLELIO.Shared.AddressModule.Extensions;
 using DORLELIO.Shared.AddressModule.Interfaces.Contacts;
 using DORLELIO.Shared.AdministrationModule.Extensions;
 using DORLELIO.Shared.AdministrationModule.Interfaces.ClickProtocolElements;
+using DORLELIO.Shared.AdministrationModule.Interfaces.ClientSettings;
 using DORLELIO.Shared.AutomaticItemBooking.Interfaces.AutomaticItemBookingRule;
 using DORLELIO.Shared.AutomaticItemBookingModule.Extensions;
 using DORLELIO.Shared.CashJournalModule.Extensions;
@@ -15,6 +16,7 @@ using DORLELIO.Shared.CashJournalModule.Interfaces.CashJournals;
 using DORLELIO.Shared.ChannelmanagerModule.Extensions;
 using DORLELIO.Shared.ChannelmanagerModule.Interfaces;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.PaymentMethods;
+using DORLELIO.Shared.Core.DTOs.AdminstrationModule.ClientSettings;
 using DORLELIO.Shared.Core.Enums.AccountingModule.Fiskalisierung;
 using DORLELIO.Shared.Core.Enums.AccountingModule.PaymentMethods;
 using DORLELIO.Shared.Core.DTOs.AddressModule.Contacts;
@@ -202,6 +204,10 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
     {
         var read = await RoundTrip<IClickProtocolElementProxy, ClickProtocolElementDTO>(s => s.AddAdministrationProxies(), new ClickProtocolElementDTO { HotelId = hotelId });
         Assert.Equal(hotelId, read.HotelId);
+
+        var guestAccount = Resolve<IGuestAccountSettingProxy>(s => s.AddAdministrationProxies());
+        await guestAccount.SaveAsync(new GuestAccountSettingsDTO { Id = hotelId });
+        Assert.Equal(hotelId, (await guestAccount.GetForHotelIdAsync(hotelId, cultureCode: "de-DE")).Id);
     }
 
     /// <summary>

@@ -21,7 +21,7 @@ namespace DORLELIO.Shared.AdministrationModule.Proxies.ClientSettings
         /// </summary>
         public async Task<GuestAccountSettingsDTO> GetForHotelIdAsync(Guid hotelId, bool loadReferences = false, string? cultureCode = null)
         {
-            return await client.GetByIdAsync<GuestAccountSettingsDTO>(hotelId, Controller, cultureCode, true);
+            return await client.GetByIdAsync<GuestAccountSettingsDTO>(hotelId, Controller, null, true, cultureCode);
         }
 
         public async Task<GuestAccountSettingsDTO> SaveAsync(GuestAccountSettingsDTO entityDTO, string? cultureCode = null)
