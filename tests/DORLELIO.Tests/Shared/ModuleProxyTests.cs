@@ -15,6 +15,7 @@ using DORLELIO.Shared.CashJournalModule.Extensions;
 using DORLELIO.Shared.CashJournalModule.Interfaces.CashJournals;
 using DORLELIO.Shared.ChannelmanagerModule.Extensions;
 using DORLELIO.Shared.ChannelmanagerModule.Interfaces;
+using DORLELIO.Shared.Core.DTOs.AccountingModule;
 using DORLELIO.Shared.Core.DTOs.AccountingModule.PaymentMethods;
 using DORLELIO.Shared.Core.DTOs.AdminstrationModule.ClientSettings;
 using DORLELIO.Shared.Core.Enums.AccountingModule.Fiskalisierung;
@@ -180,6 +181,9 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
 
         var online = await RoundTrip<IPaymentMethodProxy, PaymentMethodDTO>(s => s.AddAccountingProxies(), new PaymentMethodDTO { Name = "Online", Number = 8, PaymentType = PaymentType.ECommerce });
         Assert.Equal(FiskalisierungPayG.ElZahlungsdienstleister, online.FiskalisierungPayG);
+
+        var terminalPayments = Enumerable.Range(0, 2).Select(_ => InvoicePaymentRequestDTO.CreateTerminalPaymentRequest(Guid.NewGuid(), 10m, Guid.NewGuid(), Guid.NewGuid())).ToList();
+        Assert.NotEqual(terminalPayments[0].ServiceId, terminalPayments[1].ServiceId);
     }
 
     [Fact]

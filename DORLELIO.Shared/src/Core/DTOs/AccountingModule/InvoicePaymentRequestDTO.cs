@@ -57,7 +57,8 @@ public class InvoicePaymentRequestDTO
             TerminalId = terminalId,
             HotelId = hotelId,
             PaymentMethodForCreatedPayment = paymentMethodForCreatedPayment,
-            ServiceId = $"{DateTime.UtcNow.Day}{DateTime.UtcNow.Hour}{DateTime.UtcNow.Minute}{DateTime.UtcNow.Second}"
+            // Ten random hex characters, so requests made at the same time get different ids.
+            ServiceId = Guid.NewGuid().ToString("N")[..10]
         };
     }
     /// <summary>
@@ -116,7 +117,7 @@ public class InvoicePaymentRequestDTO
             TerminalId = terminalId,
             CashJournalId = cashJournalId,
             CreditCard = creditCard,
-            ServiceId = $"{DateTime.UtcNow.Day}{DateTime.UtcNow.Hour}{DateTime.UtcNow.Minute}{DateTime.UtcNow.Second}"
+            ServiceId = Guid.NewGuid().ToString("N")[..10]
         };
     }
 }
