@@ -25,6 +25,7 @@ using DORLELIO.Shared.Core.DTOs.AdminstrationModule.ClickProtocolElements;
 using DORLELIO.Shared.Core.DTOs.AutomaticItemBookingRuleModule;
 using DORLELIO.Shared.Core.DTOs.CashJournalModule.CashJournals;
 using DORLELIO.Shared.Core.DTOs.ChannelmanagerModule;
+using DORLELIO.Shared.Core.Enums.ChannelmanagerModule;
 using DORLELIO.Shared.Core.DTOs.DashboardModule;
 using DORLELIO.Shared.Core.DTOs.EventmanagerModule.Venues;
 using DORLELIO.Shared.Core.DTOs.KeyModule;
@@ -246,8 +247,10 @@ public class ModuleProxyTests : IClassFixture<BackOfficeFixture>
     [Fact]
     public async Task Channelmanager()
     {
-        var read = await RoundTrip<IChannelmanagerProxy, ChannelmanagerDTO>(s => s.AddChannelmanagerProxies(), new ChannelmanagerDTO { ExternalHotelId = "H-17" });
+        var surcharge = new ChannelmanagerTimeAndPriceSurchargeModificationDTO { MappingType = MappingType.PackageRate };
+        var read = await RoundTrip<IChannelmanagerProxy, ChannelmanagerDTO>(s => s.AddChannelmanagerProxies(), new ChannelmanagerDTO { ExternalHotelId = "H-17", ChannelmanagerTimeAndPriceSurchargeModifications = { surcharge } });
         Assert.Equal("H-17", read.ExternalHotelId);
+        Assert.Equal(MappingType.PackageRate, read.ChannelmanagerTimeAndPriceSurchargeModifications.Single().MappingType);
     }
 
     [Fact]

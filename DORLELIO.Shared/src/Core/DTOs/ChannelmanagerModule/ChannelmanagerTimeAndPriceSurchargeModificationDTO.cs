@@ -1,10 +1,10 @@
-using System.Data;
 using System.Text.Json.Serialization;
 using DORLELIO.Shared.Core.Converter;
 using DORLELIO.Shared.Core.DTOs.Base;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.RoomCategories;
 using DORLELIO.Shared.Core.DTOs.PricingSystem.Packages;
 using DORLELIO.Shared.Core.DTOs.PricingSystem.RateTemplates;
+using DORLELIO.Shared.Core.Enums.ChannelmanagerModule;
 using DORLELIO.Shared.Core.Enums.Shared;
 using DORLELIO.Shared.Core.Interfaces;
 
