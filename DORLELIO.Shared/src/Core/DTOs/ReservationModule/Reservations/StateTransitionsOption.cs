@@ -19,7 +19,7 @@ namespace DORLELIO.Shared.Core.DTOs.ReservationModule.Reservations
             var transitions = new List<StateTransition<ReservationRoomStatus, ReservationRoomDTO>>();
 
             // Option to Option is not listed, unlike the offer and waiting-list sets. Keeping an
-            // option unchanged is not allowed here.
+            // option unchanged is still allowed: the state machine lets any room keep its status.
             transitions.Add(new StateTransition<ReservationRoomStatus, ReservationRoomDTO>(ReservationRoomStatus.Option, ReservationRoomStatus.Booked, reservationRoom =>
             {
                 // Do Nothing
