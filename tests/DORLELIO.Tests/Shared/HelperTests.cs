@@ -1,6 +1,7 @@
 using System.IdentityModel.Tokens.Jwt;
 using System.Security.Claims;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Devices;
+using DORLELIO.Shared.Core.Enums.ReportingModule;
 using DORLELIO.Shared.Core.Extensions;
 using DORLELIO.Shared.Core.Helpers;
 using DORLELIO.WebAPI.ReservationModule.Shared.Models.Reservation;
@@ -89,5 +90,11 @@ public class HelperTests
         Assert.Equal(new[] { "replaced", null }, devices.Select(d => d.Name));
         Assert.True(devices.RemoveById(id));
         Assert.Single(devices);
+    }
+
+    [Fact]
+    public void Every_report_type_has_a_template_path()
+    {
+        Assert.All(Enum.GetValues<ReportType>(), reportType => Assert.EndsWith(".trdp", reportType.GetBlobStoragePath()));
     }
 }

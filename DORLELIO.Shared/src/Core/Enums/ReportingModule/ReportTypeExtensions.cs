@@ -38,6 +38,8 @@ namespace DORLELIO.Shared.Core.Enums.ReportingModule
                     return "Templates/ReportTemplates/Compressed_CateringList_Report.trdp";
                 case ReportType.AccommodationStatisticsDE:
                     return "Templates/ReportTemplates/AccommodationStatistics_DE.trdp";
+                case ReportType.AccommodationStatisticsAT:
+                    return "Templates/ReportTemplates/AccommodationStatistics_AT.trdp";
                 case ReportType.AccommodationStatisticsCH:
                     return "Templates/ReportTemplates/AccommodationStatistics_CH.trdp";
                 default:
