@@ -1,6 +1,7 @@
 using System.IdentityModel.Tokens.Jwt;
 using System.Security.Claims;
 using DORLELIO.Shared.Core.DTOs.MasterDataModule.Devices;
+using DORLELIO.Shared.Core.DTOs.Shared;
 using DORLELIO.Shared.Core.Enums.ReportingModule;
 using DORLELIO.Shared.Core.Extensions;
 using DORLELIO.Shared.Core.Helpers;
@@ -90,6 +91,14 @@ public class HelperTests
         Assert.Equal(new[] { "replaced", null }, devices.Select(d => d.Name));
         Assert.True(devices.RemoveById(id));
         Assert.Single(devices);
+    }
+
+    [Fact]
+    public void A_run_chained_on_a_successful_result_without_a_value_fails()
+    {
+        var chained = DORLELIOResult.Success<string>(null).Run(previous => DORLELIOResult.Success(previous.Value.Length));
+
+        Assert.True(chained.IsFaulty);
     }
 
     [Fact]

@@ -9,10 +9,10 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
         /// </summary>
         public static DORLELIOResult<U> MapToFailure<U>(this DORLELIOResult result)
         {
-            // Keeps the error texts but not the value, because the value's type changes to U.
-            // Calling this on a successful result yields a result with no errors, which therefore
-            // counts as successful.
-            return DORLELIOResult.Fail<U>(result.Errors.ToArray());
+            // Keeps the error texts but not the value, because the value's type changes to U. A
+            // successful result has no texts to keep and fails with the default "Fehler", as an
+            // untyped Fail without texts does.
+            return DORLELIOResult.Fail<U>(result.IsFaulty ? result.Errors.ToArray() : new[] { "Fehler" });
         }
 
         /// <summary>
@@ -75,7 +75,7 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
         public static DORLELIOResult<U> Run<T, U>(this DORLELIOResult<T> result, Func<DORLELIOResult<T>, DORLELIOResult<U>> transform)
         {
             // A failed result or a null Value short-circuits to a failure of type U with the same
-            // errors. A successful result with a null Value therefore comes back with no errors.
+            // errors. A successful result with a null Value therefore fails with "Fehler".
             if (!result.IsSuccessfull || result.Value is null) return result.MapToFailure<U>();
 
             return transform(result);
