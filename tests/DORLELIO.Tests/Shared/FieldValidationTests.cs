@@ -143,4 +143,14 @@ public class BankCodeLookupTests : IClassFixture<BackOfficeFixture>
 
         Assert.Equal(error, results.SingleOrDefault()?.ErrorMessage);
     }
+
+    [Fact]
+    public async Task A_lookup_that_fails_does_not_answer_with_the_code_checked_before()
+    {
+        using var http = new HttpClient { BaseAddress = backOffice.BaseAddress };
+        await http.PostAsync("bankcodes/COBADEFFXXX.json", new StringContent("{\"bank_code\":{\"bic\":\"COBADEFFXXX\"}}"));
+
+        Assert.True(ValidationHelpers.CheckSwiftForValid("COBADEFFXXX"));
+        Assert.False(ValidationHelpers.CheckSwiftForValid("UNANSWERXXX"));
+    }
 }

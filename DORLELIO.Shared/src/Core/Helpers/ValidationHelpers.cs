@@ -402,8 +402,8 @@ public static class ValidationHelpers
     }
 
     /// <summary>
-    /// Waits for the lookup and returns its status; a failed lookup logs and returns the status
-    /// stored before.
+    /// Waits for the lookup and returns its status; a failed lookup logs and counts the code as
+    /// invalid.
     /// </summary>
     public static bool CheckSwiftForValid(string swiftCode)
     {
@@ -415,6 +415,7 @@ public static class ValidationHelpers
         catch (Exception e)
         {
             Console.WriteLine(e);
+            ResponseCheckStatus = false;
         }
 
         return ResponseCheckStatus;
