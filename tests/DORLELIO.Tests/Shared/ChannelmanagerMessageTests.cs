@@ -116,5 +116,9 @@ public class ChannelmanagerMessageTests
 
         var vioma = Read<Cm.Vioma.BookingsDTO.OTA_ResRetrieveRS>($"<OTA_ResRetrieveRS {Ota}><ReservationsList><HotelReservation><ResGlobalInfo><Guarantee><GuaranteesAccepted><GuaranteeAccepted><PaymentCard ExpireDate=\"1226\"><CardType>VI</CardType></PaymentCard></GuaranteeAccepted></GuaranteesAccepted></Guarantee></ResGlobalInfo></HotelReservation></ReservationsList></OTA_ResRetrieveRS>");
         Assert.Equal(new DateTime(2026, 12, 1), vioma.ReservationsList[0].ResGlobalInfo.Guarantee.GuaranteesAccepted[0].PaymentCard.ExpireDate);
+
+        var dirs21 = new Cm.Dirs21.UpdateDTO.DateRange(day, day, 2) { RateUpdatesArrangement = new() { new(4, "2") { Status = "open", Rate = new(80) } } };
+        var dirs21Xml = Write(new XmlSerializer(dirs21.GetType()), dirs21);
+        Assert.True(dirs21Xml.IndexOf("<Rate>") < dirs21Xml.IndexOf("<Status>"), dirs21Xml);
     }
 }

@@ -179,10 +179,10 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Dirs21
             [XmlElement(Order = 4)]
             public bool? IsPackage { get; set; }
 
-            [XmlElement(Order = 5)]
+            [XmlElement(Order = 6)]
             public string Status { get; set; }
 
-            [XmlElement(Order = 6)]
+            [XmlElement(Order = 5)]
             public Rate Rate { get; set; }
         }
 
