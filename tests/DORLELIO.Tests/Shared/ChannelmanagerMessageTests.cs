@@ -120,5 +120,8 @@ public class ChannelmanagerMessageTests
         var dirs21 = new Cm.Dirs21.UpdateDTO.DateRange(day, day, 2) { RateUpdatesArrangement = new() { new(4, "2") { Status = "open", Rate = new(80) } } };
         var dirs21Xml = Write(new XmlSerializer(dirs21.GetType()), dirs21);
         Assert.True(dirs21Xml.IndexOf("<Rate>") < dirs21Xml.IndexOf("<Status>"), dirs21Xml);
+
+        var expedia = Read<Cm.Expedia.BookingsModifiedDTO.Envelope>($"<Envelope xmlns=\"http://schemas.xmlsoap.org/soap/envelope/\"><Body><OTA_HotelResModifyNotifRQ {Ota} EchoToken=\"e-1\"/></Body></Envelope>");
+        Assert.Equal("e-1", expedia.Body.OTA_HotelResModifyNotifRQ?.EchoToken);
     }
 }

@@ -87,10 +87,10 @@ namespace DORLELIO.Shared.ChannelmanagerModule.Models.Systems.Expedia
         {
 
             /// <summary>
-            /// This element has no namespace of its own, so it is matched in the namespace Body
-            /// declares.
+            /// The namespace is set here because the element would otherwise take the SOAP
+            /// namespace of Body.
             /// </summary>
-            [XmlElement]
+            [XmlElement(Namespace = "http://www.opentravel.org/OTA/2003/05")]
             public OTA_HotelResModifyNotifRQ OTA_HotelResModifyNotifRQ { get; set; }
         }
 
