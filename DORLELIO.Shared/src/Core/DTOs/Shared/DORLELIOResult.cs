@@ -161,8 +161,9 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
         /// <returns>DORLELIOResult vom Typ T des Wertes</returns>
         public static DORLELIOResult<T> Fail<T>(params string[] errors)
         {
-            // Value is default(T): null for reference types, zero or similar for value types.
-            DORLELIOResult<T> result = new(default, errors);
+            // Value is default(T): null for reference types, zero or similar for value types. No
+            // texts give the default "Fehler", as the untyped Fail does.
+            DORLELIOResult<T> result = new(default, errors != null && errors.Length > 0 ? errors : new[] { "Fehler" });
             Logging(result);
             return result;
         }

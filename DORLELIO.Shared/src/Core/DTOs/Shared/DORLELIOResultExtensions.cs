@@ -10,9 +10,8 @@ namespace DORLELIO.Shared.Core.DTOs.Shared
         public static DORLELIOResult<U> MapToFailure<U>(this DORLELIOResult result)
         {
             // Keeps the error texts but not the value, because the value's type changes to U. A
-            // successful result has no texts to keep and fails with the default "Fehler", as an
-            // untyped Fail without texts does.
-            return DORLELIOResult.Fail<U>(result.IsFaulty ? result.Errors.ToArray() : new[] { "Fehler" });
+            // successful result has no texts to keep, so Fail gives it the default "Fehler".
+            return DORLELIOResult.Fail<U>(result.Errors.ToArray());
         }
 
         /// <summary>
